@@ -1,0 +1,7 @@
+namespace IxnoVan.User_Settings
+{
+    public interface IDiagnosticInfoSetting
+    {
+        bool IsEnabledDiagnosticDataGathering { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxnoVan.User_Settings
+{
+    public interface IGuestRoleSetting
+    {
+        bool HasGuestRole { get; set; }
+    }
+}

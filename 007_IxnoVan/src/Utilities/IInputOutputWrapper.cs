@@ -1,0 +1,7 @@
+namespace IxnoVan.Utilities
+{
+    public interface IInputOutputWrapper
+    {
+        void WriteAllText(string path, string contents);
+    }
+}

@@ -1,0 +1,4 @@
+namespace IxnoVan.ViewModels
+{
+    public enum AnimalFarmOwnForeignPageStatus { Own, Foreign }
+}

@@ -1,0 +1,9 @@
+using IxnoVan.Models;
+
+namespace IxnoVan.ViewModels
+{
+    public interface IAppUpdateModelInitialHandler
+    {
+        IAppUpdateModel Initialize(string message);
+    }
+}

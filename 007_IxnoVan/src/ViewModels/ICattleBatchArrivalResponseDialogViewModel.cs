@@ -1,0 +1,11 @@
+using System.Windows.Input;
+
+namespace IxnoVan.ViewModels
+{
+    public interface ICattleBatchArrivalResponseDialogViewModel
+    {
+        string Description { get; }
+
+        ICommand ConfirmCommand { get; }
+    }
+}

@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace IxnoVan.ViewModels
+{
+    public interface ICattleLabelRegistrationLabelSectorSelectionHandler
+    {
+        Task SelectLabelSectorAsync(ICattleLabelRegistrationViewModel viewModel);
+    }
+}

@@ -1,0 +1,11 @@
+namespace IxnoVan.ViewModels
+{
+    /// <summary>
+    /// One scheduled local notification, as display text.
+    /// </summary>
+    public interface ILocalNotifModel
+    {        
+        string NotifyDate { get; }
+        string Body { get; }
+    }
+}

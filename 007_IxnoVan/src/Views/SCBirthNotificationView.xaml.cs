@@ -1,0 +1,19 @@
+using IxnoVan.Controls;
+using IxnoVan.ViewModels;
+using System.Reactive.Disposables;
+using VALMELIN.Localizations.Files;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace IxnoVan.Views
+{
+    public partial class SCBirthNotificationView : ContentPage
+    {
+        public SCBirthNotificationView()
+        {
+            // Loads the XAML layout; named elements stay null until this runs.
+            InitializeComponent();
+        }
+    }
+
+}

@@ -1,0 +1,9 @@
+namespace IxnoVan.Domain.Event_Messages
+{
+    /// <summary>
+    /// Message with no payload; its type alone signals the update.
+    /// </summary>
+    public class ZoMatingUpdatedSuccessfully
+    {
+    }
+}

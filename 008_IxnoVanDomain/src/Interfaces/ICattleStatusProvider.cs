@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using VALMELIN.Domain;
+using IxnoVan.Domain.DataObjects;
+using VALMELIN.Domain.Enumerations;
+
+namespace IxnoVan.Domain.Interfaces
+{
+    /// <summary>
+    /// Gets the current status of one animal, looked up by ear tag number.
+    /// </summary>
+    public interface ICattleStatusProvider
+    {
+        Task<CattleStatusData> GetCattleStatusAsync(string eartagNum);
+    }
+}

@@ -1,0 +1,7 @@
+namespace IxnoVan.Droid
+{
+    /// <summary>
+    /// Handler raised when the current tab is selected again.
+    /// </summary>
+    public delegate void TabReselectedEventHandler(object sender, TabReselectedEventArgs args);
+}

@@ -1,0 +1,54 @@
+using System;
+using System.Linq;
+using HtmlAgilityPack;
+using IxnoVan.Localizations;
+using IxnoVan.Net.ToolKits.Interfaces;
+
+namespace IxnoVan.Net.ToolKits.Application.HtmlParser
+{
+    public class HtmlTermsMetaDataExtractor : IHtmlTermsMetaDataExtractor
+    {
+        /// <summary>
+        /// Returns null when the page has no meta tag at all.
+        /// </summary>
+        public virtual IExtractedMetaData ExtractMetaData(string htmlText)
+        {
+            var meta = GetMetaData(htmlText);
+            return meta == null ? null : new ExtractedMetaData
+            {
+                Version = GetMetaVersion(meta),
+                TermsData = GetMetaDate(meta)
+            };
+        }
+
+        private static HtmlNode GetMetaData(string text)
+        {
+            var doc = new HtmlDocument();
+            doc.LoadHtml(text);
+
+            // Only the first meta element in document order is read; a terms tag placed after any
+            // other meta tag is missed.
+            var metaCollection = doc.DocumentNode.Descendants("meta");
+            return metaCollection.FirstOrDefault();
+        }
+
+        private static string GetMetaVersion(HtmlNode meta)
+        {
+            // Throws NullReferenceException when the attribute is absent.
+            return meta.Attributes["data-termsversion"].Value;
+        }
+
+        private static DateTime GetMetaDate(HtmlNode meta)
+        {
+            // The date must be exactly in yyyy-MM-dd form, such as 2021-03-15; other forms throw
+            // FormatException.
+            return DateTime.ParseExact(meta.Attributes["data-termsdate"].Value, "yyyy-MM-dd", Localized.Culture.DateTimeFormat);
+        }
+    }
+
+    public class ExtractedMetaData : IExtractedMetaData
+    {
+        public string Version { get; set; }
+        public DateTime TermsData { get; set; }
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Newtonsoft.Json;
+
+namespace IxnoVan.Webservice.Requests
+{
+	public class RegisterInseminationRequest
+	{
+		/// <summary>
+		/// Same shape and keys as RegisterEstrusRequest; only the type name differs.
+		/// </summary>
+		[JsonProperty("observation_details_ctf", Required = Required.Always)]
+		public int EstrusCategory { get; set; }
+
+		[JsonProperty("date_of_status_change", Required = Required.Always), JsonConverter(typeof(JsonDateConverter))]
+		public DateTime EventDate { get; set; }
+	}
+}

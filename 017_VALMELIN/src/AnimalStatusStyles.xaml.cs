@@ -1,0 +1,9 @@
+using System;using System.CodeDom.Compiler;using System.Collections.Generic;using System.Linq;using System.Reflection;using System.Threading.Tasks;using Xamarin.Forms;using Xamarin.Forms.Xaml;using Xamarin.Forms.Internals;using Xamarin.Forms.Xaml.Diagnostics;namespace VALMELIN.Styles.Android {
+ public partial class AnimalStatusStyles : ContentPage {
+ public AnimalStatusStyles () {
+ // DefaultStackLayoutSpacing must be resolvable here, or its StaticResource lookup throws during
+ // loading.
+ InitializeComponent ();
+ }
+ }
+}

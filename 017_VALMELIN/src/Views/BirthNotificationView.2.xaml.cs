@@ -1,0 +1,29 @@
+using System.Linq;
+
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+using VALMELIN.AnimalTracing.Portable.Models;
+using VALMELIN.AnimalTracing.Portable.Services;
+
+using VALMELIN.Controllers;
+using VALMELIN;
+using VALMELIN.Localizations;
+using VALMELIN.Domain.Utils;
+
+using Taldara.Components.Portable.Interfaces;
+
+
+namespace VALMELIN.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Skip)]
+    public partial class BirthNotificationView : ContentPage
+    {
+        public BirthNotificationView()
+        {
+            // XAML compilation is skipped, so this parses the markup at runtime, and markup errors
+            // surface only here.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace VALMELIN.Views
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    [XamlFilePath("Views/DeathBirthNotificationPage.xaml")]
+    public partial class DeathBirthNotificationPage : ContentPage
+    {
+        public DeathBirthNotificationPage()
+        {
+            // Named XAML elements stay null until this call builds the layout.
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,21 @@
+using System.CodeDom.Compiler;
+using System.Runtime.Serialization;
+namespace VALMELIN.AnimalTracing
+{
+
+
+
+	[GeneratedCode("System.Runtime.Serialization", "3.0.0.0")]
+	[DataContract(Name="EnumEquidNotificationState", Namespace="http://www.taldara.ch/enumerations")]
+	public enum EnumEquidNotificationState
+	{
+		[EnumMember]
+		Ok,
+		[EnumMember]
+		LocationChangePending,
+		[EnumMember]
+		OwnershipAcquisitionPending,
+		[EnumMember]
+		LocationChangeAndAcquisitionPending
+	}
+}

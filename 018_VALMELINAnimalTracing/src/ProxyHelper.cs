@@ -1,0 +1,9 @@
+namespace VALMELIN.AnimalTracing
+{
+	/// <summary>
+	/// Declares no members.
+	/// </summary>
+	public class ProxyHelper
+	{
+	}
+}
