@@ -1,0 +1,356 @@
+// Stand-in for the phone's screen: prints the page on top as numbered text rows after each change
+// and reads commands from a line reader: tap N, type N text, pick N item, back, quit. Alerts,
+// prompts, action sheets and dialogs of the user-dialog stand-in are shown and answered here.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using System.Windows.Input;
+using Xamarin.Forms;
+using Xamarin.Forms.Internals;
+
+namespace Device
+{
+    public class Screen
+    {
+        class Row
+        {
+            public string Text;
+            public Action Tap;
+            public Action<string> Type;
+            public Action<string> Pick;
+        }
+
+        class Dialog
+        {
+            public string Title, Message;
+            public string[] Buttons;
+            public bool HasText;
+            public string Text;
+            public TaskCompletionSource<(int, string)> Answer = new TaskCompletionSource<(int, string)>();
+        }
+
+        readonly Application _App;
+        readonly TextWriter _Out;
+        readonly Queue<Dialog> _Dialogs = new Queue<Dialog>();
+        List<Row> _Rows = new List<Row>();
+        string _Shown;
+        bool _Quit;
+
+        public static Screen Current { get; private set; }
+
+        public Screen(Application app, TextWriter output = null)
+        {
+            _App = app;
+            _Out = output ?? Console.Out;
+            Current = this;
+            MessagingCenter.Subscribe<Page, AlertArguments>(this, "Xamarin.SendAlert", async (_, a) =>
+            {
+                var buttons = a.Cancel == null ? new[] { a.Accept } : a.Accept == null ? new[] { a.Cancel } : new[] { a.Accept, a.Cancel };
+                var (index, _) = await AskAsync(a.Title, a.Message, buttons);
+                a.SetResult(a.Accept != null && index == 0);
+            });
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.SendActionSheet", async (_, a) =>
+            {
+                var buttons = a.Buttons.Concat(new[] { a.Destruction, a.Cancel }).Where(b => b != null).ToArray();
+                var (index, _) = await AskAsync(a.Title, null, buttons);
+                a.SetResult(buttons[index]);
+            });
+            MessagingCenter.Subscribe<Page, PromptArguments>(this, "Xamarin.SendPrompt", async (_, a) =>
+            {
+                var (index, text) = await AskAsync(a.Title, a.Message, new[] { a.Accept, a.Cancel }, true, a.InitialValue);
+                a.SetResult(index == 0 ? text : null);
+            });
+        }
+
+        /// <summary>Shows a dialog and waits for the answer: the index of the button tapped and the text typed.</summary>
+        public Task<(int Index, string Text)> AskAsync(string title, string message, string[] buttons, bool hasText = false, string text = null)
+        {
+            var dialog = new Dialog { Title = title, Message = message, Buttons = buttons, HasText = hasText, Text = text };
+            _Dialogs.Enqueue(dialog);
+            return dialog.Answer.Task;
+        }
+
+        /// <summary>Runs the main loop, reading commands from the reader, until quit or the end of its input.</summary>
+        public void Run(TextReader input)
+        {
+            bool ended = false;
+            var reader = new Thread(() =>
+            {
+                string line;
+                while ((line = input.ReadLine()) != null)
+                {
+                    var command = line;
+                    var done = new ManualResetEventSlim();
+                    DeviceHost.Post(() => { Execute(command); done.Set(); });
+                    done.Wait();
+                    Thread.Sleep(300);
+                }
+                ended = true;
+            }) { IsBackground = true };
+            reader.Start();
+            DeviceHost.RunUntil(() => _Quit || ended, null, Refresh);
+            Refresh();
+        }
+
+        /// <summary>Prints the screen when it changed since it was last printed.</summary>
+        public void Refresh()
+        {
+            var text = Render();
+            if (text == _Shown)
+                return;
+            _Shown = text;
+            _Out.WriteLine(text);
+            _Out.Flush();
+        }
+
+        public string Render()
+        {
+            _Rows = new List<Row>();
+            var sb = new StringBuilder();
+            if (_Dialogs.Count > 0)
+            {
+                var dialog = _Dialogs.Peek();
+                sb.AppendLine("=== " + dialog.Title);
+                if (!string.IsNullOrEmpty(dialog.Message))
+                    sb.AppendLine(dialog.Message);
+                if (dialog.HasText)
+                    Add(sb, "[entry] " + dialog.Text, type: t => dialog.Text = t);
+                for (int i = 0; i < dialog.Buttons.Length; i++)
+                {
+                    int index = i;
+                    Add(sb, "[button] " + dialog.Buttons[i], () => { _Dialogs.Dequeue(); dialog.Answer.SetResult((index, dialog.Text)); });
+                }
+                return sb.ToString();
+            }
+            var page = TopPage();
+            // What a renderer does when it shows a page: the page's pending alerts are then sent.
+            foreach (var shown in new[] { _App.MainPage, page }.Where(p => p != null))
+                shown.IsPlatformEnabled = true;
+            if (_Dialogs.Count > 0)
+                return Render();
+            sb.AppendLine("=== " + (page?.Title ?? page?.GetType().Name ?? "(no page)"));
+            if (_App.MainPage is Shell shell && shell.CurrentItem != null && shell.CurrentItem.Items.Count > 1)
+                foreach (var section in shell.CurrentItem.Items)
+                {
+                    var s = section;
+                    Add(sb, "[tab] " + section.Title + (section == shell.CurrentItem.CurrentItem ? " *" : ""), () => shell.CurrentItem.CurrentItem = s);
+                }
+            if (page != null)
+            {
+                foreach (var item in page.ToolbarItems)
+                {
+                    var i = item;
+                    Add(sb, "[toolbar] " + item.Text, () => ((IMenuItemController)i).Activate());
+                }
+                Walk(page, sb);
+            }
+            return sb.ToString();
+        }
+
+        void Add(StringBuilder sb, string text, Action tap = null, Action<string> type = null, Action<string> pick = null)
+        {
+            _Rows.Add(new Row { Text = text, Tap = tap, Type = type, Pick = pick });
+            sb.Append(_Rows.Count).Append(". ").AppendLine(text);
+        }
+
+        Page TopPage()
+        {
+            Page page = _App.MainPage;
+            var modal = page?.Navigation.ModalStack.LastOrDefault();
+            return Inner(modal ?? page);
+        }
+
+        static Page Inner(Page page) => page switch
+        {
+            Shell shell => shell.CurrentPage,
+            NavigationPage navigation => Inner(navigation.CurrentPage),
+            TabbedPage tabbed => Inner(tabbed.CurrentPage),
+            FlyoutPage flyout => Inner(flyout.Detail),
+            _ => page,
+        };
+
+        void Walk(Element element, StringBuilder sb)
+        {
+            if (element is VisualElement visual && !visual.IsVisible)
+                return;
+            switch (element)
+            {
+                case Label label:
+                    var text = label.FormattedText?.ToString() ?? label.Text;
+                    if (!string.IsNullOrWhiteSpace(text))
+                        Add(sb, text, TapOf(label));
+                    return;
+                case Button button:
+                    Add(sb, "[button] " + button.Text, () => { if (button.IsEnabled) button.SendClicked(); });
+                    return;
+                case Entry entry:
+                    Add(sb, "[entry] " + entry.Placeholder + ": " + entry.Text, type: t => { entry.Text = t; entry.SendCompleted(); });
+                    return;
+                case Editor editor:
+                    Add(sb, "[editor] " + editor.Placeholder + ": " + editor.Text, type: t => editor.Text = t);
+                    return;
+                case SearchBar search:
+                    Add(sb, "[search] " + search.Placeholder + ": " + search.Text, type: t => { search.Text = t; search.OnSearchButtonPressed(); });
+                    return;
+                case Switch toggle:
+                    Add(sb, "[switch] " + (toggle.IsToggled ? "on" : "off"), () => toggle.IsToggled = !toggle.IsToggled);
+                    return;
+                case CheckBox check:
+                    Add(sb, "[checkbox] " + (check.IsChecked ? "x" : " "), () => check.IsChecked = !check.IsChecked);
+                    return;
+                case Picker picker:
+                    var selected = picker.SelectedIndex >= 0 && picker.SelectedIndex < picker.Items.Count ? picker.Items[picker.SelectedIndex] : "";
+                    Add(sb, "[picker] " + picker.Title + ": " + selected + " (" + string.Join(" | ", picker.Items) + ")",
+                        pick: p => picker.SelectedIndex = IndexOf(picker.Items, p));
+                    return;
+                case DatePicker date:
+                    Add(sb, "[date] " + date.Date.ToString("yyyy-MM-dd"), pick: p => date.Date = DateTime.Parse(p));
+                    return;
+                case ListView list:
+                    WalkItems(list, sb);
+                    return;
+                case ItemsView items:
+                    WalkItems(items, sb);
+                    return;
+            }
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Walk(child, sb);
+        }
+
+        void WalkItems(ListView list, StringBuilder sb)
+        {
+            int index = 0;
+            foreach (var item in Flatten(list.ItemsSource, list.IsGroupingEnabled))
+            {
+                var template = list.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, list) : list.ItemTemplate;
+                var content = template?.CreateContent();
+                if (content is Cell cell)
+                    cell.BindingContext = item;
+                int i = index++;
+                Add(sb, "[item] " + Describe(content, item), () => list.NotifyRowTapped(i, content as Cell));
+            }
+        }
+
+        void WalkItems(ItemsView items, StringBuilder sb)
+        {
+            foreach (var item in Flatten(items.ItemsSource, items is GroupableItemsView g && g.IsGrouped))
+            {
+                var template = items.ItemTemplate is DataTemplateSelector selector ? selector.SelectTemplate(item, items) : items.ItemTemplate;
+                var content = template?.CreateContent() as View;
+                if (content != null)
+                    content.BindingContext = item;
+                var it = item;
+                Add(sb, "[item] " + Describe(content, item), () =>
+                {
+                    if (items is SelectableItemsView selectable && selectable.SelectionMode != SelectionMode.None)
+                        selectable.SelectedItem = it;
+                    else TapOf(content)?.Invoke();
+                });
+            }
+        }
+
+        static IEnumerable<object> Flatten(IEnumerable source, bool grouped)
+        {
+            if (source == null)
+                yield break;
+            foreach (var item in source)
+            {
+                if (grouped && item is IEnumerable group && !(item is string))
+                    foreach (var inner in group)
+                        yield return inner;
+                else yield return item;
+            }
+        }
+
+        static string Describe(object content, object item)
+        {
+            var texts = new List<string>();
+            void Collect(Element e)
+            {
+                if (e is VisualElement v && !v.IsVisible)
+                    return;
+                if (e is Label l && !string.IsNullOrWhiteSpace(l.FormattedText?.ToString() ?? l.Text))
+                    texts.Add(l.FormattedText?.ToString() ?? l.Text);
+                if (e is TextCell tc)
+                    texts.AddRange(new[] { tc.Text, tc.Detail }.Where(t => !string.IsNullOrWhiteSpace(t)));
+                if (e != null)
+                    foreach (var c in ((IElementController)e).LogicalChildren)
+                        Collect(c);
+            }
+            Collect(content as Element);
+            return texts.Count > 0 ? string.Join(" | ", texts) : item?.ToString();
+        }
+
+        /// <summary>The tap of the nearest element, from the element up, that has a tap gesture recognizer.</summary>
+        static Action TapOf(Element element)
+        {
+            for (var e = element; e != null && !(e is Page); e = e.Parent)
+                if (e is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+                    return () => tap.SendTapped(view);
+            return null;
+        }
+
+        static int IndexOf(IList<string> items, string text)
+        {
+            int index = items.IndexOf(text);
+            return index >= 0 ? index : int.TryParse(text, out var n) ? n - 1 : -1;
+        }
+
+        /// <summary>Carries out one command line on the main loop.</summary>
+        public void Execute(string line)
+        {
+            var parts = (line ?? "").Trim().Split(' ', 3);
+            Render();
+            Row row = null;
+            if (parts.Length > 1 && int.TryParse(parts[1], out var n) && n >= 1 && n <= _Rows.Count)
+                row = _Rows[n - 1];
+            switch (parts[0])
+            {
+                case "tap" when row?.Tap != null:
+                    row.Tap();
+                    break;
+                case "type" when row?.Type != null:
+                    row.Type(parts.Length > 2 ? parts[2] : "");
+                    break;
+                case "pick" when row?.Pick != null:
+                    row.Pick(parts.Length > 2 ? parts[2] : "");
+                    break;
+                case "back":
+                    Back();
+                    break;
+                case "quit":
+                    _Quit = true;
+                    break;
+                case "":
+                    break;
+                default:
+                    _Out.WriteLine("? tap N | type N text | pick N item | back | quit");
+                    break;
+            }
+        }
+
+        void Back()
+        {
+            var main = _App.MainPage;
+            if (main == null)
+                return;
+            if (main.Navigation.ModalStack.Count > 0)
+            {
+                if (!main.Navigation.ModalStack.Last().SendBackButtonPressed())
+                    main.Navigation.PopModalAsync();
+                return;
+            }
+            if (!main.SendBackButtonPressed())
+            {
+                var page = TopPage();
+                if (page?.Navigation.NavigationStack.Count > 1)
+                    page.Navigation.PopAsync();
+            }
+        }
+    }
+}
