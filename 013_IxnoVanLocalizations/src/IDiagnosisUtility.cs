@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using mf.CommonModels.EnumClasses;
-using mf.CommonModels.Models;
-using mf.CommonModels.Enum;
 
 namespace IxnoVan.Localizations
 {

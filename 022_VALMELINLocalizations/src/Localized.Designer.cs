@@ -7,6 +7,752 @@ namespace VALMELIN.Localizations {
     // To add or remove a member, edit your .ResX file then rerun ResGen
     // with the /str option, or rebuild your VS project.
     public partial class Localized {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("VALMELIN.Localizations.Localized", typeof(Localized).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        public static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        public static string btnAnimalHistoryRequest {
+            get {
+                return ResourceManager.GetString("btnAnimalHistoryRequest", resourceCulture);
+            }
+        }
+        
+        public static string btnCancel {
+            get {
+                return ResourceManager.GetString("btnCancel", resourceCulture);
+            }
+        }
+        
+        public static string btnCattleStatusRequest {
+            get {
+                return ResourceManager.GetString("btnCattleStatusRequest", resourceCulture);
+            }
+        }
+        
+        public static string btnOK {
+            get {
+                return ResourceManager.GetString("btnOK", resourceCulture);
+            }
+        }
+        
+        public static string btnSave {
+            get {
+                return ResourceManager.GetString("btnSave", resourceCulture);
+            }
+        }
+        
+        public static string btnSendNotification {
+            get {
+                return ResourceManager.GetString("btnSendNotification", resourceCulture);
+            }
+        }
+        
+        public static string CattleState1 {
+            get {
+                return ResourceManager.GetString("CattleState1", resourceCulture);
+            }
+        }
+        
+        public static string CattleState2 {
+            get {
+                return ResourceManager.GetString("CattleState2", resourceCulture);
+            }
+        }
+        
+        public static string lblAge {
+            get {
+                return ResourceManager.GetString("lblAge", resourceCulture);
+            }
+        }
+        
+        public static string lblAllYearHusbandry {
+            get {
+                return ResourceManager.GetString("lblAllYearHusbandry", resourceCulture);
+            }
+        }
+        
+        public static string lblAnimalID {
+            get {
+                return ResourceManager.GetString("lblAnimalID", resourceCulture);
+            }
+        }
+        
+        public static string lblArrivalDate {
+            get {
+                return ResourceManager.GetString("lblArrivalDate", resourceCulture);
+            }
+        }
+        
+        public static string lblArrivingType {
+            get {
+                return ResourceManager.GetString("lblArrivingType", resourceCulture);
+            }
+        }
+        
+        public static string lblBirthdate {
+            get {
+                return ResourceManager.GetString("lblBirthdate", resourceCulture);
+            }
+        }
+        
+        public static string lblBirthDate__Required {
+            get {
+                return ResourceManager.GetString("lblBirthDate__Required", resourceCulture);
+            }
+        }
+        
+        public static string lblBirthProcess {
+            get {
+                return ResourceManager.GetString("lblBirthProcess", resourceCulture);
+            }
+        }
+        
+        public static string lblBirthWeight {
+            get {
+                return ResourceManager.GetString("lblBirthWeight", resourceCulture);
+            }
+        }
+        
+        public static string lblBreedInformation {
+            get {
+                return ResourceManager.GetString("lblBreedInformation", resourceCulture);
+            }
+        }
+        
+        public static string lblBreedingOrganisation {
+            get {
+                return ResourceManager.GetString("lblBreedingOrganisation", resourceCulture);
+            }
+        }
+        
+        public static string lblBtState {
+            get {
+                return ResourceManager.GetString("lblBtState", resourceCulture);
+            }
+        }
+        
+        public static string lblBvdState {
+            get {
+                return ResourceManager.GetString("lblBvdState", resourceCulture);
+            }
+        }
+        
+        public static string lblCattleState {
+            get {
+                return ResourceManager.GetString("lblCattleState", resourceCulture);
+            }
+        }
+        
+        public static string lblCurrentHusbandry {
+            get {
+                return ResourceManager.GetString("lblCurrentHusbandry", resourceCulture);
+            }
+        }
+        
+        public static string lblDays {
+            get {
+                return ResourceManager.GetString("lblDays", resourceCulture);
+            }
+        }
+        
+        public static string lblEarTagNumberBarcode {
+            get {
+                return ResourceManager.GetString("lblEarTagNumberBarcode", resourceCulture);
+            }
+        }
+        
+        public static string lblEarTagNumberFather {
+            get {
+                return ResourceManager.GetString("lblEarTagNumberFather", resourceCulture);
+            }
+        }
+        
+        public static string lblEarTagNumberGeneticMother {
+            get {
+                return ResourceManager.GetString("lblEarTagNumberGeneticMother", resourceCulture);
+            }
+        }
+        
+        public static string lblEarTagNumberMother {
+            get {
+                return ResourceManager.GetString("lblEarTagNumberMother", resourceCulture);
+            }
+        }
+        
+        public static string lblEventDate {
+            get {
+                return ResourceManager.GetString("lblEventDate", resourceCulture);
+            }
+        }
+        
+        public static string lblFactory {
+            get {
+                return ResourceManager.GetString("lblFactory", resourceCulture);
+            }
+        }
+        
+        public static string lblFarmOfOrigin {
+            get {
+                return ResourceManager.GetString("lblFarmOfOrigin", resourceCulture);
+            }
+        }
+        
+        public static string lblFatherId {
+            get {
+                return ResourceManager.GetString("lblFatherId", resourceCulture);
+            }
+        }
+        
+        public static string lblGender {
+            get {
+                return ResourceManager.GetString("lblGender", resourceCulture);
+            }
+        }
+        
+        public static string lblInseminationDate {
+            get {
+                return ResourceManager.GetString("lblInseminationDate", resourceCulture);
+            }
+        }
+        
+        public static string lblIsCastrated {
+            get {
+                return ResourceManager.GetString("lblIsCastrated", resourceCulture);
+            }
+        }
+        
+        public static string lblIsPassportDesired {
+            get {
+                return ResourceManager.GetString("lblIsPassportDesired", resourceCulture);
+            }
+        }
+        
+        public static string lblLeaveDate {
+            get {
+                return ResourceManager.GetString("lblLeaveDate", resourceCulture);
+            }
+        }
+        
+        public static string lblLeaveReason {
+            get {
+                return ResourceManager.GetString("lblLeaveReason", resourceCulture);
+            }
+        }
+        
+        public static string lblLeavingType {
+            get {
+                return ResourceManager.GetString("lblLeavingType", resourceCulture);
+            }
+        }
+        
+        public static string lblLeft {
+            get {
+                return ResourceManager.GetString("lblLeft", resourceCulture);
+            }
+        }
+        
+        public static string lblMotherGeneticInformation {
+            get {
+                return ResourceManager.GetString("lblMotherGeneticInformation", resourceCulture);
+            }
+        }
+        
+        public static string lblMotherId {
+            get {
+                return ResourceManager.GetString("lblMotherId", resourceCulture);
+            }
+        }
+        
+        public static string lblMovements {
+            get {
+                return ResourceManager.GetString("lblMovements", resourceCulture);
+            }
+        }
+        
+        public static string lblMultipleBirth {
+            get {
+                return ResourceManager.GetString("lblMultipleBirth", resourceCulture);
+            }
+        }
+        
+        public static string lblName {
+            get {
+                return ResourceManager.GetString("lblName", resourceCulture);
+            }
+        }
+        
+        public static string lblNameFather {
+            get {
+                return ResourceManager.GetString("lblNameFather", resourceCulture);
+            }
+        }
+        
+        public static string lblNameMother {
+            get {
+                return ResourceManager.GetString("lblNameMother", resourceCulture);
+            }
+        }
+        
+        public static string lblNo {
+            get {
+                return ResourceManager.GetString("lblNo", resourceCulture);
+            }
+        }
+        
+        public static string lblOriginAnimalHusbandryBarcode {
+            get {
+                return ResourceManager.GetString("lblOriginAnimalHusbandryBarcode", resourceCulture);
+            }
+        }
+        
+        public static string lblOverallStatus {
+            get {
+                return ResourceManager.GetString("lblOverallStatus", resourceCulture);
+            }
+        }
+        
+        public static string lblPassword {
+            get {
+                return ResourceManager.GetString("lblPassword", resourceCulture);
+            }
+        }
+        
+        public static string lblPendulumHusbandry {
+            get {
+                return ResourceManager.GetString("lblPendulumHusbandry", resourceCulture);
+            }
+        }
+        
+        public static string lblRace {
+            get {
+                return ResourceManager.GetString("lblRace", resourceCulture);
+            }
+        }
+        
+        public static string lblRaceColor {
+            get {
+                return ResourceManager.GetString("lblRaceColor", resourceCulture);
+            }
+        }
+        
+        public static string lblRaceFather {
+            get {
+                return ResourceManager.GetString("lblRaceFather", resourceCulture);
+            }
+        }
+        
+        public static string lblRaceMother {
+            get {
+                return ResourceManager.GetString("lblRaceMother", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthBirthProcess {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthBirthProcess", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthBirthWeight {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthBirthWeight", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthBreedingOrganisation {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthBreedingOrganisation", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthInseminationDate {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthInseminationDate", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthMultipleBirth {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthMultipleBirth", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthRace {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthRace", resourceCulture);
+            }
+        }
+        
+        public static string lblRegisterBirthRaceColor {
+            get {
+                return ResourceManager.GetString("lblRegisterBirthRaceColor", resourceCulture);
+            }
+        }
+        
+        public static string lblReportingDate {
+            get {
+                return ResourceManager.GetString("lblReportingDate", resourceCulture);
+            }
+        }
+        
+        public static string lblRight {
+            get {
+                return ResourceManager.GetString("lblRight", resourceCulture);
+            }
+        }
+        
+        public static string lblSex {
+            get {
+                return ResourceManager.GetString("lblSex", resourceCulture);
+            }
+        }
+        
+        public static string lblShowAnimalList {
+            get {
+                return ResourceManager.GetString("lblShowAnimalList", resourceCulture);
+            }
+        }
+        
+        public static string lblShowAnimalListButton {
+            get {
+                return ResourceManager.GetString("lblShowAnimalListButton", resourceCulture);
+            }
+        }
+        
+        public static string lblStayStatus {
+            get {
+                return ResourceManager.GetString("lblStayStatus", resourceCulture);
+            }
+        }
+        
+        public static string lblUsername {
+            get {
+                return ResourceManager.GetString("lblUsername", resourceCulture);
+            }
+        }
+        
+        public static string lblVALMELINNumber {
+            get {
+                return ResourceManager.GetString("lblVALMELINNumber", resourceCulture);
+            }
+        }
+        
+        public static string lblWait {
+            get {
+                return ResourceManager.GetString("lblWait", resourceCulture);
+            }
+        }
+        
+        public static string lblYes {
+            get {
+                return ResourceManager.GetString("lblYes", resourceCulture);
+            }
+        }
+        
+        public static string msgAuthentificationErrorMessage {
+            get {
+                return ResourceManager.GetString("msgAuthentificationErrorMessage", resourceCulture);
+            }
+        }
+        
+        public static string msgAuthentificationErrorTitle {
+            get {
+                return ResourceManager.GetString("msgAuthentificationErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string msgCattleStatusRequestErrorTitle {
+            get {
+                return ResourceManager.GetString("msgCattleStatusRequestErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string msgNetworkError {
+            get {
+                return ResourceManager.GetString("msgNetworkError", resourceCulture);
+            }
+        }
+        
+        public static string msgNoSettingsVALMELINNumberAnimalListMessage {
+            get {
+                return ResourceManager.GetString("msgNoSettingsVALMELINNumberAnimalListMessage", resourceCulture);
+            }
+        }
+        
+        public static string msgNoSettingsVALMELINNumberAnimalListTitle {
+            get {
+                return ResourceManager.GetString("msgNoSettingsVALMELINNumberAnimalListTitle", resourceCulture);
+            }
+        }
+        
+        public static string msgNotificationResultErrorMessage {
+            get {
+                return ResourceManager.GetString("msgNotificationResultErrorMessage", resourceCulture);
+            }
+        }
+        
+        public static string msgNotificationResultSuccessMessage {
+            get {
+                return ResourceManager.GetString("msgNotificationResultSuccessMessage", resourceCulture);
+            }
+        }
+        
+        public static string msgNotificationResultTitle {
+            get {
+                return ResourceManager.GetString("msgNotificationResultTitle", resourceCulture);
+            }
+        }
+        
+        public static string msgServerError {
+            get {
+                return ResourceManager.GetString("msgServerError", resourceCulture);
+            }
+        }
+        
+        public static string msgUnknownError {
+            get {
+                return ResourceManager.GetString("msgUnknownError", resourceCulture);
+            }
+        }
+        
+        public static string msgWriteCattleArrivalBatchNotificationRequestErrorTitle {
+            get {
+                return ResourceManager.GetString("msgWriteCattleArrivalBatchNotificationRequestErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string msgWriteCattleLeavingBatchNotificationRequestErrorTitle {
+            get {
+                return ResourceManager.GetString("msgWriteCattleLeavingBatchNotificationRequestErrorTitle", resourceCulture);
+            }
+        }
+        
+        public static string NotificationType10 {
+            get {
+                return ResourceManager.GetString("NotificationType10", resourceCulture);
+            }
+        }
+        
+        public static string NotificationType20 {
+            get {
+                return ResourceManager.GetString("NotificationType20", resourceCulture);
+            }
+        }
+        
+        public static string NotificationType30 {
+            get {
+                return ResourceManager.GetString("NotificationType30", resourceCulture);
+            }
+        }
+        
+        public static string NotificationType40 {
+            get {
+                return ResourceManager.GetString("NotificationType40", resourceCulture);
+            }
+        }
+        
+        public static string titleAbout {
+            get {
+                return ResourceManager.GetString("titleAbout", resourceCulture);
+            }
+        }
+        
+        public static string titleAnimalDetailHead {
+            get {
+                return ResourceManager.GetString("titleAnimalDetailHead", resourceCulture);
+            }
+        }
+        
+        public static string titleAnimalList {
+            get {
+                return ResourceManager.GetString("titleAnimalList", resourceCulture);
+            }
+        }
+        
+        public static string titleAnimalListHead {
+            get {
+                return ResourceManager.GetString("titleAnimalListHead", resourceCulture);
+            }
+        }
+        
+        public static string titleAnimalStatusHead {
+            get {
+                return ResourceManager.GetString("titleAnimalStatusHead", resourceCulture);
+            }
+        }
+        
+        public static string titleBirthProcessPickerHead {
+            get {
+                return ResourceManager.GetString("titleBirthProcessPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleBreedingOrganisationPickerHead {
+            get {
+                return ResourceManager.GetString("titleBreedingOrganisationPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleEarTagNumberMotherPickerHead {
+            get {
+                return ResourceManager.GetString("titleEarTagNumberMotherPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleEarTagNumberPickerHead {
+            get {
+                return ResourceManager.GetString("titleEarTagNumberPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleEstrusHistoryHead {
+            get {
+                return ResourceManager.GetString("titleEstrusHistoryHead", resourceCulture);
+            }
+        }
+        
+        public static string titleGenderPickerHead {
+            get {
+                return ResourceManager.GetString("titleGenderPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleHelp {
+            get {
+                return ResourceManager.GetString("titleHelp", resourceCulture);
+            }
+        }
+        
+        public static string titleHistoryHead {
+            get {
+                return ResourceManager.GetString("titleHistoryHead", resourceCulture);
+            }
+        }
+        
+        public static string titleInfo {
+            get {
+                return ResourceManager.GetString("titleInfo", resourceCulture);
+            }
+        }
+        
+        public static string titleMore {
+            get {
+                return ResourceManager.GetString("titleMore", resourceCulture);
+            }
+        }
+        
+        public static string titleNotifications {
+            get {
+                return ResourceManager.GetString("titleNotifications", resourceCulture);
+            }
+        }
+        
+        public static string titleNotificationsHead {
+            get {
+                return ResourceManager.GetString("titleNotificationsHead", resourceCulture);
+            }
+        }
+        
+        public static string titleRaceColorPickerHead {
+            get {
+                return ResourceManager.GetString("titleRaceColorPickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleRacePickerHead {
+            get {
+                return ResourceManager.GetString("titleRacePickerHead", resourceCulture);
+            }
+        }
+        
+        public static string titleRegisterDryOffHead {
+            get {
+                return ResourceManager.GetString("titleRegisterDryOffHead", resourceCulture);
+            }
+        }
+        
+        public static string titleRegisterEstrusInseminationHead {
+            get {
+                return ResourceManager.GetString("titleRegisterEstrusInseminationHead", resourceCulture);
+            }
+        }
+        
+        public static string titleRegisterPregnancyCheckHead {
+            get {
+                return ResourceManager.GetString("titleRegisterPregnancyCheckHead", resourceCulture);
+            }
+        }
+        
+        public static string titleScan {
+            get {
+                return ResourceManager.GetString("titleScan", resourceCulture);
+            }
+        }
+        
+        public static string titleSettings {
+            get {
+                return ResourceManager.GetString("titleSettings", resourceCulture);
+            }
+        }
+        
+        public static string titleSettingsHead {
+            get {
+                return ResourceManager.GetString("titleSettingsHead", resourceCulture);
+            }
+        }
+        
+        public static string titleStayHead {
+            get {
+                return ResourceManager.GetString("titleStayHead", resourceCulture);
+            }
+        }
+        
+        public static string titleTerms {
+            get {
+                return ResourceManager.GetString("titleTerms", resourceCulture);
+            }
+        }
+        
+        public static string valInvalidEarTagNumberBarcode {
+            get {
+                return ResourceManager.GetString("valInvalidEarTagNumberBarcode", resourceCulture);
+            }
+        }
+        
+        public static string valInvalidOriginAnimalHusbandryBarcode {
+            get {
+                return ResourceManager.GetString("valInvalidOriginAnimalHusbandryBarcode", resourceCulture);
+            }
+        }
+        
+        public static string valInvalidOriginAnimalHusbandryIdentifier {
+            get {
+                return ResourceManager.GetString("valInvalidOriginAnimalHusbandryIdentifier", resourceCulture);
+            }
+        }
+
 
         public static string msgBirthDateNotSetTitle {
             get {

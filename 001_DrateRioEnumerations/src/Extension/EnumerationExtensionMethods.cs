@@ -273,7 +273,7 @@ namespace DrateRio.Enumerations.Extension
         /// </summary>
         public static string ToIsoCodeAlpha3(this EnumCountry p_EnumCountry)
         {
-            if(p_EnumCountry == EnumCountry.UNDEFINED)
+            if(p_EnumCountry == EnumCountry.Undefined)
                 return "$$$";
                 
             return p_EnumCountry.ToString().ToUpper();

@@ -48,6 +48,24 @@ namespace DrateRio.Enumerations.ResourceFiles {
             }
         }
         
+        public static string Empty {
+            get {
+                return ResourceManager.GetString("Empty", resourceCulture);
+            }
+        }
+        
+        public static string EnumPoultrySampleInvoiceTo_Undefined {
+            get {
+                return ResourceManager.GetString("EnumPoultrySampleInvoiceTo_Undefined", resourceCulture);
+            }
+        }
+        
+        public static string EnumPoultrySampleMaterial_Undefined {
+            get {
+                return ResourceManager.GetString("EnumPoultrySampleMaterial_Undefined", resourceCulture);
+            }
+        }
+        
         public static string EnumAccompanyingDocumentMode_OnlyDocument {
             get {
                 return ResourceManager.GetString("EnumAccompanyingDocumentMode_OnlyDocument", resourceCulture);

@@ -63,6 +63,15 @@ namespace DrateRio.Enumerations.UsedForDatabase
 		[Display(Name = "EnumGenus_Others", ResourceType = typeof(LocalizationForEnumerations))]
 		[EnumMember()]
 		[ExternalKey(11)]
-		Others = 11
+		Others = 11,
+		[EnumMember()]
+		[ExternalKey(12)]
+		AVIAN = 12,
+		[EnumMember()]
+		[ExternalKey(13)]
+		DOG = 13,
+		[EnumMember()]
+		[ExternalKey(14)]
+		CAT = 14
 	}
 }

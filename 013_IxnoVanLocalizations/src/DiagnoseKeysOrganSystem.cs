@@ -1,0 +1,9 @@
+namespace IxnoVan.Localizations
+{
+    /// <summary>
+    /// An organ system of the diagnosis keys, as IDiagnosisUtility hands it out.
+    /// </summary>
+    public class DiagnoseKeysOrganSystem
+    {
+    }
+}
