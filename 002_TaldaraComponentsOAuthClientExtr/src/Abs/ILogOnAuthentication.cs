@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Taldara.Components.OAuthClient.Extra.Abs
+{
+    public interface ILogOnAuthentication
+    {
+        Task<ILoginAuthResult> LoginAsync();
+    }
+}

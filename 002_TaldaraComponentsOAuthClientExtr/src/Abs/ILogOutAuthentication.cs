@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace Taldara.Components.OAuthClient.Extra.Abs
+{
+    public interface ILogOutAuthentication
+    {
+        Task<ILogoutAuthResult> LogoutAsync();
+    }
+}

@@ -1,0 +1,11 @@
+namespace Taldara.Components.OAuthClient.Extra.Abs
+{
+    public interface ILogoutAuthResult
+    {
+        bool HasError { get; set; }
+
+        string ErrorMessage { get; set; }
+
+        int? OAuthErrorCode { get; set; }
+    }
+}

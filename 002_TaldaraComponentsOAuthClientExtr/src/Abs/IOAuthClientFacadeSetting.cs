@@ -1,0 +1,10 @@
+namespace Taldara.Components.OAuthClient.Extra.Abs
+{
+    /// <summary>
+    /// Supplies the facade built from the current client options.
+    /// </summary>
+    public interface IOAuthClientFacadeSetting<T>
+    {
+        T Value { get; }
+    }
+}

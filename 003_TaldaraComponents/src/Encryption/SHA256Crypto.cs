@@ -1,0 +1,9 @@
+namespace Taldara.Components.Encryption
+{
+	/// <summary>
+	/// Handed to the text encryption util, which calls none of its members (see TextEncryptionUtil).
+	/// </summary>
+	public class SHA256Crypto : ISHA256Crypto
+	{
+	}
+}

@@ -1,0 +1,10 @@
+namespace Taldara.Components.Utilities
+{
+	/// <summary>
+	/// The text that goes with a barn.
+	/// </summary>
+	public interface IBarnLog
+	{
+		string GetLog();
+	}
+}

@@ -1,0 +1,7 @@
+namespace DrateRio.Xamarin.OAuthClient.Platforms.Common.AccessToken
+{
+	public interface IAccessTokenHelper
+	{
+		ParsedAccessTokenResponse ParseAccessToken(string encodedAccessToken);
+	}
+}

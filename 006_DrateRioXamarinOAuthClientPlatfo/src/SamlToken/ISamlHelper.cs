@@ -1,0 +1,7 @@
+namespace DrateRio.Xamarin.OAuthClient.Platforms.Common.SamlToken
+{
+	public interface ISamlHelper
+	{
+		ParsedSamlResponse ParseSamlResponse(SamlResponse samlResponse);
+	}
+}
