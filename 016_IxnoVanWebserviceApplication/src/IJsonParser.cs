@@ -1,4 +1,3 @@
-using IxnoVan.Foundation;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using Newtonsoft.Json.Linq;

@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using System.Net.Http;
-using VALMELIN.AnimalTracing.Portable.WS;
 using IxnoVan.Webservice.Responses;
 using System.Collections.Generic;
 using IxnoVan.Webservice.Requests;

@@ -16,6 +16,7 @@ using IxnoVan.Webservice.Responses;
 using IxnoVan.Webservice.Values;
 using VALMELIN.AnimalTracing;
 using AuthorizationResponse = VALMELIN.AnimalTracing.AuthorizationResponse;
+using Authorization = IxnoVan.Webservice.Values.Authorization;
 
 namespace IxnoVan.Webservice.Application
 {
@@ -275,7 +276,7 @@ namespace IxnoVan.Webservice.Application
 
             HttpResponseMessage httpResponseMessage = await GetHttpResponseMessage(requestUri, Configuration.AccessToken, RequestMethod.Get);
             _webserviceEventAnalytics.WebserviceEventLog(RequestMethod.Get + "PerformanceData");
-            DocumentContract contract = await _ixnoVanWsParser.ConvertToDocumentContract(httpResponseMessage);
+            DocumentResponse contract = await _ixnoVanWsParser.ConvertToDocumentContract(httpResponseMessage);
 			// The document arrives as a Base64 string. Invalid Base64 makes
 			// Convert.FromBase64String throw FormatException.
 			return Convert.FromBase64String(contract.Document);
@@ -320,7 +321,7 @@ namespace IxnoVan.Webservice.Application
             var requestUri = new Uri(sWsConfiguration.HostBaseURI, specificUri);
             var response = await GetHttpResponseMessage(requestUri, sWsConfiguration.AccessToken, RequestMethod.Get);
             _webserviceEventAnalytics.WebserviceEventLog(RequestMethod.Get + "LabReportDocument");
-            DocumentContract contract = await _ixnoVanWsParser.ConvertToDocumentContract(response);
+            DocumentResponse contract = await _ixnoVanWsParser.ConvertToDocumentContract(response);
 			// Same Base64 decoding as GetPerformanceDataAsync.
 			return Convert.FromBase64String(contract.Document);
         }

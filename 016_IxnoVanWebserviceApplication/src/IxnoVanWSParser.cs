@@ -1,8 +1,6 @@
 using System;
 using System.Threading.Tasks;
 using System.Net.Http;
-using VALMELIN.AnimalTracing.Portable.WS;
-using IxnoVan.Foundation;
 using IxnoVan.Webservice.Responses;
 using System.Json;
 using System.Collections.Generic;

@@ -1,15 +1,10 @@
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;
-using VALMELIN.AnimalTracing.Portable.WS;
-using VALMELIN.AnimalTracing.Portable;
-using VALMELIN.AnimalTracing.Portable.Environment.Configuration;
-using VALMELIN.AnimalTracing.Portable.Environment;
 using System.Threading;
 using Taldara.Components.Exceptions;
 using System.Net;
 using IxnoVan.Webservice.Responses;
-using IxnoVan.Foundation;
 using System.Collections.Generic;
 using System.Json;
 

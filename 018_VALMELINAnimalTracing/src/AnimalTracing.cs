@@ -9,7 +9,6 @@ using System.Xml;
 using VALMELIN.AnimalTracing.AnimalTracingDataObjects;
 using VALMELIN.AnimalTracing.DeformationDataObjects;
 using DrateRio.Enumerations.UsedForDatabase;
-using DrateRio.Enumerations.UsedForDatabase.AnimalTracing;
 using System.ServiceModel.Channels;
 using System.Net.Security;
 

@@ -116,4 +116,30 @@ namespace VALMELIN.AnimalTracing
 
         public virtual AnimalTracingVersion AnimalTracingVersion { get; }
     }
+
+    /// <summary>
+    /// Holds no state and only forwards to the two DefaultAnimalTracingConfiguration constructors,
+    /// so one instance can be shared and reused.
+    /// </summary>
+    public class VALMELINWebserviceConfigGenerator : IWebserviceConfigGenerator
+    {
+        /// <inheritdoc />
+        public IWebserviceConfiguration GenerateWebServiceConfiguration(string manufacturerKey, int lcid, string agateNumber, string agatePassword,
+            int? valmelinNumber)
+        {
+            // Without an access token this uses the account login only. A null valmelinNumber is passed
+            // on unchanged, so the configuration has to cope with a missing account number.
+            return new DefaultAnimalTracingConfiguration(manufacturerKey, lcid, agateNumber, agatePassword, valmelinNumber);
+        }
+
+        /// <inheritdoc />
+        public IWebserviceConfiguration GenerateWebServiceConfiguration(string manufacturerKey, int lcid, string agateNumber, string agatePassword,
+            string accessToken, string prefixEnvironment, int? valmelinNumber = null)
+        {
+            // The constructor takes prefixEnvironment first, unlike this method, which takes it
+            // second to last. Reordering the arguments to match would compile, because the
+            // neighbouring parameters are also strings, but it would silently swap values.
+            return new DefaultAnimalTracingConfiguration(prefixEnvironment, manufacturerKey, lcid, agateNumber, agatePassword, accessToken, valmelinNumber);
+        }
+    }
 }

@@ -19,7 +19,19 @@ namespace VALMELIN.AnimalTracing
         /// <summary>
         /// Version 3 of the Service
         /// </summary>
-        Version3
+        Version3,
+
+        /// <summary>
+        /// Version 1.6, named by the IxnoVan web service configuration
+        /// </summary>
+        v1_6,
+
+        /// <summary>
+        /// The VALMELIN app's names for the versions: Agate login, state login and OpenAuth token
+        /// </summary>
+        Agate = Version1,
+        State = Version2,
+        OpenAuth = Version3
     }
 
     /// <summary>

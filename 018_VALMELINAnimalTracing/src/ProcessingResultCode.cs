@@ -16,6 +16,10 @@ namespace VALMELIN.AnimalTracing
         InvalidNumberOfAnimals = 8,
         InvalidGroupAnimalWeight = 9,
         InvalidUELN = 10,
+        /// <summary>
+        /// The service already holds the same request; counted as success by the domain.
+        /// </summary>
+        Redundant = 11,
         DeadAnimal = 12,
         InvalidFromDate = 13,
         InvalidToDate = 14,
@@ -55,5 +59,10 @@ namespace VALMELIN.AnimalTracing
         SecondLeavingReasonBreedingOutOfRange = 2980,
         SlaughterNotificationMissing = 2981,
         SlaughterNotificationAlreadyExisting = 2982,
+
+        /// <summary>
+        /// The domain's name for <see cref="OK"/>.
+        /// </summary>
+        Ok = OK,
     }
 }

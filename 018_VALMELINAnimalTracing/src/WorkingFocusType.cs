@@ -33,5 +33,13 @@ namespace VALMELIN.AnimalTracing
         /// The only negative value, marking an unrecognised role.
         /// </summary>
         Unknow = -1,
+
+        /// <summary>
+        /// The VALMELIN domain's names for querying as the legal holder of a holding (type 3)
+        /// </summary>
+        LegalHolder = Farmer,
+        Husbandry = Farmer,
+        CompanyDetail = Farmer,
+        ArrivalNotification = Farmer,
     }
 }

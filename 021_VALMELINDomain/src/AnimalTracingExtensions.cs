@@ -245,7 +245,7 @@ namespace VALMELIN.Domain
         {
             var workingFocusArray = new WorkingFocusArray
                                     {
-                                        new WorkingFocus
+                                        new AnimalTracing.WorkingFocus
                                         {
                                             VALMELINNumber = valmelinNumber,
                                             WorkingFocusType = (int) workingFocusType

@@ -32,7 +32,8 @@ public static class AnimalTracingSoap
                 ctx.Response.Headers.WWWAuthenticate = "Basic realm=\"AnimalTracing\"";
                 return;
             }
-            var envelope = await XDocument.LoadAsync(ctx.Request.Body, LoadOptions.None, ctx.RequestAborted);
+            // Read as UTF-8 text: the client writes Message.ToString(), whose declaration says utf-16.
+            var envelope = XDocument.Parse(await new StreamReader(ctx.Request.Body, Encoding.UTF8).ReadToEndAsync(ctx.RequestAborted));
             var request = envelope.Root.Element(S + "Body")?.Elements().FirstOrDefault();
             XElement answer;
             lock (store)

@@ -5,5 +5,9 @@ namespace Taldara.Components.BarCode
 	/// </summary>
 	public interface IBarCodes
 	{
+		/// <summary>
+		/// Scans one barcode and returns its text, or null when the scan is cancelled.
+		/// </summary>
+		System.Threading.Tasks.Task<string> ScanAsync();
 	}
 }

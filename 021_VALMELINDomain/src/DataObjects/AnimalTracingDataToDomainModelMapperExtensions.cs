@@ -9,7 +9,7 @@ namespace VALMELIN.Domain.DataObjects
         /// </summary>
         internal static IWorkingFocus ToWorkingFocus(this GetWorkingFocusListData data)
         {
-            DataObjects.IWorkingFocus workingFocus = new DataObjects.WorkingFocus
+            IWorkingFocus workingFocus = new DataObjects.WorkingFocus
             {
                 RoleDescription = data.WorkingFocusDescription,
                 ValmelinNumber = data.ValmelinNumber

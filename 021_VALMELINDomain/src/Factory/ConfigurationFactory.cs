@@ -41,13 +41,13 @@ namespace VALMELIN.Domain.Factory
         /// </summary>
         public virtual void CreateConfiguration(string agateNumber, string agatePassword, int? valmelinNumber)
         {
-            // The username sent to the service comes from this call, and the locale LCID fixes the
+            // The manufacturer key sent to the service comes from this call, and the locale LCID fixes the
             // language of the requests.
             var barn = _farmHand.Manage(_manufacturerBarn, _manufacturerBarnLog);
             var lcid = _localeManager.GetAvailableLocale().LCID;
 
             Config = _webserviceConfigGenerator.GenerateWebServiceConfiguration(
-                username: barn,
+                manufacturerKey: barn,
                 lcid: lcid,
                 agateNumber: agateNumber,
                 agatePassword: agatePassword,
@@ -72,7 +72,7 @@ namespace VALMELIN.Domain.Factory
             var lcid = _localeManager.GetAvailableLocale().LCID;
 
             Config = _webserviceConfigGenerator.GenerateWebServiceConfiguration(
-                username: barn,
+                manufacturerKey: barn,
                 lcid: lcid,
                 agateNumber: agateNumber,
                 agatePassword: agatePassword,

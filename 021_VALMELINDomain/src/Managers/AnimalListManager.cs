@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Taldara.Components.Abs;
 using Taldara.Components.Database;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.DataObjects;

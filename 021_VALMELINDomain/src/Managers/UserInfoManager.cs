@@ -9,7 +9,6 @@ using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Enums;
 using VALMELIN.Domain.Factory;
-using VALMELIN.Domain.Messages;
 using VALMELIN.Domain.Utilities;
 
 namespace VALMELIN.Domain.Managers
@@ -206,7 +205,7 @@ namespace VALMELIN.Domain.Managers
 
                 await _currentLoginUserInfo.SetCurrentUserAsync(new UserInfo { AgateNumber = oAuthUserInfo.AgateNumber, Name = oAuthUserInfo.Name, VALMELINNumber = oAuthUserInfo.ValmelinNumber});
 
-                await _messageHub.SendAsync(new VALMELINCredentialsChanged(valmelinNumber: oAuthUserInfo.ValmelinNumber));
+                await _messageHub.SendAsync(new VALMELINCredentialsChanged(newVALMELINNumber: oAuthUserInfo.ValmelinNumber));
             }
 
             return confirmUser;

@@ -27,7 +27,7 @@ namespace VALMELIN.Domain.Managers
             // ResponseException with the service description.
             if (response.GetWorkingFocusListResult.Result.Code != 1)
             {
-                throw new AnimalTracing.ResponseException(string.Empty, response.GetWorkingFocusListResult.Result.Description);
+                throw new AnimalTracing.ResponseException(string.Empty, response.GetWorkingFocusListResult.Result.Description, null);
             }
 
             // 3 = LegalHolder | 4 = LivestockIndustry

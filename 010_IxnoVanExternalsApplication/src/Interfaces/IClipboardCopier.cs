@@ -1,0 +1,7 @@
+namespace IxnoVan.Externals.Interfaces
+{
+    public interface IClipboardCopier
+    {
+        void CopyTextToClipboard(string text);
+    }
+}
