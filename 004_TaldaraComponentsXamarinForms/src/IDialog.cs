@@ -60,5 +60,12 @@ namespace Taldara.Components.XamarinForms
     /// <param name="message">The message.</param>
     /// <param name="seconds">The length of time.</param>
     void ShowToast(string message, int seconds = 3);
+
+    /// <summary>
+    /// Shows the toast of the given kind.
+    /// </summary>
+    /// <param name="message">The message.</param>
+    /// <param name="toastNotificationType">The kind of message.</param>
+    void ShowToast(string message, Portable.ToastNotificationType toastNotificationType);
   }
 }

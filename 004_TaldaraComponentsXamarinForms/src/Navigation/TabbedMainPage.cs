@@ -174,7 +174,7 @@ namespace Taldara.Components.XamarinForms.Navigation
                 }
                 else
                 {
-                    throw new InvalidOperationException("The page and view model for " + pageName + " does not implement " + typeof(Navigation.ITaskHandlerAsync).FullName + ".");
+                    throw new InvalidOperationException("The page and view model for " + pageName + " does not implement " + typeof(ITaskHandlerAsync).FullName + ".");
                 }
 
                 // Check if the page in still in the navigation
