@@ -6,7 +6,6 @@ using System;
 using System.Net;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;
-using VALMELIN.AnimalTracing.Exceptions;
 using WebServiceAppVersionException = IxnoVan.Webservice.Exceptions.WebServiceAppVersionException;
 
 namespace IxnoVan.Domain

@@ -5,5 +5,8 @@ namespace IxnoVan.Localizations
     /// </summary>
     public class DiagnoseKeysOrganSystem
     {
+        public int Code { get; set; }
+
+        public string Description { get; set; }
     }
 }

@@ -41,5 +41,13 @@ namespace VALMELIN.AnimalTracing
         Husbandry = Farmer,
         CompanyDetail = Farmer,
         ArrivalNotification = Farmer,
+
+        /// <summary>
+        /// The IxnoVan app's names: no working focus selected (negative, as Unknow), and the
+        /// standard focus of a user without a VALMELIN number.
+        /// </summary>
+        Undefined = Unknow,
+        None = Unknow,
+        Standard = Guest,
     }
 }

@@ -4,13 +4,12 @@ using System.Linq;
 using System.Reflection;
 using Autofac;
 using DrateRio.Enumerations;
-using IxnoVan.Common.Enumeration;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
-using IxnoVan.Webservice.Contracts;
 using IxnoVan.Webservice.Requests;
 using IxnoVan.Webservice.Responses;
 using VALMELIN.AnimalTracing;
+using Gender = IxnoVan.Domain.Enums.Gender;
 using VALMELIN.Domain.DataObjects;
 
 namespace IxnoVan.Domain.DataObjects
@@ -356,7 +355,7 @@ namespace IxnoVan.Domain.DataObjects
             return entity as StockMedicationListItemData;
         }
 
-        public static IEnumerable<CompendiumData> ToDomainModel(ZoCompendiumResponse response)
+        public static IEnumerable<CompendiumData> ToDomainModel(this ZoCompendiumResponse response)
         {
             var resultList = new List<CompendiumData>();
             // A null response or a null compendium gives an empty list.

@@ -1,5 +1,4 @@
 using Taldara.Components.Database;
-using IxnoVan.Domain.Models;
 namespace IxnoVan.Domain.DataObjects
 {
     /// <summary>

@@ -1,6 +1,5 @@
 using Taldara.Components.Database;
 using IxnoVan.Common;
-using IxnoVan.Domain.Models;
 
 namespace IxnoVan.Domain.DataObjects
 {

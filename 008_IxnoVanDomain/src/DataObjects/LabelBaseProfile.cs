@@ -1,5 +1,4 @@
 using IxnoVan.Common;
-using IxnoVan.Domain.Models;
 namespace IxnoVan.Domain.DataObjects
 {
     /// <summary>

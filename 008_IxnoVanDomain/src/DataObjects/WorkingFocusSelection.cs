@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using IxnoVan.Domain.Enums;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 using VALMELIN.Domain.Enums;
 
 namespace IxnoVan.Domain.DataObjects

@@ -1,6 +1,7 @@
 using Taldara.Components.Database;
 using IxnoVan.Domain.Enums;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.Domain.DataObjects
 {

@@ -1,7 +1,6 @@
 using System.Threading.Tasks;
 using VALMELIN.Domain;
 using IxnoVan.Domain.DataObjects;
-using VALMELIN.Domain.Enumerations;
 
 namespace IxnoVan.Domain.Interfaces
 {

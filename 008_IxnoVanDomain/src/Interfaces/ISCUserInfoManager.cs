@@ -3,6 +3,7 @@ using IxnoVan.Domain.Enums;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 using VALMELIN.Domain;
 using VALMELIN.Domain.Managers;
 

@@ -27,7 +27,7 @@ namespace IxnoVan.Domain.Interfaces
         /// </summary>
         /// <param name="isHusbandrySelectedValmelinNumberRespected">Whether the valmelin number selected for the husbandry is respected</param>
         /// <returns>Returns the task</returns>
-        Task ResetDefaultConfigAsync(bool isHusbandrySelectedValmelinNumberRespected);
+        Task ResetDefaultConfigAsync(bool isHusbandrySelectedValmelinNumberRespected = false);
 
         /// <summary>
         /// Resets the label base service config

@@ -1,6 +1,7 @@
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Enums;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.Domain.Interfaces
 {

@@ -12,6 +12,7 @@ using IxnoVan.Localizations;
 using VALMELIN.Domain;
 using WFType = VALMELIN.AnimalTracing.WorkingFocusType;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.Domain.Interfaces
 {
@@ -68,7 +69,8 @@ namespace IxnoVan.Domain.Interfaces
                                                                 appDeviceInfoMetadata,
                                                                 workingFocus,
                                                                 (int)labelEarTagType,
-                                                                amount
+                                                                amount,
+                                                                null
                                                             )
                                         );          
             // This check must run before the messages below, so listeners never get a success

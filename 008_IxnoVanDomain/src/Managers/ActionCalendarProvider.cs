@@ -71,7 +71,7 @@ namespace IxnoVan.Domain.Managers
 
             foreach (var actionCalendar in actionCalendars)
             {
-                var breedingStatus = cattleBreedingStati?.FirstOrDefault(status => string.Equals(status.EarTagNumber, actionCalendar.EarTagNumber, StringComparison.InvariantCultureIgnoreCase))?.BreedingStatus ?? (int)BreedingStatusEnum.NotYet;
+                var breedingStatus = cattleBreedingStati?.FirstOrDefault(status => string.Equals(status.EarTagNumber, actionCalendar.EarTagNumber, StringComparison.InvariantCultureIgnoreCase))?.BreedingStatus ?? (int)BreedingStatusEnum.NoStatus;
                 actionCalendar.BreedingStatus = (BreedingStatusEnum)breedingStatus;
             }
         }

@@ -8,6 +8,7 @@ namespace IxnoVan.Domain.Managers
     using IxnoVan.Domain.DataObjects;
     using IxnoVan.Domain.Interfaces;
     using VALMELIN.AnimalTracing;
+    using WorkingFocus = VALMELIN.AnimalTracing.WorkingFocus;
     using VALMELIN.Domain.DataObjects;
 
     public class AnimalDetailProvider : IAnimalDetailProvider

@@ -100,7 +100,7 @@ namespace IxnoVan.Domain.Managers
                 AnimalHusbandryStreet = requestParam.DestinationAnimalHusbandryStreet,
                 AnimalHusbandryCity = requestParam.DestinationAnimalHusbandryCity,
                 AnimalHusbandryZipcode = requestParam.DestinationAnimalHusbandryZipcode,
-                IntendedUse = (UsedForDatabase.EnumIntendedUse) requestParam.DestinationIntendedUse,
+                IntendedUse = (DrateRio.Enumerations.UsedForDatabase.EnumIntendedUse) requestParam.DestinationIntendedUse,
                 VALMELINNumber = requestParam.DestinationVALMELINNumber
             };
 

@@ -42,7 +42,7 @@ namespace IxnoVan.Domain.Managers
 
             // The configuration is reset to use the manufacturer key before the first request, and
             // it happens only once per batch rather than once per cow.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(useManufacturerKey: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
 
             var potentialPregnantCattleResult = new List<PotentialPregnantCowData>();
             foreach (var requestParam in potentialPregnantCowRequestParams)

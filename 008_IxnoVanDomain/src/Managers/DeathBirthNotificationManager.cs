@@ -8,6 +8,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing.DeformationDataObjects;
 using VALMELIN.AnimalTracing;
+using WorkingFocus = VALMELIN.AnimalTracing.WorkingFocus;
 using VALMELIN.Domain;
 using VALMELIN.Domain.DataObjects;
 using WriteCattleDeformationNotificationResponse = VALMELIN.AnimalTracing.DeformationDataObjects.WriteCattleDeformationNotificationResponse;
@@ -73,7 +74,7 @@ namespace IxnoVan.Domain.Managers
         {
             // The web service configuration is reset before the null guard runs, so a null
             // argument still triggers a reset.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(notifySivSelected: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
 
             ParameterCheckHandler.ArgumentNullGuard(deathBirthData);
 
@@ -240,7 +241,7 @@ namespace IxnoVan.Domain.Managers
                 new WorkingFocus
                 {
                     VALMELINNumber = _valmelinNumberSelectionStatus.CurrentValmelinNumber.Value,
-                    WorkingFocusType = WorkingFocusType.HusbandryOrganisation
+                    WorkingFocusType = (int)WorkingFocusType.Husbandry
                 }
             };
 
@@ -317,7 +318,7 @@ namespace IxnoVan.Domain.Managers
         {
             // The configuration is reset before delegating to the wrapped provider, the same way
             // the submission path does.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(notifySivSelected: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
             return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(
                 _possibleFathersProvider.GetZoPossibleFathersAsync(birthDate, cowEarTagNumber));
         }

@@ -1,6 +1,5 @@
 using Taldara.Components.ComponentMessaging;
 using IxnoVan.Domain.DataObjects;
-using IxnoVan.Domain.Localizations;
 using System;
 using System.Net.Http;
 using System.Threading.Tasks;

@@ -35,7 +35,7 @@ namespace IxnoVan.Domain.Managers
         public virtual async Task<AnimalHusbandryMemberships> GetAsync()
         {
             // The web service configuration is reset before either register call is made.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(notifySivSelected: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
 
             // Memberships are fetched before the code list, so a failed membership result throws
             // before the codes are requested.

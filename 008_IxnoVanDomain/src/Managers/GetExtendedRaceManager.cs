@@ -33,9 +33,9 @@ namespace IxnoVan.Domain.Managers
             VALMELIN.Domain.Utilities.ProcessingResultExtensions.HandleResponseProcessingResult(response.GetCodesResult.Result);
 
             // We need to have separate rhaetian grey here to not let them be filtered by race color in view models because there are no colors of this race
-            var extendedKeys = new List<int>{(int)IxnoVan.Domain.Enums.CattleRace.RhaetianGrey};
+            var extendedKeys = new List<int>{(int)IxnoVan.Domain.Enums.CattleRace.RhaetianGreyCattle};
 
-            // Only codes whose key equals CattleRace.RhaetianGrey are kept.
+            // Only codes whose key equals CattleRace.RhaetianGreyCattle are kept.
             var extendedRaces = response.GetCodesResult.Codes?.Where(c => extendedKeys.Contains(c.Key))?.ToList();
             var races = new List<ExtendedRace>();
             // The result is always a list, which is empty when the service returns no codes or no

@@ -1,20 +1,15 @@
-using IxnoVan.Common.Events;
 using IxnoVan.Domain.Common;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.Webservice;
-using VALMELIN.Domain.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Domain.Exceptions;
-using IxnoVan.Domain.Services;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers

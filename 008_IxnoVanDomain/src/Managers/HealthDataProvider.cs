@@ -7,11 +7,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Domain.Exceptions;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers

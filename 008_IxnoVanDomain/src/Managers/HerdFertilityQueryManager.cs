@@ -7,14 +7,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using IxnoVan.Common;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Common.Interfaces;
 using IxnoVan.Domain.Common;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Exceptions;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers

@@ -4,19 +4,14 @@ using IxnoVan.Webservice;
 using IxnoVan.Webservice.Requests;
 using IxnoVan.Webservice.Responses;
 using VALMELIN.Domain.DataObjects;
-using VALMELIN.Domain.Enum;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Domain.Common;
-using IxnoVan.Domain.DataObjects.Requests;
 using IxnoVan.Domain.Exceptions;
-using VALMELIN.Domain.Interfaces;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers

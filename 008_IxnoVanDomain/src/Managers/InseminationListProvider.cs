@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using IxnoVan.Domain.Common;
-using IxnoVan.Domain.DataObjects.Requests;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
 

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Webservice.Interfaces;
-using IxnoVan.Webservice.Messages;
 using IxnoVan.Webservice.Requests;
 using IxnoVan.Webservice.Responses;
 

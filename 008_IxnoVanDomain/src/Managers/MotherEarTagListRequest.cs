@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using IxnoVan.Domain.Interfaces;
 using VALMELIN.AnimalTracing;
+using WorkingFocus = VALMELIN.AnimalTracing.WorkingFocus;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Localizations;
 using System;

@@ -52,10 +52,10 @@ namespace IxnoVan.Domain.Managers
         /// <returns>IEnumerable BrokerValue</returns>
         public virtual async Task<IEnumerable<BrokerValue>> GetBrokerListAsync()
         {
-            // Lists every BrokerEnum member except none, in Enum.GetValues order. Code is the same
+            // Lists every BrokerEnum member except None, in Enum.GetValues order. Code is the same
             // int that OrderCertificationAsync sends, and Description is the member name, not a
             // localized text.
-            return await Task.FromResult(Enum.GetValues(typeof(BrokerEnum)).Cast<BrokerEnum>().Where(broker => broker != BrokerEnum.none).Select(broker => new BrokerValue
+            return await Task.FromResult(Enum.GetValues(typeof(BrokerEnum)).Cast<BrokerEnum>().Where(broker => broker != BrokerEnum.None).Select(broker => new BrokerValue
             {
                 Code = (int)broker,
                 Description = broker.ToString()
@@ -68,8 +68,8 @@ namespace IxnoVan.Domain.Managers
         /// <returns>IEnumerable TradeMarkProgramValue</returns>
         public virtual async Task<IEnumerable<TradeMarkProgramValue>> GetTrademarkProgramListAsync()
         {
-            // Built the same way as the broker list, leaving out TrademarkProgramEnum.none.
-            return await Task.FromResult(Enum.GetValues(typeof(TrademarkProgramEnum)).Cast<TrademarkProgramEnum>().Where(broker => broker != TrademarkProgramEnum.none).Select(broker => new TradeMarkProgramValue
+            // Built the same way as the broker list, leaving out TrademarkProgramEnum.None.
+            return await Task.FromResult(Enum.GetValues(typeof(TrademarkProgramEnum)).Cast<TrademarkProgramEnum>().Where(broker => broker != TrademarkProgramEnum.None).Select(broker => new TradeMarkProgramValue
             {
                 Code = (int)broker,
                 Description = broker.ToString()

@@ -36,8 +36,8 @@ namespace IxnoVan.Domain.Managers
         /// </summary>
         public virtual async Task<IOtherFeaturesManager> InitAsync()
         {
-            // Both Test and DevTest count as a testing environment.
-            IsUnderTestingEnvironment = _environmentSetter.Environment == ServerEnvironment.Test || _environmentSetter.Environment == ServerEnvironment.DevTest;
+            // Test counts as the testing environment.
+            IsUnderTestingEnvironment = _environmentSetter.Environment == ServerEnvironment.Test;
             // A VALMELIN number from either the current selection or the logged-in user is enough to
             // count as valid.
             IsValidCurrentVALMELINNumber = _valmelinNumberSelectionStatus.CurrentValmelinNumber != null || _currentLoginUserInfo.CurrentUser?.VALMELINNumber != null;

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.Webservice.Interfaces;
@@ -27,7 +28,7 @@ namespace IxnoVan.Domain.Managers
             // Failures from every source are reported under the same "checking possible father
             // failed" title.
             var result = await HandleRequestTaskAsync<IEnumerable<PossibleFatherResponse>>(Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetSwissGenZoFatherListAsync(birthDate, cowEarTagNumber));
-            return ToDomain(result);
+            return result.ToDomain();
         }
 
         public virtual async Task<IEnumerable<IBirthPossibleFatherBull>> GetNaturalBullsAsPossibleFathersAsync()
@@ -36,7 +37,7 @@ namespace IxnoVan.Domain.Managers
                 await HandleRequestTaskAsync<IEnumerable<BreedingBullResponse>>(
                     Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetBreedingBullsAsync());
 
-            return ToDomain(breedingBulls);
+            return breedingBulls.ToDomain();
         }
 
         public virtual async Task<IEnumerable<IBirthPossibleFatherBull>> GetSemenBullsAsPossibleFathersAsync()
@@ -44,7 +45,7 @@ namespace IxnoVan.Domain.Managers
             // Semen bulls come from the ZO seed list, not from the breeding bulls.
             var seeds = await HandleRequestTaskAsync<IEnumerable<SeedInfoResponse>>(Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetZoBullSeedsAsync());
 
-            return ToDomain(seeds);
+            return seeds.ToDomain();
         }
 
         public virtual async Task<IEnumerable<IBirthPossibleFatherBull>> GetShbBullsAsPossibleFathersAsync()
@@ -53,7 +54,7 @@ namespace IxnoVan.Domain.Managers
             // lists respectively; keep them matched to the method names.
             var seeds = await HandleRequestTaskAsync<IEnumerable<ZoBreedingBullResponse>>(Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetZoBullsAsync(1));
 
-            return ToDomain(seeds);
+            return seeds.ToDomain();
         }
 
         public virtual async Task<IEnumerable<IBirthPossibleFatherBull>> GetBvchBullsAsPossibleFathersAsync()
@@ -62,7 +63,7 @@ namespace IxnoVan.Domain.Managers
                 await HandleRequestTaskAsync<IEnumerable<ZoBreedingBullResponse>>(
                     Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetZoBullsAsync(2));
 
-            return ToDomain(breedingBulls);
+            return breedingBulls.ToDomain();
         }
 
         public virtual async Task<IEnumerable<IBirthPossibleFatherBull>> GetMeatBreedBullsAsPossibleFathersAsync()
@@ -71,7 +72,7 @@ namespace IxnoVan.Domain.Managers
                 await HandleRequestTaskAsync<IEnumerable<ZoBreedingBullResponse>>(
                     Localized.msgTitleCheckingPossibleFatherFailed, _ixnoVanWs.GetZoBullsAsync(3));
 
-            return ToDomain(breedingBulls);
+            return breedingBulls.ToDomain();
         }
     }
 }

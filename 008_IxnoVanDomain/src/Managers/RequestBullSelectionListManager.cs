@@ -2,13 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Exceptions;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers
@@ -73,8 +71,8 @@ namespace IxnoVan.Domain.Managers
                         zoBullSeedContracts.Select(
                             contract => contract.ToSeedInfoDomain(_seedInfoFactory)));
                     break;
-                case Enums.InBreedingDegreeInfoBullType.FromRaldatecBreedingBullList:
-                case Enums.InBreedingDegreeInfoBullType.FromBreedingBullListNorreno:
+                case Enums.InBreedingDegreeInfoBullType.FromShbBreedingBullList:
+                case Enums.InBreedingDegreeInfoBullType.FromBreedingBullListBvch:
                 case Enums.InBreedingDegreeInfoBullType.FromTheBullList:
                     // These three sources share one call, and the enum value is passed as the list
                     // id, so their numeric values must match what the service expects.

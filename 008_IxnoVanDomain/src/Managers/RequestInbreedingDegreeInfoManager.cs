@@ -2,13 +2,10 @@ using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Webservice;
 using IxnoVan.Webservice.Requests;
-using VALMELIN.Domain.Enum;
 using System.Threading.Tasks;
-using IxnoVan.Common.Exceptions;
 using IxnoVan.Domain.Exceptions;
 using IxnoVan.Webservice.Exceptions;
 using IxnoVan.Webservice.Interfaces;
-using VALMELIN.Domain.Services;
 using Xamarin.Essentials;
 
 namespace IxnoVan.Domain.Managers

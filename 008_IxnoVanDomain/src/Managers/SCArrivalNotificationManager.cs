@@ -10,7 +10,6 @@ using SmartW = IxnoVan.Localizations.Localized;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Domain;
 using VALMELIN.Domain.DataObjects;
-using VALMELIN.Domain.Exceptions;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Domain.Utilities;
 

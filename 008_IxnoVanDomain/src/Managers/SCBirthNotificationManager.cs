@@ -72,8 +72,8 @@ namespace IxnoVan.Domain.Managers
 			// goes out as false. The caller's object is changed in place, so submitting the same
 			// data twice flips the value back.
 			birthNotificationData.IsPassportDesired = ((!birthNotificationData.IsPassportDesired.HasValue) ? default(bool?) : new bool?(!birthNotificationData.IsPassportDesired.GetValueOrDefault()));
-			// Logs the service out and restores the default configuration before the birth calls.
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
+			// Restores the default configuration before the birth calls.
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
 			StringBuilder successMessage = new StringBuilder();
 			string status = await SubmitBirthAsync(birthNotificationData);
 			successMessage.AppendLine(status);
@@ -98,7 +98,7 @@ namespace IxnoVan.Domain.Managers
 		/// </summary>
 		protected virtual async System.Threading.Tasks.Task<string> SubmitBirthAsync(VALMELIN.Domain.DataObjects.BirthNotificationData birthNotificationData)
 		{
-			WriteCattleBirthNotificationResponse writeCattleBirthNotificationResponse = await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleBirthNotificationAsync(CreateCattleBirthData(birthNotificationData)));
+			WriteCattleBirthNotificationResponse writeCattleBirthNotificationResponse = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleBirthNotificationAsync(CreateCattleBirthData(birthNotificationData)));
 			string description = writeCattleBirthNotificationResponse.WriteCattleBirthNotificationResult?.Result?.Description;
 			// The null-conditional chain means a missing result or status does not throw here. It
 			// falls through to the return.
@@ -162,7 +162,7 @@ namespace IxnoVan.Domain.Managers
 			{
 				return string.Empty;
 			}
-			WriteCattleDeformationNotificationResponse writeCattleDeformationNotificationResponse = await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleDeformationNotificationAsync(earTagNumber, deformationKey.Value));
+			WriteCattleDeformationNotificationResponse writeCattleDeformationNotificationResponse = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleDeformationNotificationAsync(earTagNumber, deformationKey.Value));
 			if (writeCattleDeformationNotificationResponse == null)
 			{
 				return string.Empty;
@@ -212,7 +212,7 @@ namespace IxnoVan.Domain.Managers
 				},
 				VALMELINNumber = cattleBreedingAttributesWriteRequest.ValmelinNumber
 			};
-			VALMELIN.AnimalTracing.WriteCattleBreedingAttributesBatchResponse writeCattleBreedingAttributesBatchResponse = await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleBreedingAttributesBatchAsync(writeCattleBreedingAttributesBatchRequest));
+			VALMELIN.AnimalTracing.WriteCattleBreedingAttributesBatchResponse writeCattleBreedingAttributesBatchResponse = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalTracing.WriteCattleBreedingAttributesBatchAsync(writeCattleBreedingAttributesBatchRequest));
 			// This runs before the description is used, so an unsuccessful result never reaches
 			// the success message.
 			VALMELIN.Domain.Utilities.ProcessingResultExtensions.HandleResponseProcessingResult(writeCattleBreedingAttributesBatchResponse.WriteCattleBreedingAttributesBatchResult.Result);
@@ -228,38 +228,38 @@ namespace IxnoVan.Domain.Managers
 		/// </summary>
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetZoPossibleFathersAsync(System.DateTime birthDate, string cowEarTagNumber)
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetZoPossibleFathersAsync(birthDate, cowEarTagNumber));
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetZoPossibleFathersAsync(birthDate, cowEarTagNumber));
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetNaturalBullsAsPossibleFathersAsync()
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetNaturalBullsAsPossibleFathersAsync());
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetNaturalBullsAsPossibleFathersAsync());
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetSemenBullsAsPossibleFathersAsync()
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetSemenBullsAsPossibleFathersAsync());
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetSemenBullsAsPossibleFathersAsync());
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetShbBullsAsPossibleFathersAsync()
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetShbBullsAsPossibleFathersAsync());
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetShbBullsAsPossibleFathersAsync());
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetBvchBullsAsPossibleFathersAsync()
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetBvchBullsAsPossibleFathersAsync());
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetBvchBullsAsPossibleFathersAsync());
 		}
 
 		public virtual async System.Threading.Tasks.Task<System.Collections.Generic.IEnumerable<IxnoVan.Domain.DataObjects.IBirthPossibleFatherBull>> GetMeatBreedBullsAsPossibleFathersAsync()
 		{
-			await _webserviceConfigurator.ResetDefaultConfigAsync(logoutServiceBefore: true);
-			return await IxnoVan.Domain.Managers.IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetMeatBreedBullsAsPossibleFathersAsync());
+			await _webserviceConfigurator.ResetDefaultConfigAsync();
+			return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_possibleFathersProvider.GetMeatBreedBullsAsPossibleFathersAsync());
 		}
 	}
 }

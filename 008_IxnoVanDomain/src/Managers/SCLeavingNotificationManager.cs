@@ -38,7 +38,7 @@ namespace IxnoVan.Domain.Managers
         {
             // The manufacturer key configuration has to be in place before the write request goes
             // out.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(useManufacturerKey: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
             var response = await AnimalTracingExceptionHandler.HandleRequestTaskAsync(
                 _animalTracing.WriteCattleLeavingBatchNotificationAsync(animalLeavingAggregateEntity
                     .ToCattleLeavingDataArray()), VALMELIN.Localizations.Localized.msgWriteCattleLeavingBatchNotificationRequestErrorTitle);
@@ -87,9 +87,9 @@ namespace IxnoVan.Domain.Managers
             // NullReferenceException rather than DomainException.
             var results = response.WriteCattleLeavingBatchNotificationResult.Resultdetails;
             var successfulResults =
-                results.Where(w => w.Result.Code == (int) ProcessingStatus.Success).ToList();
+                results.Where(w => w.Result.Code == (int) ProcessingResultCode.Ok).ToList();
             var failedResults =
-                results.Where(w => w.Result.Code != (int) ProcessingStatus.Success).ToList();
+                results.Where(w => w.Result.Code != (int) ProcessingResultCode.Ok).ToList();
 
             // Invalid result
             if (!successfulResults.Any() && !failedResults.Any())
@@ -108,7 +108,7 @@ namespace IxnoVan.Domain.Managers
             // per-animal failures are dropped. Otherwise only the failures are returned, which can
             // be empty.
             if (response.WriteCattleLeavingBatchNotificationResult.Result.Code ==
-                (int) ProcessingStatus.Success)
+                (int) ProcessingResultCode.Ok)
             {
                 return (true, successDictionary);
             }

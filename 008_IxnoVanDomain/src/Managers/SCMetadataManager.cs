@@ -5,7 +5,6 @@ namespace IxnoVan.Domain.Managers
     using System.Text.Json;
     using System.Threading.Tasks;
     using Taldara.Components.Database;
-    using Taldara.Components.Utilities.Exceptions;
     using IxnoVan.Domain.DataObjects;
     using IxnoVan.Domain.Enums;
     using IxnoVan.Domain.Interfaces;
@@ -195,8 +194,8 @@ namespace IxnoVan.Domain.Managers
         public virtual async Task<BullType> GetZoInseminationBullTypeAsync()
         {
             var dbItems = (await _repository.GetAsync(m => m.Key == SCMetadataKeys.InseminationBullType))?.ToList() ?? new System.Collections.Generic.List<Metadata>();
-            // Falls back to BullType.ZO_Unknown when nothing is stored.
-            return dbItems.Any() ? JsonSerializer.Deserialize<BullType>(dbItems.Last().Value) : BullType.ZO_Unknown;
+            // Falls back to BullType.FromSeedStock when nothing is stored.
+            return dbItems.Any() ? JsonSerializer.Deserialize<BullType>(dbItems.Last().Value) : BullType.FromSeedStock;
         }
 
         /// <inheritdoc/>

@@ -8,9 +8,7 @@ using IxnoVan.Domain.Interfaces;
 using SmartW = IxnoVan.Localizations.Localized;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.DataObjects;
-using VALMELIN.Domain.Exceptions;
 using VALMELIN.Domain.Managers;
-using VALMELINDomainCommon = VALMELIN.Domain.Common;
 
 
 namespace IxnoVan.Domain.Managers

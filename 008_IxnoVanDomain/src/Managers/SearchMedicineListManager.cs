@@ -1,7 +1,6 @@
 namespace IxnoVan.Domain.Managers
 {
     using Taldara.Components.ComponentMessaging;
-    using Taldara.Components.Utilities.Exceptions;
     using IxnoVan.Domain.DataObjects;
     using IxnoVan.Domain.Event_Messages;
     using IxnoVan.Domain.Interfaces;

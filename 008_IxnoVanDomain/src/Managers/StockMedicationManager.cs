@@ -1,7 +1,6 @@
 namespace IxnoVan.Domain.Managers
 {
     using Taldara.Components.ComponentMessaging;
-    using Taldara.Components.Utilities.Exceptions;
     using IxnoVan.Common.Interfaces;
     using IxnoVan.Domain.DataObjects;
     using IxnoVan.Domain.Event_Messages;
@@ -45,9 +44,8 @@ namespace IxnoVan.Domain.Managers
         /// <inheritdoc />
         public virtual async Task<IEnumerable<StockMedicationListItemData>> GetStockMedicinesAsync()
         {
-            // Resets the webservice configuration with the fallback URL disabled before each stock
-            // request, so the call goes only to the default endpoint.
-            await _webserviceConfigurator.ResetDefaultConfigAsync(disableFallbackUrl: true);
+            // Resets the webservice configuration before each stock request.
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
             // The set is filled as a side effect of InitializeSet. Errors are routed through the
             // handler under the stock-medicine title before the list is read back.
             await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(Localized.titleStockMedicine, _stockMedicationSetProvider.InitializeSet());
@@ -70,7 +68,7 @@ namespace IxnoVan.Domain.Managers
         /// <inheritdoc />
         public virtual async Task<long> SaveMedicineAsync(StockMedicationData medication, string eartagNumber)
         {
-            await _webserviceConfigurator.ResetDefaultConfigAsync(disableFallbackUrl: true);
+            await _webserviceConfigurator.ResetDefaultConfigAsync();
             var registerZoMedicationRequest = new RegisterZoMedicationRequest
             {
                 CriticalAntibiotics = medication.IsCriticalAntibiotics,

@@ -7,6 +7,7 @@ using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 namespace IxnoVan.Domain.Managers
 {
     /// <summary>

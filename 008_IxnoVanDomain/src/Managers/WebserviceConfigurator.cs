@@ -87,7 +87,7 @@ namespace IxnoVan.Domain.Managers
         /// Sets the configuration using user infomration.
         /// </summary>
         /// <param name="isHusbandrySelectedValmelinNumberRespected">Husbandry selected valmelin number has priority.</param>
-        public virtual async Task ResetDefaultConfigAsync(bool isHusbandrySelectedValmelinNumberRespected)
+        public virtual async Task ResetDefaultConfigAsync(bool isHusbandrySelectedValmelinNumberRespected = false)
         {
             var param = await GetConfigSettingRequestParam(isHusbandrySelectedValmelinNumberRespected);
             await SetDefaultConfigAsync(param);
@@ -239,9 +239,9 @@ namespace IxnoVan.Domain.Managers
             {
                 case ServerEnvironment.Test:
                     return "https://test-api.labelbase.ch";
-                case ServerEnvironment.QS:
+                case ServerEnvironment.Qs:
                     return "https://qs-api.labelbase.ch";
-                case ServerEnvironment.PROD:
+                case ServerEnvironment.Prod:
                 default:
                     return "https://api.labelbase.ch";
             }

@@ -38,15 +38,13 @@ namespace IxnoVan.Domain.Managers
             // second is dropped the result is numbered 0 and 1.
             int index = 0;
             List = (from data in _workingFocusContractList
-                    where (data.WorkingFocusType.HasValue && (data.WorkingFocusType == WorkingFocusType.PrimaryProductionSystem ||
-                                                               data.WorkingFocusType == WorkingFocusType.EmbryoExportingLocation ||
-                                                               data.WorkingFocusType == WorkingFocusType.CattleYard)) &&
+                    where data.WorkingFocusType == (int)WorkingFocusType.Husbandry &&
                                                                data.ValmelinNumber.HasValue
                     select new WorkingFocusSelection(data, index++)).ToList();
 
-            // A guest role is required whenever no entry is a cattle yard, and also when the list
+            // A guest role is required whenever no entry is a husbandry, and also when the list
             // is empty.
-            IsGuestRoleRequired = _workingFocusContractList.All(data => data.WorkingFocusType != WorkingFocusType.CattleYard);
+            IsGuestRoleRequired = _workingFocusContractList.All(data => data.WorkingFocusType != (int)WorkingFocusType.Husbandry);
 
             return this;
         }

@@ -1,6 +1,7 @@
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.Domain.Managers
 {

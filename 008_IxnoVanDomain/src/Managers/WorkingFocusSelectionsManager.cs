@@ -100,8 +100,8 @@ namespace IxnoVan.Domain.Managers
             // other species stays in.
             return workingFocusSelections .Where(selection => selection.Genera != null &&
                                                               selection.Genera.Any() && 
-                                                              (selection.Genera.Contains(VALMELIN.Domain.Enums.GenusType.Bovine) ||
-                                                               selection.Genera.Contains(VALMELIN.Domain.Enums.GenusType.Ovine)));
+                                                              (selection.Genera.Contains(VALMELIN.Domain.Enums.GenusType.Cattle) ||
+                                                               selection.Genera.Contains(VALMELIN.Domain.Enums.GenusType.Sheep)));
         }
     }
 }

@@ -61,7 +61,7 @@ namespace IxnoVan.Domain.Managers
             new List<ProcessingResultCode>
                 {
                     ProcessingResultCode.Ok,
-                    ProcessingResultCode.ListIsOk
+                    ProcessingResultCode.TemporaryOk
                 }
                 .Contains((ProcessingResultCode) processingResult.Code);
     }

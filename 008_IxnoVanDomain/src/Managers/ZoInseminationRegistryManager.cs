@@ -1,5 +1,4 @@
 using Taldara.Components.ComponentMessaging;
-using IxnoVan.Common.Extension;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Event_Messages;
@@ -95,9 +94,9 @@ namespace IxnoVan.Domain.Managers
                     var seedStocktBulls = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_webService.GetZoBullSeedsAsync());
                     list.AddRange(seedStocktBulls.Select(contract =>  contract.ToSeedInfoDomain(_seedInfoFactory)));
                     break;
-                case BullType.FreeRange:
-                case BullType.Natural:
-                case BullType.Random:
+                case BullType.FromShbBreedingBullList:
+                case BullType.FromBreedingBullListBvch:
+                case BullType.FromTheBullList:
                     var bulls = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_webService.GetZoBullsAsync((int)bullType));
                     list.AddRange(bulls.Select(contract => contract.ToSeedInfoDomain(_seedInfoFactory)));
                     break;

@@ -1,4 +1,3 @@
-using IxnoVan.Common.Extension;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Interfaces;
