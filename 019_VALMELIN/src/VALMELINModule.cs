@@ -29,7 +29,6 @@ using Taldara.Components.XamarinForms.SystemLog;
 using Taldara.Components.ExternalEntities;
 using Taldara.Components.ExternalEntities.Acr;
 using Taldara.Components.ExternalEntities.Barcode;
-using Taldara.Components.ExternalEntities.Autofac;
 
 using Xamarin.Forms;
 
@@ -259,7 +258,7 @@ namespace VALMELIN
 					.Named<Taldara.Components.XamarinForms.ViewModel.ViewModelBase>(PageNames.DevTesting)
 					.InstancePerDependency();
 		  
-			builder.RegisterType<ListPickerViewModel>()
+			builder.RegisterType<ViewModels.ListPickerViewModel>()
 				.Named<Taldara.Components.XamarinForms.ViewModel.ViewModelBase>(PageNames.ListPicker)
 				.InstancePerDependency();
 

@@ -9,7 +9,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
 namespace VALMELIN.CustomControls {
-	[XamlFilePath("CustomControls/EarTagScanner.xaml")]
 	public partial class EarTagScanner : StackLayout {
 		public EarTagScanner() {
 			InitializeComponent();

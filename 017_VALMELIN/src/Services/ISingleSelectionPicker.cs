@@ -11,7 +11,7 @@ namespace VALMELIN.Services {
 
         Task<SimpleSelectableItemViewModel> LetUserPickSingleAsync(
             ICollection<SimpleSelectableItemViewModel> pickerItems,
-            string pickerTitle);
+            string pickerTitle = null);
     }
 
     /// <summary>

@@ -10,11 +10,11 @@ namespace VALMELIN.Utilities
     using VALMELIN.AnimalTracing;
     using VALMELIN.Domain.DataObjects;
 
-    public class LocalizationUtil
+    public static class LocalizationUtil
     {
         #region Constant Fields
 
-        private const string ResourceId = "VALMELIN.Localizations.Resources.Localized";
+        private const string ResourceId = "VALMELIN.Localizations.Localized";
         #endregion
         #region Provide Enum Constants
 
@@ -60,11 +60,11 @@ namespace VALMELIN.Utilities
             // throws.
             var TopCommonRaceList = new List<Tuple<CattleRace, string>>
                 {
-                 new Tuple<CattleRace, string>(CattleRace.Deutsche_Schwarzbunte, GetRaceTranslation(CattleRace.Deutsche_Schwarzbunte)),
-                 new Tuple<CattleRace, string>(CattleRace.Deutsches_Fleckvieh, GetRaceTranslation(CattleRace.Deutsches_Fleckvieh)),
+                 new Tuple<CattleRace, string>(CattleRace.Holstein, GetRaceTranslation(CattleRace.Holstein)),
+                 new Tuple<CattleRace, string>(CattleRace.Simmental, GetRaceTranslation(CattleRace.Simmental)),
                  new Tuple<CattleRace, string>(CattleRace.Limousin, GetRaceTranslation(CattleRace.Limousin)),
                  new Tuple<CattleRace, string>(CattleRace.Angus, GetRaceTranslation(CattleRace.Angus)),
-                 new Tuple<CattleRace, string>(CattleRace.Charolaise, GetRaceTranslation(CattleRace.Charolaise)),
+                 new Tuple<CattleRace, string>(CattleRace.Charolais, GetRaceTranslation(CattleRace.Charolais)),
                  new Tuple<CattleRace, string>(CattleRace.Hereford, GetRaceTranslation(CattleRace.Hereford)),
                  new Tuple<CattleRace, string>(CattleRace.Andere, GetRaceTranslation(CattleRace.Andere))
                  };
@@ -116,7 +116,7 @@ namespace VALMELIN.Utilities
             return GetString("CattleRace", (int)race);
         }
 
-        public static string GetYesOrNo(bool? value)
+        public static string GetYesOrNo(this bool? value)
         {
             if (value == null)
             {
@@ -145,24 +145,24 @@ namespace VALMELIN.Utilities
         /// <returns>
         /// The <see cref="string"/>.
         /// </returns>
-        public static string GetCattleHistoryTranslation(CattleHistoryState cattleHistoryState)
+        public static string GetCattleHistoryTranslation(this CattleHistoryState cattleHistoryState)
         {
             var result = string.Empty;
 
             switch (cattleHistoryState)
             {
-                case CattleHistoryState.None:
+                case CattleHistoryState.NotDefined:
                     result = Localized.CattleHistoryState0;
                     break;
 
-                case CattleHistoryState.InZDPEstablishmentUntil0002:
+                case CattleHistoryState.Faulty:
                     result = Localized.CattleHistoryState1;
                     break;
 
-                case CattleHistoryState.InZDPEstablishmentFrom00021:
+                case CattleHistoryState.ProvisionallyOk:
                     result = Localized.CattleHistoryState2;
                     break;
-                case CattleHistoryState.LostInEstablishment:
+                case CattleHistoryState.Ok:
                     result = Localized.CattleHistoryState3;
                     break;
             }
@@ -185,85 +185,85 @@ namespace VALMELIN.Utilities
 
             switch (cattleStayState)
             {
-                case CattleStayState.None:
+                case CattleStayState.NichtBerechnet:
                     result = Localized.CattleStayState0;
                     break;
-                case CattleStayState.PostOnFederalRoad:
+                case CattleStayState.OK:
                     result = Localized.CattleStayState1;
                     break;
-                case CattleStayState.PostOnLightInvesting:
+                case CattleStayState.Uberschneidung:
                     result = Localized.CattleStayState2;
                     break;
-                case CattleStayState.ProcessingCompany:
+                case CattleStayState.AbgangFehlt:
                     result = Localized.CattleStayState4;
                     break;
-                case CattleStayState.CollectingPoint:
+                case CattleStayState.UberschneidungAbgangFehlt:
                     result = Localized.CattleStayState6;
                     break;
-                case CattleStayState.Madatory:
+                case CattleStayState.ZugangNachEndgultigemAbgang:
                     result = Localized.CattleStayState8;
                     break;
-                case CattleStayState.IntegrationVerbund:
+                case CattleStayState.ZugangNachEndgultigemAbgangAbgangFehlt:
                     result = Localized.CattleStayState12;
                     break;
-                case CattleStayState.Pasture:
+                case CattleStayState.HerkunftstierhaltungFalsch:
                     result = Localized.CattleStayState16;
                     break;
-                case CattleStayState.FutherIncluding:
+                case CattleStayState.HerkunftstierhaltungFalschUberschneidung:
                     result = Localized.CattleStayState18;
                     break;
-                case CattleStayState.Whereabouts:
+                case CattleStayState.HerkunftstierhaltungFalschAbgangFehlt:
                     result = Localized.CattleStayState20;
                     break;
-                case CattleStayState.FutherAndWhereabouts:
+                case CattleStayState.HerkunftstierhaltungFalschUberschneidungAbgangFehlt:
                     result = Localized.CattleStayState22;
                     break;
-                case CattleStayState.Exhibition:
+                case CattleStayState.GeburtFehlt:
                     result = Localized.CattleStayState32;
                     break;
-                case CattleStayState.ExhibitionFullDayPermitted:
+                case CattleStayState.GeburtFehltAbgangFehlt:
                     result = Localized.CattleStayState36;
                     break;
-                case CattleStayState.Market:
+                case CattleStayState.AufenthaltFehlt:
                     result = Localized.CattleStayState64;
                     break;
-                case CattleStayState.MarketFullDayPermitted:
+                case CattleStayState.AufenthaltFehltAbgangFehlt:
                     result = Localized.CattleStayState68;
                     break;
-                case CattleStayState.Processing:
+                case CattleStayState.VorImportMussExportStehen:
                     result = Localized.CattleStayState128;
                     break;
-                case CattleStayState.AreaOfAdministration:
+                case CattleStayState.VorImportMussExportStehenUberschneidung:
                     result = Localized.CattleStayState130;
                     break;
-                case CattleStayState.Manager:
+                case CattleStayState.VorImportMussExportStehenAbgangFehlt:
                     result = Localized.CattleStayState132;
                     break;
-                case CattleStayState.FutherAndManager:
+                case CattleStayState.VorImportMussExportStehenUberschneidungAbgangFehlt:
                     result = Localized.CattleStayState134;
                     break;
-                case CattleStayState.Disposal_DeadAnimal:
+                case CattleStayState.AufExportMussImportFolgen:
                     result = Localized.CattleStayState256;
                     break;
-                case CattleStayState.TransportDeadAnimal_EmergencySlaughter:
+                case CattleStayState.AufExportMussImportFolgenUberschneidung:
                     result = Localized.CattleStayState258;
                     break;
-                case CattleStayState.EmergencySlaughter:
+                case CattleStayState.AufExportMussImportFolgenAbgangFehlt:
                     result = Localized.CattleStayState260;
                     break;
-                case CattleStayState.EmergencySlaughterAware:
+                case CattleStayState.AufExportMussImportFolgenUberschneidungAbgangFehlt:
                     result = Localized.CattleStayState262;
                     break;
-                case CattleStayState.Transition:
+                case CattleStayState.GeburtNichtAmAnfang:
                     result = Localized.CattleStayState512;
                     break;
-                case CattleStayState.Transition_Verbund:
+                case CattleStayState.GeburtNichtAmAnfangAbgangFehlt:
                     result = Localized.CattleStayState516;
                     break;
-                case CattleStayState.FunctioningAsOriginHealthCertificate:
+                case CattleStayState.Lucke:
                     result = Localized.CattleStayState1024;
                     break;
-                case CattleStayState.FunctioningAsOriginHealthCertificate_Submission:
+                case CattleStayState.LuckeAbgangFehlt:
                     result = Localized.CattleStayState1028;
                     break;
             }
@@ -286,55 +286,55 @@ namespace VALMELIN.Utilities
 
             switch (cattleNotificationType)
             {
-                case CattleNotificationType.Birth:
+                case CattleNotificationType.Geburt:
                     result = Localized.CattleNotificationType1;
                     break;
-                case CattleNotificationType.Arrival:
+                case CattleNotificationType.Zugang:
                     result = Localized.CattleNotificationType2;
                     break;
-                case CattleNotificationType.Leaving:
+                case CattleNotificationType.Abgang:
                     result = Localized.CattleNotificationType3;
                     break;
-                case CattleNotificationType.MoveTo:
+                case CattleNotificationType.Schlachtung:
                     result = Localized.CattleNotificationType4;
                     break;
-                case CattleNotificationType.MoveOut:
+                case CattleNotificationType.Verendung:
                     result = Localized.CattleNotificationType5;
                     break;
-                case CattleNotificationType.MoveIn:
+                case CattleNotificationType.Import:
                     result = Localized.CattleNotificationType6;
                     break;
-                case CattleNotificationType.Death:
+                case CattleNotificationType.Missbildung:
                     result = Localized.CattleNotificationType7;
                     break;
-                case CattleNotificationType.BirthCorrection:
+                case CattleNotificationType.NameGeandert:
                     result = Localized.CattleNotificationType8;
                     break;
-                case CattleNotificationType.GenderCorrection:
+                case CattleNotificationType.Ausfuhr:
                     result = Localized.CattleNotificationType9;
                     break;
-                case CattleNotificationType.RaceCorrection:
+                case CattleNotificationType.ImportNachAusfuhr:
                     result = Localized.CattleNotificationType10;
                     break;
-                case CattleNotificationType.BreedingCorrection:
+                case CattleNotificationType.Pendelstart:
                     result = Localized.CattleNotificationType11;
                     break;
-                case CattleNotificationType.VisualCorrection:
+                case CattleNotificationType.Pendelstopp:
                     result = Localized.CattleNotificationType12;
                     break;
-                case CattleNotificationType.DefaultOrganisation:
+                case CattleNotificationType.Hofschlachtung:
                     result = Localized.CattleNotificationType13;
                     break;
-                case CattleNotificationType.MarkExtension:
+                case CattleNotificationType.Nutzungsart:
                     result = Localized.CattleNotificationType14;
                     break;
-                case CattleNotificationType.NoMarkDetected:
+                case CattleNotificationType.Totgeburt:
                     result = Localized.CattleNotificationType15;
                     break;
-                case CattleNotificationType.OnSite:
+                case CattleNotificationType.NeuerfassungStier:
                     result = Localized.CattleNotificationType16;
                     break;
-                case CattleNotificationType.AdditionalLabel:
+                case CattleNotificationType.LangnameGeandert:
                     result = Localized.CattleNotificationType17;
                     break;
             }
@@ -373,19 +373,19 @@ namespace VALMELIN.Utilities
 
             switch (leavingReason)
             {
-                case LeavingReason.NotKnown:
+                case LeavingReason.AbgangZuAnderemBetrieb:
                     result = Localized.LeavingReason1;
                     break;
-                case LeavingReason.Antemoretm_MethodeAnimalsLeavingHandReason:
+                case LeavingReason.AbgangZumSchlachtbetrieb:
                     result = Localized.LeavingReason2;
                     break;
-                case LeavingReason.Antemoretm_MethodeAnimalsLeavingHandReasonBySlaughter:
+                case LeavingReason.AbgangZurAusstellung:
                     result = Localized.LeavingReason3;
                     break;
-                case LeavingReason.Antemoretm_TransportManagerMethodeAnimalLeavingHandover:
+                case LeavingReason.AndererVorubergehenderAbgang:
                     result = Localized.LeavingReason4;
                     break;
-                case LeavingReason.Slaughter:
+                case LeavingReason.AbgangZurSommerung:
                     result = Localized.LeavingReason5;
                     break;
             }
@@ -489,13 +489,13 @@ namespace VALMELIN.Utilities
         {
             switch (timeOfDeath)
             {
-                case TimeOfDeathEnum.Acute:
+                case TimeOfDeathEnum.DiedWithin24Hrs:
                     return Localized.TimeOfDeathText01;
-                case TimeOfDeathEnum.NotClear:
+                case TimeOfDeathEnum.DiedAfter24Hrs:
                     return Localized.TimeOfDeathText02;
-                case TimeOfDeathEnum.Euthanasia:
+                case TimeOfDeathEnum.BornDead:
                     return Localized.TimeOfDeathText03;
-                case TimeOfDeathEnum.UpTo48Hours:
+                case TimeOfDeathEnum.Unknown:
                     return Localized.TimeOfDeathText04;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(timeOfDeath), timeOfDeath, null);

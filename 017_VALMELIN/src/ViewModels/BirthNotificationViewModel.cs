@@ -8,7 +8,6 @@ using Taldara.Components.XamarinForms.Extensions;
 using Taldara.Components.XamarinForms.ListPicker;
 using Taldara.Components.XamarinForms.Navigation;
 using VALMELIN.AnimalTracing;
-using VALMELIN.AnimalTracing.Portable;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
@@ -1062,11 +1061,12 @@ namespace VALMELIN.ViewModels
         /// </summary>
         private int? ConvertStringBirthWeight()
         {
+            int birthweight;
             if (string.IsNullOrEmpty(_birthWeight))
             {
                 return null;
             }
-            else if (!int.TryParse(_birthWeight, out var birthweight))
+            else if (!int.TryParse(_birthWeight, out birthweight))
             {
                 throw new DomainException(Localized.msgTitleInvalidInput, Localized.msgValueMustBeInt);
             }

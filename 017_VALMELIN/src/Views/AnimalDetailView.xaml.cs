@@ -11,5 +11,10 @@ namespace VALMELIN.Views
 		/// afterward.
 		/// </summary>
 		public AnimalDetailView() {InitializeComponent();}
+
+		/// <summary>
+		/// Loads the page from AnimalDetailView.xaml at runtime, when a XAML provider asks for it.
+		/// </summary>
+		void __InitComponentRuntime() => this.LoadFromXaml(typeof(AnimalDetailView));
 	}
 }

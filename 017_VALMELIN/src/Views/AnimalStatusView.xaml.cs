@@ -7,7 +7,6 @@ using Xamarin.Forms.Xaml;
 
 
 namespace VALMELIN.Views {
-    [XamlFilePath("Views/AnimalStatusView.xaml")]
     public partial class AnimalStatusView : ContentPage
     {
         public AnimalStatusView()

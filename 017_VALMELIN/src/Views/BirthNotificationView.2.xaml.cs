@@ -3,15 +3,10 @@ using System.Linq;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 
-using VALMELIN.AnimalTracing.Portable.Models;
-using VALMELIN.AnimalTracing.Portable.Services;
 
-using VALMELIN.Controllers;
 using VALMELIN;
 using VALMELIN.Localizations;
-using VALMELIN.Domain.Utils;
 
-using Taldara.Components.Portable.Interfaces;
 
 
 namespace VALMELIN.Views

@@ -2,14 +2,6 @@ using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using VALMELIN.Localizations;
 using VALMELIN.Models;
-using Taldara.Components.Portable.Annotations;
-using VALMELIN.Controllers;
-using VALMELIN.AnimalTracing.Portable.Models;
-using VALMELIN.AnimalTracing.Portable.Services;
-using VALMELIN.Utils;
-using VALMELIN.Domain.Entities;
-using VALMELIN.AnimalTracing.Portable.Helpers;
-using Taldara.Components.Portable.Interfaces;
 
 namespace VALMELIN.Views
 {

@@ -4,7 +4,6 @@ using Xamarin.Forms.Xaml;
 namespace VALMELIN.Views
 {
     [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/DeathBirthNotificationPage.xaml")]
     public partial class DeathBirthNotificationPage : ContentPage
     {
         public DeathBirthNotificationPage()

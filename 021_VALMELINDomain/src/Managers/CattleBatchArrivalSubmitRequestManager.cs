@@ -43,8 +43,8 @@ namespace VALMELIN.Domain.Managers
             await _messageHub.SendAsync(
                 new SubmitCattleBatchArrivalNotificationResultMessage(
                     response.IsSuccess,
-                    response.ErrorDescription,
-                    response.SuccessDescription));
+                    response.SuccessDescription,
+                    response.ErrorDescription));
         }
 
         /// <summary>

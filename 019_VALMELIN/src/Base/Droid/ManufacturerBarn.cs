@@ -28,9 +28,9 @@ namespace VALMELIN.Base.Droid
             // result. Any value that is neither QS nor TEST falls to the production credential.
             switch (_setter.Environment)
             {
-                case ServerEnvironment.QS:
+                case ServerEnvironment.Qs:
                     return DroidQs;
-                case ServerEnvironment.TEST:
+                case ServerEnvironment.Test:
                     return DroidTest;
                 default:
                     return DroidProd;

@@ -1,0 +1,9 @@
+namespace VALMELIN
+{
+    /// <summary>
+    /// The sign-in page.
+    /// </summary>
+    public interface IOpenAuthLoginPage
+    {
+    }
+}

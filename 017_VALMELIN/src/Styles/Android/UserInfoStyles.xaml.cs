@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace VALMELIN.Styles.Android
+{
+    public partial class UserInfoStyles : ContentPage
+    {
+        public UserInfoStyles()
+        {
+            InitializeComponent();
+        }
+    }
+}

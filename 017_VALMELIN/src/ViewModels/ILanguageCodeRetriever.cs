@@ -1,0 +1,7 @@
+namespace VALMELIN.ViewModels
+{
+    public interface ILanguageCodeRetriever
+    {
+        string GetLanguageCodeOrDefault();
+    }
+}

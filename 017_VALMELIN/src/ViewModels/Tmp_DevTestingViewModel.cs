@@ -1,0 +1,9 @@
+namespace VALMELIN.ViewModels
+{
+    /// <summary>
+    /// View model of the developers' placeholder page.
+    /// </summary>
+    public class Tmp_DevTestingViewModel : ViewModelBase
+    {
+    }
+}

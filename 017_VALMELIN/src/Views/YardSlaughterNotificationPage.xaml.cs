@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace VALMELIN.Views
+{
+    public partial class YardSlaughterNotificationPage : ContentPage
+    {
+        public YardSlaughterNotificationPage()
+        {
+            InitializeComponent();
+        }
+    }
+}
