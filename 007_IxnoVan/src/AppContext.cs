@@ -9,9 +9,11 @@ using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 using VALMELIN.Domain;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Managers;
+using Xamarin.Essentials;
 using Xamarin.Essentials.Interfaces;
 
 namespace IxnoVan
@@ -96,12 +98,12 @@ namespace IxnoVan
                     : WorkingFocusType.Standard;
 
         /// <summary>
-        /// Mirrors the working-focus rule above: no VALMELIN number means Genus.Undefined. This also
+        /// Mirrors the working-focus rule above: no VALMELIN number means Genus.Undefiniert. This also
         /// assumes CurrentUser is not null.
         /// </summary>
         protected virtual Genus GetInitialCurrentUserGenus()
             => _currentLoginUserInfo.CurrentUser.VALMELINNumber is null
-                ? Genus.Undefined
+                ? Genus.Undefiniert
                 : _primaryWorkingFocusSetting.SelectedGenusType;
 
         public virtual Task InitializeCurrentUserInfoAsync() => _currentLoginUserInfo.InitializeAsync();

@@ -184,7 +184,7 @@ namespace IxnoVan
         protected virtual async Task InitializeDatabaseAsync()
         {
             // This table is dropped on every start, so its offline data never survives a restart.
-            _localStorageTableDeletion.DropLocalTables("EstrusRegistryOfflineData");
+            _localStorageTableDeletion.DropLocalTables(new[] { "EstrusRegistryOfflineData" });
 
             await _database.CreateTableAsync<Metadata>();
             await _database.CreateTableAsync<UserInfo>();

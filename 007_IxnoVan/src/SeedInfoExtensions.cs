@@ -25,12 +25,12 @@ namespace IxnoVan
         }
 
         /// <summary>
-        /// The ear tag gets a prefix only for AnyBull; every other bull type returns the ear tag
+        /// The ear tag gets a prefix only for FromSeedStock; every other bull type returns the ear tag
         /// unchanged.
         /// </summary>
         public static string TryParseEarTagNumberTextFromSeedStock(this ISeedInfo seedInfo, BullType bullType)
         {
-            if (bullType == BullType.AnyBull)
+            if (bullType == BullType.FromSeedStock)
             {
                 return TryParseEarTagNumberTextFromSeedStock(seedInfo);
             }
@@ -51,14 +51,14 @@ namespace IxnoVan
         }
 
         /// <summary>
-        /// A sorted blood sample takes priority and gives "S-". Otherwise the raw sexing text is
+        /// Spermvital takes priority and gives "S-". Otherwise the raw sexing text is
         /// used, so sexing "X" with tag "123" gives "X-123". Empty sexing gives no prefix.
         /// </summary>
         private static string GetPrefixText(ISeedInfo seedInfo)
         {
             var prefixText = string.Empty;
 
-            if (seedInfo.SexingMethod == SexingMethod.SortBloodSample)
+            if (seedInfo.SexingMethod == SexingMethod.Spermvital)
             {
                 prefixText = "S-";
             }
@@ -73,7 +73,7 @@ namespace IxnoVan
 
         /// <summary>
         /// The input is copied into a list so renaming runs right away and the same objects are
-        /// returned. Names change in place only when the bull type is AnyBull; otherwise they stay
+        /// returned. Names change in place only when the bull type is FromSeedStock; otherwise they stay
         /// unchanged.
         /// </summary>
         public static IEnumerable<ISeedInfo> RenameBullNamesByBullType(
@@ -82,7 +82,7 @@ namespace IxnoVan
         {
             var result = seedInfos.ToList();
 
-            foreach (var seedInfo in result.Where(seedInfo => bullType == BullType.AnyBull))
+            foreach (var seedInfo in result.Where(seedInfo => bullType == BullType.FromSeedStock))
             {
                 seedInfo.RenameFromSeedStockBull();
             }
@@ -91,12 +91,12 @@ namespace IxnoVan
         }
 
         /// <summary>
-        /// A sorted blood sample is prefixed "S-" and the gender prefix is skipped. With no sexing,
+        /// Spermvital is prefixed "S-" and the gender prefix is skipped. With no sexing,
         /// the name stays unchanged.
         /// </summary>
         internal static void RenameFromSeedStockBull(this ISeedInfo seedInfo)
         {
-            if (seedInfo.SexingMethod == SexingMethod.SortBloodSample)
+            if (seedInfo.SexingMethod == SexingMethod.Spermvital)
             {
                 seedInfo.RenameFromSeedStockBullBySexingMethod();
                 return;
@@ -113,7 +113,7 @@ namespace IxnoVan
 
         internal static void RenameFromSeedStockBullBySexingMethod(this ISeedInfo seedInfo)
         {
-            if (seedInfo.SexingMethod == SexingMethod.SortBloodSample)
+            if (seedInfo.SexingMethod == SexingMethod.Spermvital)
             {
                 seedInfo.Name = "S-" + seedInfo.Name;
             }

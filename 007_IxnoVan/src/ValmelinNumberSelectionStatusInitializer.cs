@@ -72,7 +72,7 @@ namespace IxnoVan
         protected virtual IxnoVan.Domain.Enums.Genus GetInitialCurrentUserGenus()
         {
             return _currentLoginUserInfo.CurrentUser.VALMELINNumber == null
-                ? IxnoVan.Domain.Enums.Genus.None
+                ? IxnoVan.Domain.Enums.Genus.Undefiniert
                 : _primaryWorkingFocusSetting.SelectedGenusType;
         }
     }

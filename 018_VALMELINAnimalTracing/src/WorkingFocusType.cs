@@ -44,10 +44,15 @@ namespace VALMELIN.AnimalTracing
 
         /// <summary>
         /// The IxnoVan app's names: no working focus selected (negative, as Unknow), and the
-        /// standard focus of a user without a VALMELIN number.
+        /// focus of a user without a VALMELIN number.
         /// </summary>
         Undefined = Unknow,
         None = Unknow,
-        Standard = Guest,
+        Standard = Unknow,
+
+        /// <summary>
+        /// The membership focus of a swine organisation (IxnoVan): no label ear tag order for it.
+        /// </summary>
+        KiddelLintMembershipSwine = 15,
     }
 }

@@ -154,4 +154,14 @@ public enum EnumAnimalHusbandryType
     [EnumMember]
     [ExternalKey(17)]
     EnterpriseHusbandry,
+
+    // Husbandry types that IxnoVan keeps from taking the VALMELIN number as home farm.
+    Transport,
+    Fair,
+    CommercialPartner,
+    Venue,
+    BoarMarketAssembler,
+    Collector,
+    CollectorForSlaughterAnimal,
+    SpermBank,
 }

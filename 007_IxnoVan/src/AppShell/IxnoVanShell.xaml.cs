@@ -26,6 +26,7 @@ namespace IxnoVan.AppShell
 	using Xamarin.Forms.Xaml;
 
     using Page = Xamarin.Forms.Page;
+    using ListPickerViewModel = global::IxnoVan.ViewModels.ListPickerViewModel;
 
     [XamlCompilation(XamlCompilationOptions.Compile)]
 	[ExcludeFromCodeCoverage]

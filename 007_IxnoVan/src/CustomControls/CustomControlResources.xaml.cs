@@ -1,4 +1,3 @@
-using Essential.Localization;
 using Taldara.CustomControls;
 using IxnoVan.Localizations;
 using Xamarin.Forms.Xaml;

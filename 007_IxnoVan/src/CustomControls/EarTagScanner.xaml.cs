@@ -1,4 +1,4 @@
-using IxnoVan.Barcode;
+using VALMELIN.Barcode;
 using System.Collections.Generic;
 using System.Linq;
 using Xamarin.Forms;

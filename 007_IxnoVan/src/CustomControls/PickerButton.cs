@@ -14,7 +14,7 @@ namespace IxnoVan.CustomControls
             // later binding or setter replaces it.
             if (this.ImageSource == null)
             {
-                this.ImageSource = ImageSource.FromResource("ic_ListItem.png", null);
+                this.ImageSource = ImageSource.FromResource("ic_ListItem.png");
             }
         }
 

@@ -5,6 +5,7 @@ using IxnoVan.Domain.DataObjects;
 using IxnoVan.Utilities;
 using VALMELIN.Utilities;
 using Localized = IxnoVan.Localizations.Localized;
+using LocalizationUtil = IxnoVan.Utilities.LocalizationUtil;
 
 namespace IxnoVan.ItemViewModels
 {

@@ -189,7 +189,7 @@ namespace IxnoVan.ItemViewModels
             }
 
             // Any gender other than Cow is shown with the male symbol.
-            return _cattleEntity.Gender == Gender.Cow ? "♀" : "♂";
+            return _cattleEntity.Gender == Gender.Female ? "♀" : "♂";
         }
 
         /// <summary>Gets the Cattle transponder code.</summary>

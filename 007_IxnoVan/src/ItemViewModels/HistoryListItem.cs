@@ -1,5 +1,4 @@
 using IxnoVan.Domain.Common;
-using static IxnoVan.Domain.Common.Extensions;
 
 namespace IxnoVan.ItemViewModels
 {

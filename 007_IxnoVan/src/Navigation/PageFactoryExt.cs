@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Autofac;
 
 using Taldara.Components;
-using Taldara.Components.ExternalEntities.Autofac;
 using Taldara.Components.XamarinForms.Exceptions;
 using Taldara.Components.XamarinForms.ViewModel;
 using Taldara.Components.XamarinForms.Navigation;

@@ -35,13 +35,13 @@ namespace IxnoVan.User_Settings
             // A null result from the manager is treated as an empty list.
             var workingFocusSelections = (await _currentWorkingFocusSelectionDataManager.GetCurrentWorkingFocusSelectionsAsync())?.ToList() ?? new List<WorkingFocusSelection>();
             HasHusbandryWithCattle = workingFocusSelections.Any(w => w.ValmelinNumber == valmelinNumber &&
-                                                               w.Genera.Contains(GenusType.Bovine));
+                                                               w.Genera.Contains(GenusType.Cattle));
             // The selections are fetched a second time, so the swine check uses the result of this
             // second call.
             workingFocusSelections = (await _currentWorkingFocusSelectionDataManager.GetCurrentWorkingFocusSelectionsAsync())?.ToList() ?? new List<WorkingFocusSelection>();
 
             HasHusbandryWithSwine = workingFocusSelections.Any(w => w.ValmelinNumber == valmelinNumber &&
-                                                              w.Genera.Contains(GenusType.Swine));
+                                                              w.Genera.Contains(GenusType.Pig));
         }
     }
 }

@@ -3,6 +3,7 @@ using IxnoVan.Models.Interfaces;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.User_Settings
 {

@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using IxnoVan.Domain;
 using IxnoVan.Domain.Enums;
-using IxnoVan.Domain.Events;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Models.Interfaces;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.User_Settings
 {

@@ -1,4 +1,5 @@
 using System;
+using HerdFertilityAnimalSelectionType = IxnoVan.Domain.Enums.HerdFertilityQueryType;
 
 namespace IxnoVan.Utilities
 {

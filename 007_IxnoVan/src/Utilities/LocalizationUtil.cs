@@ -34,7 +34,7 @@ namespace IxnoVan.Utilities
                 case BreedingNotificationEventType.PregnancyControl:
                     notifType = Localized.EventTypePregnancyControl;
                     break;
-                case BreedingNotificationEventType.Dryoff:
+                case BreedingNotificationEventType.DryOff:
                     notifType = Localized.EventTypeDryOff;
                     break;
                 case BreedingNotificationEventType.EstimatedCalving:
@@ -48,23 +48,23 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// Handles only E10 to E40; NoHeat and any other value give an empty string.
+        /// Handles only Schwach to Abbluten; DoctorOrder and any other value give an empty string.
         /// </summary>
         public static string GetEstrusCategoryText(EstrusCategoryEnum estrusCategoryEnum)
         {
             var estrusCategory = "";
             switch (estrusCategoryEnum)
             {
-                case EstrusCategoryEnum.E10:
+                case EstrusCategoryEnum.Schwach:
                     estrusCategory = Localized.EstrusCategory10;
                     break;
-                case EstrusCategoryEnum.E20:
+                case EstrusCategoryEnum.Normal:
                     estrusCategory = Localized.EstrusCategory20;
                     break;
-                case EstrusCategoryEnum.E30:
+                case EstrusCategoryEnum.Stark:
                     estrusCategory = Localized.EstrusCategory30;
                     break;
-                case EstrusCategoryEnum.E40:
+                case EstrusCategoryEnum.Abbluten:
                     estrusCategory = Localized.EstrusCategory40;
                     break;
                 default:
@@ -77,21 +77,21 @@ namespace IxnoVan.Utilities
         /// Unlike the EstrusCategoryEnum overload, an unhandled value throws, and the resource keys
         /// are numbered 1, 2, 3 and 5 rather than by category.
         /// </summary>
-        public static string GetEstrusCategoryText(InseminatorOrderingEstrusCategory estrusCategory)
+        public static string GetEstrusCategoryText(this InseminatorOrderingEstrusCategory estrusCategory)
         {
             string result;
             switch (estrusCategory)
             {
-                case InseminatorOrderingEstrusCategory.E10:
+                case InseminatorOrderingEstrusCategory.Weak:
                     result = Localized.InseminatorOrderingEstrusCategory1;
                     break;
-                case InseminatorOrderingEstrusCategory.E20:
+                case InseminatorOrderingEstrusCategory.Normal:
                     result = Localized.InseminatorOrderingEstrusCategory2;
                     break;
-                case InseminatorOrderingEstrusCategory.E30:
+                case InseminatorOrderingEstrusCategory.Strong:
                     result = Localized.InseminatorOrderingEstrusCategory3;
                     break;
-                case InseminatorOrderingEstrusCategory.NoHeat:
+                case InseminatorOrderingEstrusCategory.DoctorOrder:
                     result = Localized.InseminatorOrderingEstrusCategory5;
                     break;
                 default:
@@ -102,13 +102,13 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// NoHeat is left out so a picker only offers real heat categories; the order follows the
+        /// DoctorOrder is left out so a picker only offers real heat categories; the order follows the
         /// enum's declared values, not the display text.
         /// </summary>
         public static List<Tuple<EstrusCategoryEnum, string>> GetEstrusCategoryList()
         {
             return Enum.GetValues(typeof(EstrusCategoryEnum)).Cast<EstrusCategoryEnum>().
-                Where(value => value != EstrusCategoryEnum.NoHeat).
+                Where(value => value != EstrusCategoryEnum.DoctorOrder).
                 Select(value => new Tuple<EstrusCategoryEnum, string>(
                     value,
                     GetEstrusCategory(value))).
@@ -133,27 +133,27 @@ namespace IxnoVan.Utilities
 
         /// <summary>
         /// Any status not listed, including undefined values, falls back to the BreedingStatus01
-        /// text. BreedingOrderAccepted maps to 04 although it is listed after 05 and 06.
+        /// text. NotPregnant maps to 04 although it is listed after 05 and 06.
         /// </summary>
-        public static string GetCattleHistoryTranslation(BreedingStatusEnum breedingStatusEnum)
+        public static string GetCattleHistoryTranslation(this BreedingStatusEnum breedingStatusEnum)
         {
             string retType = String.Empty;
 
             switch (breedingStatusEnum)
             {
-                case BreedingStatusEnum.DataObtained:
+                case BreedingStatusEnum.Cyclic:
                     retType = Localized.BreedingStatus02;
                     break;
-                case BreedingStatusEnum.DataChecked:
+                case BreedingStatusEnum.Inseminated:
                     retType = Localized.BreedingStatus03;
                     break;
-                case BreedingStatusEnum.BreedingOrderForInseminators:
+                case BreedingStatusEnum.Pregnant:
                     retType = Localized.BreedingStatus05;
                     break;
-                case BreedingStatusEnum.BreedingOrderPerformed:
+                case BreedingStatusEnum.DriedOff:
                     retType = Localized.BreedingStatus06;
                     break;
-                case BreedingStatusEnum.BreedingOrderAccepted:
+                case BreedingStatusEnum.NotPregnant:
                         retType = Localized.BreedingStatus04;
                     break;
                 default:
@@ -201,20 +201,20 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// PleaseSelect is the no-selection value and shows as empty; other unhandled values throw.
+        /// None is the no-selection value and shows as empty; other unhandled values throw.
         /// The resource key numbers do not follow the enum order.
         /// </summary>
-        public static string GetTrademakProgramText(TrademarkProgramEnum selectedTrademarkProgram)
+        public static string GetTrademakProgramText(this TrademarkProgramEnum selectedTrademarkProgram)
         {
             switch (selectedTrademarkProgram)
             {
-                case TrademarkProgramEnum.PleaseSelect:
+                case TrademarkProgramEnum.None:
                     return string.Empty;
-                case TrademarkProgramEnum.CH_Fleckvieh:
+                case TrademarkProgramEnum.NaturaVeal:
                     return Localized.TrademarkProgramText1;
-                case TrademarkProgramEnum.CH_RedHolstein:
+                case TrademarkProgramEnum.NaturaBeef:
                     return Localized.TrademarkProgramText2;
-                case TrademarkProgramEnum.CH_NaturaFarmTogezoo:
+                case TrademarkProgramEnum.VkmaNatura:
                     return Localized.TrademarkProgramText7;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(selectedTrademarkProgram), selectedTrademarkProgram, null);
@@ -222,17 +222,17 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// PleaseSelect shows as empty; any other unhandled value throws.
+        /// None shows as empty; any other unhandled value throws.
         /// </summary>
-        public static string GetBrokerText(BrokerEnum selectedBroker)
+        public static string GetBrokerText(this BrokerEnum selectedBroker)
         {
             switch (selectedBroker)
             {
-                case BrokerEnum.PleaseSelect:
+                case BrokerEnum.None:
                     return string.Empty;
-                case BrokerEnum.AldeRo:
+                case BrokerEnum.Vianco:
                     return Localized.BorkerText1;
-                case BrokerEnum.VIAssociazioneNazionaleAllevatoriRazzaRendena:
+                case BrokerEnum.Viegut:
                     return Localized.BorkerText2;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(selectedBroker), selectedBroker, null);
@@ -240,31 +240,31 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// Export maps to the key numbered 99, not to the next number after Stolen.
+        /// Other maps to the key numbered 99, not to the next number after AgeRemountingHerd.
         /// </summary>
         public static string GetExitReasonText(ExitReason exitReason)
         {
             switch (exitReason)
             {
-                case ExitReason.Exit:
+                case ExitReason.NotDefined:
                     return Localized.ExitReason0;
-                case ExitReason.Slaughtered:
+                case ExitReason.StomachDisorder:
                     return Localized.ExitReason1;
-                case ExitReason.DeadOnFarm:
+                case ExitReason.InsufficientFertility:
                     return Localized.ExitReason2;
-                case ExitReason.Movedoverborder:
+                case ExitReason.CalvingDisorder:
                     return Localized.ExitReason3;
-                case ExitReason.Cancellation:
+                case ExitReason.UdderDisease:
                     return Localized.ExitReason4;
-                case ExitReason.OtherExit:
+                case ExitReason.ClawDisease:
                     return Localized.ExitReason5;
-                case ExitReason.Casualty:
+                case ExitReason.InadequatePerformance:
                     return Localized.ExitReason6;
-                case ExitReason.Missing:
+                case ExitReason.Accident:
                     return Localized.ExitReason7;
-                case ExitReason.Stolen:
+                case ExitReason.AgeRemountingHerd:
                     return Localized.ExitReason8;
-                case ExitReason.Export:
+                case ExitReason.Other:
                     return Localized.ExitReason99;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(exitReason), exitReason, null);
@@ -289,17 +289,17 @@ namespace IxnoVan.Utilities
 
             switch (sexingMethod)
             {
-                case SexingMethod.Ultrasound:
+                case (SexingMethod)0:
                     return Localized.SexingMethod0;
-                case SexingMethod.Rectal:
+                case SexingMethod.Sexcel:
                     return Localized.SexingMethod1;
-                case SexingMethod.Vaginoscopy:
+                case SexingMethod.SexedUltra4M:
                     return Localized.SexingMethod2;
-                case SexingMethod.Blood:
+                case SexingMethod.SexBeltsvilleTechnology:
                     return Localized.SexingMethod3;
-                case SexingMethod.Laparoscopy:
+                case SexingMethod.Spermvital:
                     return Localized.SexingMethod4;
-                case SexingMethod.othertEchnology:
+                case SexingMethod.Untreated:
                     return Localized.SexingMethod5;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(sexingMethod), sexingMethod, null);
@@ -310,7 +310,7 @@ namespace IxnoVan.Utilities
         /// Undefined values are rejected before the switch, so the default branch is reached only
         /// for a defined member that has no case.
         /// </summary>
-        public static string GetBullType(BullType bullType)
+        public static string GetBullType(this BullType bullType)
         {
             if (!Enum.IsDefined(typeof(BullType), bullType))
             {
@@ -319,15 +319,15 @@ namespace IxnoVan.Utilities
 
             switch (bullType)
             {
-                case BullType.ArtificialInsemination:
+                case BullType.FromSeedStock:
                     return Localized.BullType0;
-                case BullType.Beef:
+                case BullType.FromShbBreedingBullList:
                     return Localized.BullType1;
-                case BullType.DualUse:
+                case BullType.FromBreedingBullListBvch:
                     return Localized.BullType2;
-                case BullType.UknownBullCategory:
+                case BullType.FromTheBullList:
                     return Localized.BullType3;
-                case BullType.Neuter:
+                case BullType.ManualEntry:
                     return Localized.BullType4;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(bullType), bullType, null);
@@ -337,7 +337,7 @@ namespace IxnoVan.Utilities
         /// <summary>
         /// Shares the BullType texts for the common members and adds NaturalSire.
         /// </summary>
-        public static string GetBullType(InBreedingDegreeInfoBullType bullType)
+        public static string GetBullType(this InBreedingDegreeInfoBullType bullType)
         {
             if (!Enum.IsDefined(typeof(InBreedingDegreeInfoBullType), bullType))
             {
@@ -346,15 +346,15 @@ namespace IxnoVan.Utilities
 
             switch (bullType)
             {
-                case InBreedingDegreeInfoBullType.ArtificialInsemination:
+                case InBreedingDegreeInfoBullType.FromSeedStock:
                     return Localized.BullType0;
-                case InBreedingDegreeInfoBullType.Beef:
+                case InBreedingDegreeInfoBullType.FromShbBreedingBullList:
                     return Localized.BullType1;
-                case InBreedingDegreeInfoBullType.DualUse:
+                case InBreedingDegreeInfoBullType.FromBreedingBullListBvch:
                     return Localized.BullType2;
-                case InBreedingDegreeInfoBullType.UnknownBullCategory:
+                case InBreedingDegreeInfoBullType.FromTheBullList:
                     return Localized.BullType3;
-                case InBreedingDegreeInfoBullType.Neuter:
+                case InBreedingDegreeInfoBullType.ManualEntry:
                     return Localized.BullType4;
                 case InBreedingDegreeInfoBullType.NaturalSire:
                     return Localized.InbreedingInfoNaturalSire;
@@ -368,7 +368,7 @@ namespace IxnoVan.Utilities
         /// </summary>
         /// <param name="fatherEntryMethod">Fatehr entry method.</param>
         /// <returns>Fatehr entry method localized text.</returns>
-        public static string GetFatherEntryMethodText(FatherEntryMethod fatherEntryMethod)
+        public static string GetFatherEntryMethodText(this FatherEntryMethod fatherEntryMethod)
         {
             // Undefined values throw InvalidEnumArgumentException, while a defined member without
             // a case throws ArgumentOutOfRangeException.
@@ -401,16 +401,16 @@ namespace IxnoVan.Utilities
         }
 
         /// <summary>
-        /// Only BruggisDeltaContinuous has a text; every other value, including PleaseSelect, shows
+        /// Only SeldaDexSwineEarTags has a text; every other value, including Default, shows
         /// as empty.
         /// </summary>
         public static string GetTranslatedLabelEarTagType(Domain.Enums.LabelEartagType labelEarTagType)
         {
             switch (labelEarTagType)
             {
-                case Domain.Enums.LabelEartagType.PleaseSelect:
+                case Domain.Enums.LabelEartagType.Default:
                     return string.Empty;
-                case Domain.Enums.LabelEartagType.BruggisDeltaContinuous:
+                case Domain.Enums.LabelEartagType.SeldaDexSwineEarTags:
                     return Localized.lblLabelEarTagTypeName11;
                 default:
                     return string.Empty;
@@ -421,11 +421,11 @@ namespace IxnoVan.Utilities
         {
             switch (documentType)
             {
-                case Domain.Enums.LeavingAnimalsAccompanyingDocumentType.None:
+                case Domain.Enums.LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument:
                     return Localized.lblWithoutAccompanyingDocument;
                 case Domain.Enums.LeavingAnimalsAccompanyingDocumentType.WithAccompanyingDocument:
                     return Localized.lblWithAccompanyingDocument;
-                case Domain.Enums.LeavingAnimalsAccompanyingDocumentType.OnlyWithAccompanyingDocument:
+                case Domain.Enums.LeavingAnimalsAccompanyingDocumentType.OnlyAccompanyingDocument:
                     return Localized.lblOnlyAccompanyingDocument;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(documentType), documentType, null);

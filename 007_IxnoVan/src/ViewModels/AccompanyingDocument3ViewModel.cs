@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Taldara.Components;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
-using VALMELIN.AnimalTracing.Portable.Response;
 using IxnoVan.Enums;
 using IxnoVan.Navigation;
 using IxnoVan.Localizations;

@@ -1,4 +1,3 @@
-using Taldara.Components.Portable.CommonData;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.ValueObjects;
 using IxnoVan.Localizations;

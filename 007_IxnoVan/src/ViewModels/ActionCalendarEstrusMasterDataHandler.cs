@@ -73,7 +73,7 @@ namespace IxnoVan.ViewModels
             // Reads IsPrimaryValmelinNumber at call time, so switching the user setting changes the
             // source on the next call.
             var result = await GetEstrusDataAsync(
-                isPrimaryValmelinNumber: _appContext.SelectedUserSettings.IsPrimaryValmelinNumber,
+                isPrimaryValmelinNumber: _appContext.IsCurrentValmelinNumberPrimary,
                 getEstrusMasterDataFromMetadata: GetEstrusMasterDataFromMetaAsync,
                 getEstrusMasterDataFromServer: _getEstrusMasterDataManager.GetEstrusMasterDataAsync);
 

@@ -106,7 +106,7 @@ namespace IxnoVan.ViewModels
                 // The null fallback guards against the extension returning null; a calendar only
                 // appears once because each matches a single event type id.
                 var startOfEstrus = calendars
-                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.StartEstrusControl)
+                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.BeginningOfHeatDetection)
                     .ToItemViewModels(_itemViewModelFactory) ?? new List<IActionCalendarListItemViewModel>();
 
                 items.AddRange(startOfEstrus);
@@ -124,7 +124,7 @@ namespace IxnoVan.ViewModels
             if (actionCalendarConfig.PregnancyCheck)
             {
                 var pregnancyCheck = calendars
-                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.Pregnancy)
+                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.PregnancyControl)
                     .ToItemViewModels(_itemViewModelFactory) ?? new List<IActionCalendarListItemViewModel>();
 
                 items.AddRange(pregnancyCheck);
@@ -142,7 +142,7 @@ namespace IxnoVan.ViewModels
             if (actionCalendarConfig.CalvingDate)
             {
                 var calvingDate = calendars
-                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.Calving)
+                    .Where(item => item.NextUpcomingEventTypeId == BreedingNotificationEventType.EstimatedCalving)
                     .ToItemViewModels(_itemViewModelFactory) ?? new List<IActionCalendarListItemViewModel>();
 
                 items.AddRange(calvingDate);

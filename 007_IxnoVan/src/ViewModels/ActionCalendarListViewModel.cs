@@ -1,5 +1,4 @@
 using Taldara.Components;
-using Taldara.Components.Bases;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
@@ -222,7 +221,7 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// Throws ArgumentNullException on a null message. The pregnancy validation rule is set
+        /// Throws ArgumentNullException on a null message. The cattle-list validation rule is set
         /// before availability is checked, so it is applied even when the calendar cannot be
         /// loaded.
         /// </summary>
@@ -232,7 +231,7 @@ namespace IxnoVan.ViewModels
 
             if (IsUpdatedCattleList(arg.InitialListChanged))
             {
-                await _manager.SetValidationRuleAsync(ActionCalendarValidationRules.IsPregnant);
+                await _manager.SetValidationRuleAsync(ActionCalendarValidationRules.CattleListUpdate);
             }
 
             // Must run before MustLoadActionCalendar, which reads AvailableFunctionality.
@@ -306,14 +305,14 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// Unlike the other registration handlers, this switches the validation rule to the
-        /// menu-visibility rule before reloading, then reschedules alarms.
+        /// Unlike the other registration handlers, this adds the breeding-notification validation rule
+        /// before reloading, then reschedules alarms.
         /// </summary>
         public virtual async Task OnBreedingNotificationSentAsync(BreedingNotificationSent arg)
         {
             if (await CanAccessActionCalendarServiceAsync() == false) return;
 
-            await _manager.SetValidationRuleAsync(ActionCalendarValidationRules.ShouldShowActionCalendarMenu);
+            await _manager.SetValidationRuleAsync(ActionCalendarValidationRules.BreedingNotificationUpdate);
             await InitializeActionCalendarListAsync();
             await TrySetLocalNotificationsAsync();
         }

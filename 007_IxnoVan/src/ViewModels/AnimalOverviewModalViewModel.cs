@@ -7,7 +7,6 @@ using VALMELIN;
 using VALMELIN.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Navigation;
-using IxnoVan.QueryDataSources;
 using IxnoVan.Utilities;
 
 namespace IxnoVan.ViewModels

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
-using Taldara.Components.Contracts;
 using Taldara.Components.Portable;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;

@@ -3,7 +3,6 @@ using System.Threading.Tasks;
 using Taldara.Components.Exceptions;
 using Taldara.Components.OAuthClient.Extra.Abs;
 using Taldara.Components.XamarinForms;
-using IxnoVan.Domain.Services;
 using IxnoVan.Services;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.Factory;

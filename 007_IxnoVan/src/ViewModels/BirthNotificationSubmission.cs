@@ -6,7 +6,6 @@ using VALMELIN.Domain.DataObjects;
 using VALMELIN.Localizations;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
-using IxnoVan.Presentation.ExtensionMethods;
 using VALMELIN.AnimalTracing;
 
 namespace IxnoVan.ViewModels

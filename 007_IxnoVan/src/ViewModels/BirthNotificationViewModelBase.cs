@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using Essential.Interfaces;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.ListPicker;
 using IxnoVan.Domain.DataObjects;
@@ -14,6 +13,7 @@ using VALMELIN;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.DataObjects;
 using Xamarin.Essentials.Interfaces;
+using Gender = VALMELIN.AnimalTracing.Gender;
 
 namespace IxnoVan.ViewModels
 {

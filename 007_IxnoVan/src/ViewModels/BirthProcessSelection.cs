@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using Taldara.Components.XamarinForms.ListPicker;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Localizations;
-using IxnoVan.Presentation.ExtensionMethods;
 using VALMELIN.Utilities;
 
 namespace IxnoVan.ViewModels

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using VALMELIN.Localizations;
 using VALMELIN.ViewModels;
-using VALMELIN.ViewModels.Interfaces;
 
 namespace IxnoVan.ViewModels
 {

@@ -5,6 +5,7 @@ using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.Utilities;
+using IxnoVan.ViewModels.Brokers;
 using System;
 using System.Linq;
 using System.Threading.Tasks;

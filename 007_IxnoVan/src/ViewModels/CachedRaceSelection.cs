@@ -50,7 +50,7 @@ namespace IxnoVan.ViewModels
         {
             // Up to five recently used races are requested; a null result from the cache manager
             // becomes an empty list, so the page always gets both lists.
-            IEnumerable<SimpleSelectableItemViewModel> lastUsedItemList = (await _usedCachedRaces.GetLastUsedRacesAsync(5))?.Select(r => new SimpleSelectableItemViewModel { MainText = LocalizationUtil.GetRaceTranslation(r), IndexValue = (int)r }) ?? new List<SimpleSelectableItemViewModel>();
+            IEnumerable<SimpleSelectableItemViewModel> lastUsedItemList = (await _usedCachedRaces.GetLastUsedRacesAsync(5))?.Select(r => new SimpleSelectableItemViewModel { MainText = LocalizationUtil.GetRaceTranslation((CattleRace)r), IndexValue = (int)r }) ?? new List<SimpleSelectableItemViewModel>();
             var itemViewModels = (await GetRaceListAsync())?.ToList() ?? new List<SimpleSelectableItemViewModel>();
 
             // The page receives the recent races and the full list separately, so the recent ones
@@ -103,14 +103,14 @@ namespace IxnoVan.ViewModels
 
         protected virtual IEnumerable<SimpleSelectableItemViewModel> GetLocalizedRaceViewModels(IEnumerable<Tuple<CattleRace, string>> races)
         {
-            // UnspecifiedRace is never offered as a choice in the alphabetic part of the list.
-            return races.Where(r => r.Item1 != CattleRace.UnspecifiedRace).Select(tuple => new SimpleSelectableItemViewModel { MainText = tuple.Item2, IndexValue = (int)tuple.Item1, IsSelected = Selected != null && (int)Selected.Value == (int)tuple.Item1 }).ToList();
+            // Undefiniert is never offered as a choice in the alphabetic part of the list.
+            return races.Where(r => r.Item1 != CattleRace.Undefiniert).Select(tuple => new SimpleSelectableItemViewModel { MainText = tuple.Item2, IndexValue = (int)tuple.Item1, IsSelected = Selected != null && (int)Selected.Value == (int)tuple.Item1 }).ToList();
         }
 
         protected virtual IEnumerable<Tuple<CattleRace, string>> GetTopCommonLocalizedRaceList()
         {
             // This fixed order is the order the common races are shown at the top of the picker.
-            return new List<Tuple<CattleRace, string>> { new Tuple<CattleRace, string>(CattleRace.Simmental, LocalizationUtil.GetRaceTranslation(CattleRace.Simmental)), new Tuple<CattleRace, string>(CattleRace.Charolais, LocalizationUtil.GetRaceTranslation(CattleRace.Charolais)), new Tuple<CattleRace, string>(CattleRace.Limousin, LocalizationUtil.GetRaceTranslation(CattleRace.Limousin)), new Tuple<CattleRace, string>(CattleRace.FleckvienBrownCattle, LocalizationUtil.GetRaceTranslation(CattleRace.FleckvienBrownCattle)), new Tuple<CattleRace, string>(CattleRace.BlackPiedEmmenthal, LocalizationUtil.GetRaceTranslation(CattleRace.BlackPiedEmmenthal)), new Tuple<CattleRace, string>(CattleRace.RedPiedEmmenthal, LocalizationUtil.GetRaceTranslation(CattleRace.RedPiedEmmenthal)), new Tuple<CattleRace, string>(CattleRace.SwissBlackPied, LocalizationUtil.GetRaceTranslation(CattleRace.SwissBlackPied)) };
+            return new List<Tuple<CattleRace, string>> { new Tuple<CattleRace, string>(CattleRace.Simmental, LocalizationUtil.GetRaceTranslation(CattleRace.Simmental)), new Tuple<CattleRace, string>(CattleRace.Charolais, LocalizationUtil.GetRaceTranslation(CattleRace.Charolais)), new Tuple<CattleRace, string>(CattleRace.Limousin, LocalizationUtil.GetRaceTranslation(CattleRace.Limousin)), new Tuple<CattleRace, string>(CattleRace.SwissFleckvieh, LocalizationUtil.GetRaceTranslation(CattleRace.SwissFleckvieh)), new Tuple<CattleRace, string>(CattleRace.Holstein, LocalizationUtil.GetRaceTranslation(CattleRace.Holstein)), new Tuple<CattleRace, string>(CattleRace.RedHolstein, LocalizationUtil.GetRaceTranslation(CattleRace.RedHolstein)), new Tuple<CattleRace, string>(CattleRace.Braunvieh, LocalizationUtil.GetRaceTranslation(CattleRace.Braunvieh)) };
         }
 
         protected virtual IEnumerable<SimpleSelectableItemViewModel> GetTopCommonLocalizedRaceViewModels(IEnumerable<Tuple<CattleRace, string>> topCommonRaceList)
@@ -176,7 +176,7 @@ namespace IxnoVan.ViewModels
         protected virtual async Task ExtendRaceColorViewModelsAsync(List<SimpleSelectableItemViewModel> viewModels)
         {
             //only for extended purposes branded
-            if (Selected != IxnoVan.Domain.Enums.CattleRace.Branded) return;
+            if (Selected != IxnoVan.Domain.Enums.CattleRace.Kreuzung) return;
 
             var enumerable = await _taskHandler.RunSafeAsync(_getExtendedRaceColorManager.ExecAsync(), string.Empty, string.Empty);
             // Extended colours are appended after the local ones and are not sorted.

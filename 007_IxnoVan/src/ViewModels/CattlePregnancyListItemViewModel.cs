@@ -123,7 +123,7 @@ namespace IxnoVan.ViewModels
             return animalStatus.BreedingStatus 
                    == Domain.Enums.BreedingStatusEnum.Pregnant
                    || animalStatus.BreedingStatus 
-                   == Domain.Enums.BreedingStatusEnum.Veal;
+                   == Domain.Enums.BreedingStatusEnum.DriedOff;
         }
     }
 }

@@ -1,3 +1,4 @@
+using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using Taldara.Components.XamarinForms.ListPicker;
 using VALMELIN.Domain;
@@ -7,6 +8,8 @@ using VALMELIN.Utilities;
 using VALMELIN.Domain.DataObjects;
 using System;
 using System.Linq;
+using System.Collections.ObjectModel;
+using Taldara.Components.XamarinForms.Extensions;
 
 namespace IxnoVan.ViewModels
 {
@@ -35,6 +38,10 @@ namespace IxnoVan.ViewModels
             var observableCattleList = CattleListToObservableSortedCollection(_currentlySelectedCattleList.CurrentCattleList.Select(c => c.ToAnimalDataObject()));
             return CattleListToPickerItems(observableCattleList, currentSelectedEartag);
         }
+
+        /// <summary>Sorts the animals by ear tag number (main number).</summary>
+        protected virtual ObservableCollection<AnimalData> CattleListToObservableSortedCollection(IEnumerable<AnimalData> animals)
+            => animals.ToList().GetSortedCollection(_sorter.MainNumberComparison);
 
         protected virtual IEnumerable<SimpleSelectableItemViewModel> CattleListToPickerItems(IEnumerable<AnimalData> animObservable
                                                                                                 , string earTagNumber)

@@ -47,7 +47,7 @@ namespace IxnoVan.ViewModels
         }
 
         public virtual ICommand EditCommand => _editCommand ?? 
-            (_editCommand = new AsyncCommand<LeavingNotificationSelectionItemViewModel>(OnEditAsync, CanEdit));
+            (_editCommand = new AsyncCommand<LeavingNotificationSelectionItemViewModel>(OnEditAsync, _ => CanEdit()));
         public virtual ICommand ConfirmCommand => _confirmCommand ?? 
             (_confirmCommand = new AsyncCommand(OnConfirmAsync, CanConfirm));
 

@@ -3,6 +3,7 @@ using Taldara.Components.XamarinForms;
 using IxnoVan.Common.Enums;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
+using IxnoVan.Enums;
 using IxnoVan.Externals.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.User_Settings;

@@ -5,11 +5,12 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Taldara.Components;
-using Taldara.Components.ApplicationMessaging;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.XamarinForms;
+using Taldara.Components.XamarinForms.Extensions;
 using Taldara.Components.XamarinForms.ListPicker;
 using Taldara.Components.XamarinForms.Navigation;
+using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using VALMELIN;
 using VALMELIN.Domain;
@@ -69,6 +70,14 @@ namespace IxnoVan.ViewModels
                 }
             });
         }
+
+        /// <summary>One item per animal of the current cattle list, sorted by ear tag number.</summary>
+        protected virtual IEnumerable<EarTagLossItemViewModel> CreateEarTagLossItemViewModels()
+            => _currentlySelectedCattleList.CurrentCattleList
+                .Select(cattle => cattle.ToAnimalDataObject())
+                .ToList()
+                .GetSortedCollection(_sorter.MainNumberComparison)
+                .Select(animalData => new EarTagLossItemViewModel(animalData));
 
         /// <summary>
         /// The filter is cleared after the base confirm and before submitting. GetSelectedItems

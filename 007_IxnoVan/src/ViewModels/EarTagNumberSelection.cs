@@ -7,7 +7,6 @@ using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
 using VALMELIN.ViewModels;
-using VALMELIN.ViewModels.Interfaces;
 
 namespace IxnoVan.ViewModels
 {

@@ -1,7 +1,6 @@
 using Autofac;
 using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
-using Taldara.Components.Conditions;
 using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;
@@ -10,8 +9,6 @@ using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
-using IxnoVan.Models.DataObjects;
-using IxnoVan.Models.Event_Messages;
 using IxnoVan.Navigation;
 using IxnoVan.Utilities;
 using System;
@@ -475,7 +472,7 @@ namespace IxnoVan.ViewModels
         {
             // Pregnancy checks are only accepted for animals in one of these three breeding
             // statuses. Any other status only shows a toast and does not navigate.
-            if(!(new List<BreedingStatusEnum> { BreedingStatusEnum.BPregnancy1, BreedingStatusEnum.BPregnancy2, BreedingStatusEnum.BLactating}).Contains(_estrusData.BreedingStatus))
+            if(!(new List<BreedingStatusEnum> { BreedingStatusEnum.Inseminated, BreedingStatusEnum.Pregnant, BreedingStatusEnum.NotPregnant}).Contains(_estrusData.BreedingStatus))
             {
                 _dialog.ShowToast(ScLocalized.msgNotValidBreedingStatus, ToastDuration.Medium);
                 return;

@@ -19,7 +19,7 @@ namespace IxnoVan.ViewModels
     /// registry they read from and write to.
     /// </summary>
     public class ForeignAnimalMatingRegistrationViewModel : ScViewModelBase, IForeignAnimalMatingRegistrationViewModel
-        , IInitializableAsync<ZoMatingRegistryNavParam>
+        , IInitializableAsync<ZoMatingRegistryNavParam>, IInitialZoMatingRegistry
     {
         #region Fields
 

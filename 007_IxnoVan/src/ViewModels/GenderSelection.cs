@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Localizations;
 using VALMELIN.Utilities;
-using VALMELIN.ViewModels.Interfaces;
 
 namespace IxnoVan.ViewModels
 {

@@ -34,9 +34,9 @@ namespace IxnoVan.ViewModels
                 // step is replaced rather than stacked.
                 _dialog.ShowWaitDialog(Localized.lblWait);
 
-                // The manager call runs only after the access check passes, because validateAccess
-                // is true.
-                var rs = await _accessValidityAwareHandler.AccessValidityAwareAsync(() => _manager.GetBreedingBullsAsync(), validateAccess: true);
+                // The manager call runs only after the access check passes; a failed check sends
+                // the user to login.
+                var rs = await _accessValidityAwareHandler.AccessValidityAwareAsync(() => _manager.GetBreedingBullsAsync(), onFailNavigateToLogin: true);
                 // A null result is treated the same as an empty list, so the no-bulls alert also
                 // covers a null from the manager.
                 var bulls = rs?.ToList() ?? new System.Collections.Generic.List<IxnoVan.Domain.DataObjects.IBreedingBull>();

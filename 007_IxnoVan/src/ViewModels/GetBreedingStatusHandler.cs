@@ -25,7 +25,7 @@ namespace IxnoVan.ViewModels
         /// </summary>
         public virtual async Task<string> GetBreedingStatusAsync(string earTagNumber)
         {
-            var status = LocalizationUtil.GetCattleHistoryTranslation(BreedingStatusEnum.NotPregnanct);
+            var status = LocalizationUtil.GetCattleHistoryTranslation(BreedingStatusEnum.NotPregnant);
 
             // The calendar task starts before RunSafeAsync checks the token, so the remote call is
             // already running even when sign-in turns out invalid.

@@ -2,9 +2,6 @@ using Autofac;
 using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.XamarinForms;
-using Taldara.Views;
-using Taldara.Views.Interfaces;
-using IxnoVan.Conts;
 using IxnoVan.Domain;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Enums;
@@ -21,6 +18,7 @@ using VALMELIN.Domain;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Localizations;
 using Xamarin.Forms;
+using SubmitCattleBatchArrivalNotificationResultMessage = IxnoVan.Domain.Event_Messages.SubmitCattleBatchArrivalNotificationResultMessage;
 
 namespace IxnoVan.ViewModels
 {

@@ -8,7 +8,6 @@ using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;
 using Taldara.Components.XamarinForms.ViewModel;
-using IxnoVan.Domain.Constants;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Interfaces;

@@ -13,6 +13,7 @@ using IxnoVan.Domain.Interfaces;
 using IxnoVan.Enums;
 using IxnoVan.Localizations;
 using IxnoVan.Utilities;
+using HerdFertilityAnimalSelectionType = IxnoVan.Domain.Enums.HerdFertilityQueryType;
 
 namespace IxnoVan.ViewModels
 {

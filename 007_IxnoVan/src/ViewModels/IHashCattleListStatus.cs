@@ -1,4 +1,3 @@
-using Taldara.Components.ExternalEntities.Extra;
 
 namespace IxnoVan.ViewModels
 {

@@ -1,4 +1,3 @@
-using Taldara.Components.ExternalEntities.Extra;
 using IxnoVan.Domain.Enums;
 using System.Threading.Tasks;
 using VALMELIN.AnimalTracing;

@@ -15,7 +15,6 @@ using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
 using VALMELIN.Utilities;
 using VALMELIN.ViewModels;
-using VALMELIN.ViewModels.Interfaces;
 using Xamarin.Essentials.Interfaces;
 
 namespace IxnoVan.ViewModels
@@ -43,9 +42,9 @@ namespace IxnoVan.ViewModels
         private string _timeOfDeathText = null;
         private AsyncCommand _selectTimeOfDeathCommand = null;
         /// <summary>
-        /// None means not chosen yet and blocks submission.
+        /// The enum default means not chosen yet and blocks submission.
         /// </summary>
-        private TimeOfDeathEnum _selectedTimeOfDeath = TimeOfDeathEnum.None;
+        private TimeOfDeathEnum _selectedTimeOfDeath = default(TimeOfDeathEnum);
 
         public ImprovedDeathBirthNotificationViewModel(ITVDBarcode valmelinBarcode, 
             BirthNotificationSelectionModels selectionModels,
@@ -57,7 +56,7 @@ namespace IxnoVan.ViewModels
             ICollectionSorter sorter,
             IMotherEarTagListRequest motherEarTagListRequest,
             IEartagNumberListRequest eartagNumberListRequest,
-            IBirthNotificationManager birthNotificationManager,
+            IxnoVan.Domain.Interfaces.IBirthNotificationManager birthNotificationManager,
             ISinglePickerNavigationHandler singlePickerNavigationHandler,
             IValmelinNumberSelectionStatus valmelinNumberSelectionStatus,
             IxnoVan.Domain.Interfaces.IDeathBirthNotificationManager manager,
@@ -130,7 +129,7 @@ namespace IxnoVan.ViewModels
             }
             else
             {
-                _selectedTimeOfDeath = TimeOfDeathEnum.None;
+                _selectedTimeOfDeath = default(TimeOfDeathEnum);
                 _timeOfDeathText = string.Empty;
             }
 
@@ -142,7 +141,7 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// Lists every TimeOfDeathEnum value, None included, with the current one marked as
+        /// Lists every TimeOfDeathEnum value with the current one marked as
         /// selected.
         /// </summary>
         internal static IEnumerable<SimpleSelectableItemViewModel> TimeOfBirthSimpleSelectableItemViewModels(TimeOfDeathEnum selectedTimeOfDeath) =>
@@ -167,7 +166,7 @@ namespace IxnoVan.ViewModels
                 IsValidRaceColor &&
                 IsValidGender &&
                 IsValidMotherEarTagNumber &&
-                _selectedTimeOfDeath != TimeOfDeathEnum.None &&
+                _selectedTimeOfDeath != default(TimeOfDeathEnum) &&
                    IsValidBirthWeight &&
                    ValidateFatherEarTagNumber();
         }
@@ -208,7 +207,7 @@ namespace IxnoVan.ViewModels
                 BirthDate = BirthDate,
                 Race = (int)(_deathRaceSelection.Selected ?? throw new InvalidOperationException(nameof(DeathBirthNotificationData.Race))),
                 RaceColor = (int)(_deathRaceSelection.SelectedColor ?? throw new InvalidOperationException(nameof(DeathBirthNotificationData.RaceColor))),
-                Gender = (int)(_deathGenderSelection.SelectedGender ?? throw new InvalidOperationException(nameof(Gender))),
+                Gender = (int)(_deathGenderSelection.SelectedGender ?? throw new InvalidOperationException(nameof(DeathBirthNotificationData.Gender))),
                 EarTagNumberMother = MotherEarTagNumber,
                 EarTagNumberFather = IsFatherUnknownChecked ? null : FatherEarTagNumber,
                 BreedingOrganisation = default,

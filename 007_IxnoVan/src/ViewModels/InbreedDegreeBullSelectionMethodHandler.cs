@@ -42,7 +42,7 @@ namespace IxnoVan.ViewModels
             }
             else
             {
-                viewModel.SelectedInseminationBullMethod.BullType = InBreedingDegreeInfoBullType.ManualInput;
+                viewModel.SelectedInseminationBullMethod.BullType = InBreedingDegreeInfoBullType.ManualEntry;
             }
         }
 

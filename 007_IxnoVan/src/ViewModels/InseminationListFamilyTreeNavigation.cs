@@ -1,4 +1,3 @@
-using Taldara.Components.Portable.Utilities;
 using Taldara.Components.XamarinForms;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;

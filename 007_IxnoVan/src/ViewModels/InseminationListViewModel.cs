@@ -8,7 +8,6 @@ using Taldara.Components.XamarinForms.Navigation;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.ItemViewModels;
 using IxnoVan.Navigation;
-using IxnoVan.ViewModels.Common;
 using VALMELIN;
 
 namespace IxnoVan.ViewModels

@@ -1,5 +1,6 @@
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;
+using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.Navigation;

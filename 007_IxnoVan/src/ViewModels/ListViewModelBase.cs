@@ -4,7 +4,6 @@ using Taldara.Components.ComponentMessaging;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;
 using VALMELIN;
-using IxnoVan.ViewModels.LanguageSelection;
 
 namespace IxnoVan.ViewModels {
     /// <summary>

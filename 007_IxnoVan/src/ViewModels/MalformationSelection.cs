@@ -5,7 +5,6 @@ using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
 using VALMELIN.ViewModels;
-using VALMELIN.ViewModels.Interfaces;
 
 namespace IxnoVan.ViewModels
 {

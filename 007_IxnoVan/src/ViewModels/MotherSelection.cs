@@ -5,10 +5,8 @@ using System.Linq;
 using System.Threading.Tasks;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Managers;
-using VALMELIN.Domain.Requests;
 using VALMELIN.Localizations;
 using VALMELIN.Utilities;
-using VALMELIN.ViewModels.Interfaces;
 
 namespace IxnoVan.ViewModels
 {
@@ -66,10 +64,7 @@ namespace IxnoVan.ViewModels
             // the index.
             var idx = 0;
 
-            return (await _animalListManager.GetMotherEarTagNumbersAsync(new MotherEarTagNumberRequest
-            {
-                BirthDate = birthDate
-            })).Select(m => new SimpleSelectableItemViewModel
+            return (await _animalListManager.GetMotherEarTagNumbersAsync(birthDate)).Select(m => new SimpleSelectableItemViewModel
             {
                 MainText = m.EarTagNumber,
                 DetailText = m.Name,

@@ -4,6 +4,7 @@ using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Navigation.Parameters;
 using IxnoVan.Utilities;
+using IxnoVan.ViewModels.Brokers;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;

@@ -55,7 +55,7 @@ namespace IxnoVan.ViewModels
     protected virtual async Task OnOrderedAsync(TrademarkProgramEnum trademarkProgram)
     {
       // Every program gets the common message; VKmaNatura gets it followed by an extra line.
-      string msg = trademarkProgram != TrademarkProgramEnum.VKmaNatura ? Localized.msgSentMutterKuhAnyTrademarkProgram : BuildMessageForVkmaNaturaTrademarkProgram();
+      string msg = trademarkProgram != TrademarkProgramEnum.VkmaNatura ? Localized.msgSentMutterKuhAnyTrademarkProgram : BuildMessageForVkmaNaturaTrademarkProgram();
 
       await _dialog.ShowAlertDialogAsync(msg, Localized.titleMukuCertificatePage);
       // Navigation waits for the alert, so the user sees the confirmation before leaving the page.

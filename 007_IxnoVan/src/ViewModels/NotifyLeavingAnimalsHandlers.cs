@@ -55,7 +55,7 @@ namespace IxnoVan.ViewModels
 		protected virtual async Task ProcessLeavingAnimalsNotificationAsync(IScLeavingNotificationViewModel viewModel)
 		{
 			// NAV required leaving reason and invalid selection for slaughterhouse
-			if (viewModel.SelectedLeavingReason == LeavingReasonType.Slaughter_AnimalDead && IsLeavingReasonValidatedSlaughterHouse(viewModel) == false)
+			if (viewModel.SelectedLeavingReason == LeavingReasonType.ToSlaughterhouse && IsLeavingReasonValidatedSlaughterHouse(viewModel) == false)
 			{
 				// The wait dialog is hidden before the alert so the two are not shown together.
 				_dialog.HideWaitDialog();
@@ -70,7 +70,7 @@ namespace IxnoVan.ViewModels
 				switch (viewModel.SelectedAccompanyingDocumentMethod)
 				{
 					// ManualDocument
-					case LeavingAnimalsAccompanyingDocumentType.ManualDocument:
+					case LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument:
 						{
 							await SendLeavingNotificationAsync(viewModel);
 							await _navigator.GoBackAsync();
@@ -78,7 +78,7 @@ namespace IxnoVan.ViewModels
 						break;
 
 					// AccompanyingDocumentReceipt
-					case LeavingAnimalsAccompanyingDocumentType.AccompanyingDocumentReceipt:
+					case LeavingAnimalsAccompanyingDocumentType.WithAccompanyingDocument:
 						{
 							await SendLeavingNotificationAsync(viewModel);
 							await _navigator.GoToAsync<AccompanyingDocumentNavParam>("Page-AccompanyingDocument", new AccompanyingDocumentNavParam(
@@ -88,7 +88,7 @@ namespace IxnoVan.ViewModels
 						break;
 
 					// AccompanyingDocumentGenerator
-					case LeavingAnimalsAccompanyingDocumentType.AccompanyingDocumentGenerator:
+					case LeavingAnimalsAccompanyingDocumentType.OnlyAccompanyingDocument:
 						{
 							// The generator path navigates without sending a notification first,
 							// unlike the other two methods.

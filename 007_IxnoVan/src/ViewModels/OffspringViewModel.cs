@@ -13,7 +13,6 @@ using VALMELIN.Domain.DataObjects;
 using IxnoVan.ItemViewModels;
 using IxnoVan.Navigation;
 using IxnoVan.Navigation.Parameters;
-using IxnoVan.Domain.Services;
 using IxnoVan.Localizations;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.DataObjects;

@@ -6,35 +6,27 @@ using System.Reactive.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Autofac;
-using Essential.Localization;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.OAuthClient.Extra.Abs;
-using Taldara.Components.Portable.Barcodes;
 using Taldara.Components.XamarinForms;
 using Taldara.CustomControls;
-using Taldara.Extensions;
 using IxnoVan.Domain;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
-using IxnoVan.IoC;
 using IxnoVan.Localizations;
 using IxnoVan.Models;
 using IxnoVan.Models.Interfaces;
-using IxnoVan.Services.Animals;
 using IxnoVan.User_Settings;
 using IxnoVan.Utilities;
-using IxnoVan.Validations;
-using IxnoVan.ViewModels.Animals;
 using VALMELIN;
 using VALMELIN.AnimalTracing;
 using VALMELIN.AppSettings;
-using VALMELIN.Animals;
 using VALMELIN.Domain;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
-using VALMELIN.Picture;
 using VALMELIN.ViewModels;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.ViewModels
 {
@@ -150,7 +142,7 @@ namespace IxnoVan.ViewModels
 
             // Set on every initialization, signed in or not; any environment other than Production
             // counts as testing.
-            IsTestingEnvironment = Environment != ServerEnvironment.Production;
+            IsTestingEnvironment = Environment != ServerEnvironment.Prod;
         }
 
         /// <summary>
@@ -159,11 +151,11 @@ namespace IxnoVan.ViewModels
         /// </summary>
         protected virtual async Task<(WorkingFocusType, Genus, IEnumerable<Genus> Genera)> GetSettingWorkingFocusSettingsAsync(int? valmelinNumber)
         {
-            // With no VALMELIN number there is nothing to look up, so the defaults are None, Bovidae
+            // With no VALMELIN number there is nothing to look up, so the defaults are None, Rindvieh
             // and no genera.
             if (!valmelinNumber.HasValue)
             {
-                return (WorkingFocusType.None, Genus.Bovidae, new List<Genus>());
+                return (WorkingFocusType.None, Genus.Rindvieh, new List<Genus>());
             }
 
             var setting = await _primaryWorkingFocusSetting.LoadSettingsAsync();
@@ -188,7 +180,7 @@ namespace IxnoVan.ViewModels
 
             // No entry matching the VALMELIN number yields the same defaults as a missing VALMELIN number.
             selectedWorkingFocusType = workingFocusSetting?.WorkingFocusType ?? WorkingFocusType.None;
-            selectedGenusType = workingFocusSetting?.GenusType ?? Genus.Bovidae;
+            selectedGenusType = workingFocusSetting?.GenusType ?? Genus.Rindvieh;
             genders = workingFocusSetting?.ToDomainGenera ?? new List<Genus>();
 
             return (selectedWorkingFocusType, selectedGenusType, genders);
@@ -225,9 +217,9 @@ namespace IxnoVan.ViewModels
             _dialog.ShowEnumActionSeet(
                 new Dictionary<string, int>
                 {
-                    {ServerEnvironment.LandProduction.ToString(), (int) ServerEnvironment.LandProduction},
-                    {ServerEnvironment.UatTest.ToString(), (int) ServerEnvironment.UatTest},
-                    {ServerEnvironment.Production.ToString(), (int) ServerEnvironment.Production}
+                    {ServerEnvironment.Qs.ToString(), (int) ServerEnvironment.Qs},
+                    {ServerEnvironment.Test.ToString(), (int) ServerEnvironment.Test},
+                    {ServerEnvironment.Prod.ToString(), (int) ServerEnvironment.Prod}
                 },
                 VALMELIN.Localizations.Localized.btnCancel,
                 OnEnvironmentSelectedAsync,
@@ -246,7 +238,7 @@ namespace IxnoVan.ViewModels
 
             // Updated before the handler runs, so the testing flag follows the selection even if
             // the handler later throws.
-            IsTestingEnvironment = Environment != ServerEnvironment.Production;
+            IsTestingEnvironment = Environment != ServerEnvironment.Prod;
 
             await _handlers.SetEnvironmentAsync(Environment);
         }

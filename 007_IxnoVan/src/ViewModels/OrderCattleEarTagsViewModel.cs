@@ -1,5 +1,4 @@
 using Autofac.Core;
-using Essential.Interfaces;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.ListPicker;
 using IxnoVan.Domain.Interfaces;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using Taldara.Components;
-using Taldara.Components.ClientSdk.Http.Exceptions;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;

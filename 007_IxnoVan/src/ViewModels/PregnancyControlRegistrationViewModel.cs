@@ -205,7 +205,7 @@ namespace IxnoVan.ViewModels
         {
             // The state must be set before RegisterPregnancyControlAsync, which reads it to build
             // the request.
-            _preganancyState = PreganancyStateEnum.NotPregnant;
+            _preganancyState = PreganancyStateEnum.NonPregnant;
             await RegisterPregnancyControlAsync();
             await _navigation.GoBackAsync();
         }

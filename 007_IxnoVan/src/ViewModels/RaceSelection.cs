@@ -107,7 +107,7 @@ namespace IxnoVan.ViewModels
         {
             // Returns a new empty list so the caller's ToList always has something to copy.
             if (!Selected.HasValue) return new List<SimpleSelectableItemViewModel>();
-            return LocalizationUtil.GetRaceColorList(Selected.Value).Select(e => new SimpleSelectableItemViewModel
+            return IxnoVan.Utilities.LocalizationUtil.GetRaceColorList(Selected.Value).Select(e => new SimpleSelectableItemViewModel
             {
                 MainText = e.Item2,
                 IndexValue = (int)e.Item1,

@@ -89,7 +89,7 @@ namespace IxnoVan.ViewModels
                                                                    && _appContext.IsMembershipActivated && !_appContext.IsUserGuest && HusbandryWithCattle));
 
         public virtual ICommand NewLabelEarTagOrderCommand => _newLabelEarTagOrderCommand ?? (_newLabelEarTagOrderCommand =
-                                                                  new AsyncCommand<string>(OnNewLabelEarTagOrderAsync, () => !_appContext.IsUserGuest && HusbandryWithCattle));
+                                                                  new AsyncCommand<string>(OnNewLabelEarTagOrderAsync, _ => !_appContext.IsUserGuest && HusbandryWithCattle));
 
         public virtual bool CanOrderNewLabelEarTag
         {

@@ -4,11 +4,12 @@ using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
 using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
+using Taldara.Components.XamarinForms.Extensions;
 using Taldara.Components.XamarinForms.ListPicker;
-using Taldara.Components.XamarinForms.StringPicker;
 using Taldara.Components.XamarinForms.Utilities;
 using DrateRio.Enumerations.UsedForDatabase;
 using IxnoVan.Domain;
@@ -22,7 +23,6 @@ using IxnoVan.Utilities;
 using VALMELIN;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Domain.Enums;
-using VALMELIN.Domain.Validator;
 using VALMELIN.Utilities;
 using Xamarin.Essentials.Interfaces;
 using ValmelinLocalized = VALMELIN.Localizations.Localized;
@@ -348,7 +348,7 @@ namespace IxnoVan.ViewModels
             if (!MotherEarTagNumber.IsValidString())
             {
                 _dialog.HideWaitDialog();
-                _dialog.ShowToast(Localized.msgSelectMotherFirst, ToastType.Info);
+                _dialog.ShowToast(Localized.msgSelectMotherFirst, Taldara.Components.Portable.ToastNotificationType.Info);
                 _dialog.HideWaitDialog();
                 return;
             }
@@ -694,7 +694,7 @@ namespace IxnoVan.ViewModels
 
             // Don't autofill home farm if current valmelinNumber type is not a farm.
             if (_appContext.AnimalHusbandryCode.Type.HasValue &&
-                uncleanValmelinTypes.Contains(_appContext.AnimalHusbandryCode.Type.Value))
+                uncleanValmelinTypes.Contains((EnumAnimalHusbandryType)_appContext.AnimalHusbandryCode.Type.Value))
             {
                 farmNumber = string.Empty;
             }
@@ -804,6 +804,14 @@ namespace IxnoVan.ViewModels
                     SelectedEntryMethod = FatherEntryMethod.ManualInput;
                     await Task.CompletedTask;
                 }));
+        }
+
+        /// <summary>
+        /// Sorts the possible mothers by main number, as the base app's birth notification does.
+        /// </summary>
+        protected virtual IEnumerable<MotherEarTagListItem> SortMotherEarTagItemList(IEnumerable<MotherEarTagListItem> motherEarTagItemList)
+        {
+            return motherEarTagItemList.ToList().GetSortedCollection(_sorter.MainNumberComparison);
         }
 
         protected virtual IEnumerable<SimpleSelectableItemViewModel> CreateMotherPickers(

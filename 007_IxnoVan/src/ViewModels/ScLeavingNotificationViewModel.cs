@@ -60,8 +60,8 @@ namespace IxnoVan.ViewModels
         protected virtual async Task OnFailedLeavingNotificationAsync(FailedLeavingNotification arg)
         {
             // when NLIS only, no action to be done
-            if (SelectedAccompanyingDocumentMethod == LeavingAnimalsAccompanyingDocumentType.None ||
-                SelectedAccompanyingDocumentMethod == LeavingAnimalsAccompanyingDocumentType.NLIS)
+            if (SelectedAccompanyingDocumentMethod == LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument ||
+                SelectedAccompanyingDocumentMethod == LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument)
                 return;
             
             // reloads animals list, only keeping the previous selection for the failed ones
@@ -76,10 +76,10 @@ namespace IxnoVan.ViewModels
             MultiItemsSelected = new ObservableCollection<LeavingNotificationSelectionItemViewModel>(list);
             
             // optically reverts to NLIS only notification (not changing notification's data in code)
-            SelectedAccompanyingDocumentMethod = LeavingAnimalsAccompanyingDocumentType.NLIS;
+            SelectedAccompanyingDocumentMethod = LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument;
             // SelectedAccompanyingDocumentMethod is a plain auto-property that raises no change
             // itself; this text assignment is what updates the screen.
-            SelectedAccompanyingDocumentMethodText = LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.NLIS);
+            SelectedAccompanyingDocumentMethodText = LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument);
             
             // send button back to confirmation step
             SendCommandCaption = Localized.btnLeavingConfirm;
@@ -89,7 +89,7 @@ namespace IxnoVan.ViewModels
             
             // hides wait dialog and shows the error as a toast
             _dialog.HideWaitDialog();
-            _dialog.ShowToast(Localized.msgDepartureListFailedNotification, Duration.Long);
+            _dialog.ShowToast(Localized.msgDepartureListFailedNotification, 5);
 
             // There is no awaited work; this line only satisfies the Task-returning handler
             // signature.
@@ -152,11 +152,11 @@ namespace IxnoVan.ViewModels
         {
             // forces Option A when leave date is before today
             SelectedAccompanyingDocumentMethod = _leaveDate.Date < DateTime.Today
-                ? LeavingAnimalsAccompanyingDocumentType.None
+                ? LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument
                 : (LeavingAnimalsAccompanyingDocumentType?)null;
             
             SelectedAccompanyingDocumentMethodText = _leaveDate.Date < DateTime.Today
-                ? LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.None)
+                ? LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument)
                 : string.Empty;
         }
 

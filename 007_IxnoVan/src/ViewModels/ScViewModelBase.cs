@@ -4,7 +4,6 @@ using System.Net;
 using System.Threading.Tasks;
 using VALMELIN;
 using Taldara.Components.ComponentMessaging;
-using Taldara.Components.Contracts;
 using Taldara.Components.Portable;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;

@@ -4,7 +4,6 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
-using Taldara.Components.Extensions;
 using Taldara.Components.Portable;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.ListPicker;
@@ -82,7 +81,7 @@ namespace IxnoVan.ViewModels
         {
             // Resets the form so a reused instance never starts with an earlier order's type or
             // amount.
-            SelectedLabelEarTagType = LabelEartagType.None;
+            SelectedLabelEarTagType = LabelEartagType.Default;
             LabelEarTagTypeAmount = 0;
             _saveNewLabelEarTagOrderCommand?.RaiseCanExecuteChanged();
             await Task.CompletedTask;
@@ -111,14 +110,14 @@ namespace IxnoVan.ViewModels
             // only real tag types.
             var list = Enum.GetValues(typeof(LabelEartagType))
                 .Cast<LabelEartagType>()
-                .Where(labelEarTagType => labelEarTagType != LabelEartagType.None)
+                .Where(labelEarTagType => labelEarTagType != LabelEartagType.Default)
                 .Select(CreateListItem)
                 .ToList();
             var selectedOption = await _singlePickerNavigationHandler.LetUserPickSingleAsync(list, Localized.titleSeldaDexNewLabelEarTagOrder);
 
             // A cancelled picker or an item that is not marked selected falls back to None, which
             // keeps saving disabled.
-            SelectedLabelEarTagType = selectedOption?.IsSelected == true ? (LabelEartagType) selectedOption.IndexValue : LabelEartagType.None;
+            SelectedLabelEarTagType = selectedOption?.IsSelected == true ? (LabelEartagType) selectedOption.IndexValue : LabelEartagType.Default;
             // The amount is cleared whenever the type is picked again, so an amount entered for
             // one type never carries over to another.
             LabelEarTagTypeAmount = 0;
@@ -140,7 +139,7 @@ namespace IxnoVan.ViewModels
         {
             // Both a positive amount and a real type are required; zero, negative amounts and None
             // are rejected.
-            return _labelEarTagTypeAmount > 0 && SelectedLabelEarTagType != LabelEartagType.None;
+            return _labelEarTagTypeAmount > 0 && SelectedLabelEarTagType != LabelEartagType.Default;
         }
 
         public virtual Task OnSaveNewLabelEarTagOrderAsync(object arg)

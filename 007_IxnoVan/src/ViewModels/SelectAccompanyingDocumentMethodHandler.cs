@@ -5,7 +5,6 @@ using System.Threading.Tasks;
 using Taldara.Components.XamarinForms.ListPicker;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Localizations;
-using IxnoVan.UI.ViewModels;
 using IxnoVan.Utilities;
 using VALMELIN.Localizations;
 
@@ -49,7 +48,7 @@ namespace IxnoVan.ViewModels
                 viewModel.SelectedAccompanyingDocumentMethodText = selected.MainText;
                 // Paper needs only a local confirmation, every other type sends a notification, so
                 // the button caption follows the type.
-                viewModel.SendCommandCaption = documentType == LeavingAnimalsAccompanyingDocumentType.Paper
+                viewModel.SendCommandCaption = documentType == LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument
                                                    ? IxnoVan.Localizations.Localized.btnLeavingConfirm
                                                    : VALMELIN.Localizations.Localized.btnSendNotification;
             }
@@ -82,9 +81,9 @@ namespace IxnoVan.ViewModels
                    {
                        new()
                        {
-                           MainText = LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.None),
-                           IndexValue = (int)LeavingAnimalsAccompanyingDocumentType.None,
-                           IsSelected = (int)LeavingAnimalsAccompanyingDocumentType.None == (int?)viewModel.SelectedAccompanyingDocumentMethod,
+                           MainText = LocalizationUtil.GetAccompanyingDocumentTypeText(LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument),
+                           IndexValue = (int)LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument,
+                           IsSelected = (int)LeavingAnimalsAccompanyingDocumentType.WithoutAccompanyingDocument == (int?)viewModel.SelectedAccompanyingDocumentMethod,
                        },
                    };
         }

@@ -7,7 +7,6 @@ using Taldara.Components.XamarinForms.ListPicker;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
-using IxnoVan.UI;
 using VALMELIN.Domain.DataObjects;
 using VALMELIN.Utilities;
 
@@ -35,7 +34,7 @@ namespace IxnoVan.ViewModels
 
         public virtual async Task SelectAnimalsAsync(IScLeavingNotificationViewModel viewModel)
         {
-            var cattleDataObjects = _currentlySelectedCattleList.CurrentFarmCattles;
+            var cattleDataObjects = _currentlySelectedCattleList.CurrentCattleList;
 
             var selectableViewModels =
                 cattleDataObjects
@@ -107,7 +106,7 @@ namespace IxnoVan.ViewModels
 
             // Hides any wait dialog first so the toast is not left behind it.
             _dialog.HideWaitDialog();
-            _dialog.ShowToast(Localized.msgMaximal25LeavingAnimals, ToastMessagingPosition.Bottom);
+            _dialog.ShowToast(Localized.msgMaximal25LeavingAnimals);
 
             return false;
         }

@@ -46,7 +46,7 @@ namespace IxnoVan.ViewModels
                 viewModel.LeavingReasonText = GetLeavingReasonText(viewModel);
 
                 // A departure reason can only be chosen when the animal is recorded as deceased.
-                viewModel.IsDepartureReasonSelectable = viewModel.SelectedLeavingReason == LeavingReasonType.Deceased;
+                viewModel.IsDepartureReasonSelectable = viewModel.SelectedLeavingReason == LeavingReasonType.ToSlaughterhouse;
             }
         }
 

@@ -27,7 +27,7 @@ namespace IxnoVan.ViewModels
             {
                 _bullType = value;
                 Text = _bullType.GetBullType();
-                IsInseminationBullMethodManualInput = _bullType == InBreedingDegreeInfoBullType.ManualInput;
+                IsInseminationBullMethodManualInput = _bullType == InBreedingDegreeInfoBullType.ManualEntry;
             }
         }
 
@@ -47,7 +47,7 @@ namespace IxnoVan.ViewModels
         {
             // Manual input is the starting mode, and also the mode used when the picker is closed
             // without a choice.
-            BullType = InBreedingDegreeInfoBullType.ManualInput;
+            BullType = InBreedingDegreeInfoBullType.ManualEntry;
         }
     }
 }

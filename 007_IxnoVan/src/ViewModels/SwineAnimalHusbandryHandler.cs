@@ -46,7 +46,7 @@ namespace IxnoVan.ViewModels
             await _webserviceConfigurator.ResetDefaultConfigAsync(true);
             var registeredGenera = await _registeredGeneraManager.GetGeneraAsync();
             _dialog.HideWaitDialog();
-            return registeredGenera.Contains(GenusType.Swine);
+            return registeredGenera.Contains(GenusType.Pig);
         }
     }
 }

@@ -2,7 +2,6 @@ using Taldara.Components.XamarinForms;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
-using IxnoVan.Pages;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -9,7 +9,6 @@ using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
-using IxnoVan.Pages;
 using System;
 using System.Threading.Tasks;
 using System.Windows.Input;

@@ -2,7 +2,6 @@ using Taldara.Components.XamarinForms.ListPicker;
 using DrateRio.Enumerations.Extension;
 using DrateRio.Enumerations.UsedForDatabase;
 using IxnoVan.Localizations;
-using IxnoVan.Pages;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,13 +6,11 @@ using Taldara.Components.ComponentMessaging;
 using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Navigation;
-using Taldara.Components.XamarinForms.Resources;
 using Rg.Plugins.Popup.Extensions;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Exceptions;
 using IxnoVan.Domain.Interfaces;
-using IxnoVan.Domain.Models;
 using IxnoVan.Externals.Interfaces;
 using IxnoVan.Localizations;
 using IxnoVan.Navigation;
@@ -438,7 +436,7 @@ namespace IxnoVan.ViewModels
                 _transponderNumberText = param[0].TransponderNumber?.ToString() ?? string.Empty;
                 // This is a placeholder text until the manager has run. It is replaced below once
                 // EstrusCategory may have been filled in.
-                _estrusCategoryText = LocalizationUtil.GetEstrusCategoryText(InseminatorOrderingEstrusCategory.Null);
+                _estrusCategoryText = LocalizationUtil.GetEstrusCategoryText(InseminatorOrderingEstrusCategory.Normal);
 
                 // Any wait dialog that is still open is hidden before a new one is shown. The same
                 // hide-then-show pair is used everywhere in this class, so that no more than one
@@ -454,7 +452,7 @@ namespace IxnoVan.ViewModels
                 _dialog.HideWaitDialog();
 
                 _inseminationServiceRegionText = InseminatorServiceRegion?.Region ?? string.Empty;
-                _estrusCategoryText = LocalizationUtil.GetEstrusCategoryText(EstrusCategory ?? InseminatorOrderingEstrusCategory.Null);
+                _estrusCategoryText = LocalizationUtil.GetEstrusCategoryText(EstrusCategory ?? InseminatorOrderingEstrusCategory.Normal);
                 _mobileNumberText = MobileNumber;
 
                 // Command availability is raised explicitly because CanExecute reads state that

@@ -1,5 +1,4 @@
 using System;
-using IxnoVan.Validations;
 
 namespace IxnoVan.ViewModels
 {

@@ -178,7 +178,7 @@ namespace IxnoVan.ViewModels
             return genders
                 .Select(gender => new SimpleSelectableItemViewModel
                 {
-                    MainText = VALMELIN.Utilities.LocalizationUtil.GetGender(gender),
+                    MainText = VALMELIN.Utilities.LocalizationUtil.GetGender((VALMELIN.AnimalTracing.Gender)gender),
                     IndexValue = (int)gender,
                     IsSelected = gender == selectedGender
                 })

@@ -11,7 +11,6 @@ namespace IxnoVan.ViewModels
     using Domain.Exceptions;
     using Domain.Interfaces;
     using Domain.Managers;
-    using Externals.Enumerations;
     using Taldara.Components.ComponentMessaging;
     using Taldara.Components.Exceptions;
     using Taldara.Components.XamarinForms;
@@ -20,11 +19,12 @@ namespace IxnoVan.ViewModels
     using Taldara.Components.Utilities;
     using Localizations;
     using Navigation;
-    using Essential.Interfaces;
+    using Xamarin.Essentials.Interfaces;
     using VALMELIN;
     using VALMELIN.Utilities;
 
-    public class ZoInseminationModificationViewModel : ViewModelAbs, IZoInseminationModificationViewModel
+    public class ZoInseminationModificationViewModel : ViewModelAbs, IZoInseminationModificationViewModel, IInitialZoInseminationRegistry,
+        Taldara.Components.IInitializableAsync<InseminationModificationNavParam>, IOwnOrForeignStatusPresentation, IDisposable
     {
         private readonly INamedNavigation _navigator;
         private readonly IDialog _dialog;
@@ -258,7 +258,7 @@ namespace IxnoVan.ViewModels
 
                 TryResetInbreedingInfo();
 
-                // Whether saving is allowed depends on this flag when the bull type is NewEarTag.
+                // Whether saving is allowed depends on this flag when the bull type is ManualEntry.
                 _updateZoInseminationCommand?.RaiseCanExecuteChanged();
             }
         }
@@ -372,8 +372,8 @@ namespace IxnoVan.ViewModels
                 }
 
                 _isSexingMethodSelectionAllowed = true;
-                // A StandAlone bull fixes the sexing method, so the user may not pick it.
-                if (BullType == Domain.Enums.BullType.StandAlone)
+                // A seed stock bull fixes the sexing method, so the user may not pick it.
+                if (BullType == Domain.Enums.BullType.FromSeedStock)
                 {
                     _isSexingMethodSelectionAllowed = false;
                 }
@@ -384,17 +384,17 @@ namespace IxnoVan.ViewModels
                 }
 
                 _isGenderSelectionAllowed = true;
-                // Calf sex can be chosen only when a sexing method is set and is neither collected
-                // nor conventional semen. StandAlone bulls never allow this choice.
-                if (BullType == Domain.Enums.BullType.StandAlone ||
-                    !SexingMethod.HasValue || SexingMethod == Domain.Enums.SexingMethod.CollectedSemen || SexingMethod == Domain.Enums.SexingMethod.ConventionalSemen)
+                // Calf sex can be chosen only when a sexing method is set and is neither unknown
+                // nor untreated semen. Seed stock bulls never allow this choice.
+                if (BullType == Domain.Enums.BullType.FromSeedStock ||
+                    !SexingMethod.HasValue || SexingMethod == Domain.Enums.SexingMethod.UnknownSexingMethod || SexingMethod == Domain.Enums.SexingMethod.Untreated)
                 {
                     _isGenderSelectionAllowed = false;
                 }
 
                 if (Gender.HasValue)
                 {
-                    Set(ref _genderText, VALMELIN.Utilities.LocalizationUtil.GetGender(Gender.Value), nameof(GenderText));
+                    Set(ref _genderText, VALMELIN.Utilities.LocalizationUtil.GetGender((VALMELIN.AnimalTracing.Gender)Gender.Value), nameof(GenderText));
                 }
 
                 // This resets the indicators after the bull ear tag has been assigned above.
@@ -480,17 +480,17 @@ namespace IxnoVan.ViewModels
                 RaisePropertyChanged(nameof(SexingMethodText));
                 RaisePropertyChanged(nameof(GenderText));
 
-                // Only NewEarTag lets the user type the bull ear tag instead of picking it from a
+                // Only ManualEntry lets the user type the bull ear tag instead of picking it from a
                 // list.
-                _isBullTypeManualInput = BullType == Domain.Enums.BullType.NewEarTag;
+                _isBullTypeManualInput = BullType == Domain.Enums.BullType.ManualEntry;
                 RaisePropertyChanged(nameof(IsBullTypeManualInput));
 
-                _isSexingMethodSelectionAllowed = BullType != Domain.Enums.BullType.StandAlone;
+                _isSexingMethodSelectionAllowed = BullType != Domain.Enums.BullType.FromSeedStock;
                 RaisePropertyChanged(nameof(IsSexingMethodSelectionAllowed));
 
                 // SexingMethod was just cleared, so after a bull type change calf sex is never
                 // selectable until a sexing method is chosen again.
-                _isGenderSelectionAllowed = BullType != Domain.Enums.BullType.StandAlone && SexingMethod.HasValue;
+                _isGenderSelectionAllowed = BullType != Domain.Enums.BullType.FromSeedStock && SexingMethod.HasValue;
                 RaisePropertyChanged(nameof(IsGenderSelectionAllowed));
 
                 _updateZoInseminationCommand?.RaiseCanExecuteChanged();
@@ -544,19 +544,18 @@ namespace IxnoVan.ViewModels
 
                 _isGenderSelectionAllowed = true;
                 if (!SexingMethod.HasValue ||
-                    SexingMethod == Domain.Enums.SexingMethod.CollectedSemen ||
-                    SexingMethod == Domain.Enums.SexingMethod.ConventionalSemen)
+                    SexingMethod == Domain.Enums.SexingMethod.UnknownSexingMethod ||
+                    SexingMethod == Domain.Enums.SexingMethod.Untreated)
                 {
                     _isGenderSelectionAllowed = false;
                 }
 
                 RaisePropertyChanged(nameof(IsGenderSelectionAllowed));
 
-                // For these four methods, saving requires a calf sex. The check is done in
+                // For these three methods, saving requires a calf sex. The check is done in
                 // CanUpdateInsemination.
-                IsGenderMandated = SexingMethod == Domain.Enums.SexingMethod.ConventionalIvf ||
-                                   SexingMethod == Domain.Enums.SexingMethod.SexedIvf || SexingMethod == Domain.Enums.SexingMethod.Ivpc ||
-                                   SexingMethod == Domain.Enums.SexingMethod.SermagExport;
+                IsGenderMandated = SexingMethod == Domain.Enums.SexingMethod.Sexcel ||
+                                   SexingMethod == Domain.Enums.SexingMethod.SexedUltra4M || SexingMethod == Domain.Enums.SexingMethod.SexBeltsvilleTechnology;
 
                 _updateZoInseminationCommand?.RaiseCanExecuteChanged();
             }
@@ -628,8 +627,8 @@ namespace IxnoVan.ViewModels
             if (!BullType.HasValue)
                 return;
 
-            // NewEarTag has no list to pick from. The bull type picker is opened again instead.
-            if (BullType == Domain.Enums.BullType.NewEarTag)
+            // ManualEntry has no list to pick from. The bull type picker is opened again instead.
+            if (BullType == Domain.Enums.BullType.ManualEntry)
             {
                 await _selectBullTypeBullCommand.RunAsync(null);
                 return;
@@ -646,7 +645,7 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// Called through the message hub when a bull is picked on the list page. For StandAlone
+        /// Called through the message hub when a bull is picked on the list page. For seed stock
         /// bulls, the sexing method and calf sex come from the chosen seed, and BullIdentity holds
         /// the seed id. For every other type, both are cleared for the user to choose and
         /// BullIdentity stays null.
@@ -660,7 +659,7 @@ namespace IxnoVan.ViewModels
             SelectedBullEartagNumber = arg.SeedInfo.EarTagNumber;
             BullIdentity = null;
 
-            if (BullType == Domain.Enums.BullType.StandAlone)
+            if (BullType == Domain.Enums.BullType.FromSeedStock)
             {
                 BullIdentity = arg.SeedInfo.BullSeedId;
                 BullEarTagNumberText = arg.SeedInfo.EarTagNumber;
@@ -668,7 +667,7 @@ namespace IxnoVan.ViewModels
                 Set(ref _sexingMethodText, IxnoVan.Utilities.LocalizationUtil.GetSexingMethod(arg.SeedInfo.SexingMethod), nameof(SexingMethodText));
 
                 Gender = arg.SeedInfo.GetSeedInfoGender();
-                Set(ref _genderText, Gender.HasValue ? VALMELIN.Utilities.LocalizationUtil.GetGender(Gender.Value) : string.Empty, nameof(GenderText));
+                Set(ref _genderText, Gender.HasValue ? VALMELIN.Utilities.LocalizationUtil.GetGender((VALMELIN.AnimalTracing.Gender)Gender.Value) : string.Empty, nameof(GenderText));
             }
             else
             {
@@ -679,15 +678,14 @@ namespace IxnoVan.ViewModels
                 Set(ref _genderText, string.Empty, nameof(GenderText));
             }
 
-            _isSexingMethodSelectionAllowed = BullType != Domain.Enums.BullType.StandAlone;
-            _isGenderSelectionAllowed = BullType != Domain.Enums.BullType.StandAlone && SexingMethod.HasValue;
-            // This follows the same four-method rule as in OnSelectSexingMethodAsync, but never
-            // applies to StandAlone bulls, whose sex comes from the seed.
-            IsGenderMandated = BullType != Domain.Enums.BullType.StandAlone &&
-                (SexingMethod == Domain.Enums.SexingMethod.ConventionalIvf ||
-                 SexingMethod == Domain.Enums.SexingMethod.SexedIvf ||
-                 SexingMethod == Domain.Enums.SexingMethod.Ivpc ||
-                 SexingMethod == Domain.Enums.SexingMethod.SermagExport);
+            _isSexingMethodSelectionAllowed = BullType != Domain.Enums.BullType.FromSeedStock;
+            _isGenderSelectionAllowed = BullType != Domain.Enums.BullType.FromSeedStock && SexingMethod.HasValue;
+            // This follows the same three-method rule as in OnSelectSexingMethodAsync, but never
+            // applies to seed stock bulls, whose sex comes from the seed.
+            IsGenderMandated = BullType != Domain.Enums.BullType.FromSeedStock &&
+                (SexingMethod == Domain.Enums.SexingMethod.Sexcel ||
+                 SexingMethod == Domain.Enums.SexingMethod.SexedUltra4M ||
+                 SexingMethod == Domain.Enums.SexingMethod.SexBeltsvilleTechnology);
 
             // This awaits the indicator request before the flags are raised, so the picker states
             // update only after the inbreeding data has arrived.
@@ -722,7 +720,7 @@ namespace IxnoVan.ViewModels
 
         /// <summary>
         /// Saving needs a bull type and a bull ear tag. It also needs a calf sex whenever calf sex
-        /// is selectable or required. For NewEarTag, the typed ear tag must be marked valid.
+        /// is selectable or required. For ManualEntry, the typed ear tag must be marked valid.
         /// </summary>
         protected virtual bool CanUpdateInsemination(object arg)
         {
@@ -738,7 +736,7 @@ namespace IxnoVan.ViewModels
             if (IsGenderMandated && !Gender.HasValue)
                 return false;
 
-            if (BullType == Domain.Enums.BullType.NewEarTag && !_isValidBullEarTagNumber)
+            if (BullType == Domain.Enums.BullType.ManualEntry && !_isValidBullEarTagNumber)
                 return false;
 
             return true;
@@ -751,9 +749,9 @@ namespace IxnoVan.ViewModels
                 _dialog.HideWaitDialog();
                 _dialog.ShowWaitDialog(VALMELIN.Localizations.Localized.lblWait);
 
-                // For NewEarTag, the typed ear tag becomes the selected bull before the manager
+                // For ManualEntry, the typed ear tag becomes the selected bull before the manager
                 // reads this view model, because nothing was picked from the list.
-                if (BullType == Domain.Enums.BullType.NewEarTag)
+                if (BullType == Domain.Enums.BullType.ManualEntry)
                 {
                     SelectedBullEartagNumber = BullEarTagNumberText;
                 }

@@ -22,7 +22,7 @@ namespace IxnoVan.ViewModels
     /// save and delete the record by reading and writing this instance's properties.
     /// </summary>
     public class ZoMatingModificationViewModel : ScViewModelBase, IZoMatingModificationViewModel
-       , IInitializableAsync<ZoMatingModificationNavParam>, IOwnOrForeignStatusPresentation
+       , IInitializableAsync<ZoMatingModificationNavParam>, IOwnOrForeignStatusPresentation, IInitialZoMatingRegistry
     {
         #region Fields
 

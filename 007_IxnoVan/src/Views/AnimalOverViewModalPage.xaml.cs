@@ -1,7 +1,5 @@
 using IxnoVan.Localizations;
 using IxnoVan.ViewModels;
-using VALMELIN.AnimalTracing.Portable.Extensions;
-using VALMELIN.Domain.Models;
 using VALMELIN.Localizations;
 using Xamarin.Essentials;
 using Xamarin.Forms;

@@ -1,23 +1,31 @@
 using System;
 using System.Collections.Generic;
-using DrateRio.IxnoVan;
 using IxnoVan.Common;
-using IxnoVan.Common.Extensions;
-using IxnoVan.Common.Helpers;
-using IxnoVan.Common.ToolKits;
 using IxnoVan.Domain;
 using IxnoVan.Externals;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 using Xamarin.Forms.Xaml;
-using static DrateRio.IxnoVan.Constants;
 
 namespace IxnoVan.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [System.Diagnostics.CodeAnalysis.ExcludeFromCodeCoverage]
     public partial class CombinedEstrusHistoryView : ContentView
     {
+        private CombinedEstrusHistoryView EstrusHistoryContentView;
+        private CollectionView CollectionView;
+
+        /// <summary>
+        /// Builds one history row; the template finds this view's resources and names through
+        /// its parent values.
+        /// </summary>
+        private object LoadHistoryItemTemplate() =>
+            new HistoryItemTemplate { parentValues = new object[] { this } }.LoadDataTemplate();
+
+        private sealed partial class HistoryItemTemplate
+        {
+            internal object[] parentValues;
+        }
+
         /// <summary>
         /// Builds the view in code: named elements are registered before use, and styles are added
         /// to Resources before the CollectionView that applies them.
@@ -52,13 +60,13 @@ namespace IxnoVan.Views
 
             var historyItemLayoutStyle = new Style(typeof(Grid));
             historyItemLayoutStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.Transparent });
-            historyItemLayoutStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(0d) });
+            historyItemLayoutStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(0d) });
             historyItemLayoutStyle.Setters.Add(new Setter { Property = View.MarginProperty, Value = new Thickness(0d) });
             Resources.Add("HistoryItemLayoutStyle", historyItemLayoutStyle);
 
             var historyItemCommandLayoutStyle = new Style(typeof(Grid));
             historyItemCommandLayoutStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.White });
-            historyItemCommandLayoutStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(10d) });
+            historyItemCommandLayoutStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(10d) });
             var commonStates = new VisualStateGroup { Name = "CommonStates" };
             commonStates.States.Add(new VisualState { Name = "Normal" });
             var selectedState = new VisualState { Name = "Selected" };

@@ -7,7 +7,7 @@ using Xamarin.Forms.Xaml;
 namespace IxnoVan.Views
 {
     [ExcludeFromCodeCoverage]
-    [XamlCompilation(defaultCompilation: XamlCompilationOptions.Compile)]
+    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class CombinedEstrusHistoryView : ContentView
     {
         public CombinedEstrusHistoryView()

@@ -23,7 +23,7 @@ namespace IxnoVan.Views
 
         private void SearchBar_TextChanged(object sender, TextChangedEventArgs e)
         {
-            (BindingContext as ListPickerViewModel).SearchCommand?.Execute(sender);
+            (BindingContext as ViewModels.ListPickerViewModel).SearchCommand?.Execute(sender);
         }
 
         protected override bool OnBackButtonPressed()

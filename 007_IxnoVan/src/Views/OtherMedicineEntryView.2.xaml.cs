@@ -42,7 +42,7 @@ namespace IxnoVan.Views
 
         private void InitializeComponent()
         {
-            var boolInverter = new BoolInverter();
+            var boolInverter = new Converters.BoolInverter();
             var stringEmptyToZero = new StringEmptyToZero();
 
             Resources = new ResourceDictionary();
@@ -264,6 +264,7 @@ namespace IxnoVan.Views
             remarksEntry.Behaviors.Add(remarksLength);
             remarksGrid.Children.Add(remarksEntry);
             mainLayout.Children.Add(remarksGrid);
+            mainLayout.Children.Add(doneButton);
 
             Content = mainLayout;
         }

@@ -1,5 +1,3 @@
-using IxnoVan.Common.Enumerations;
-using IxnoVan.Common.Handlers;
 using IxnoVan.Localizations;
 using IxnoVan.ViewModels;
 using Xamarin.Forms;

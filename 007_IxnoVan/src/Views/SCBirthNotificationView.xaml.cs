@@ -1,7 +1,5 @@
-using IxnoVan.Controls;
 using IxnoVan.ViewModels;
 using System.Reactive.Disposables;
-using VALMELIN.Localizations.Files;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 

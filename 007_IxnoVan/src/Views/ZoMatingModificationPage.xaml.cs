@@ -32,12 +32,12 @@ namespace IxnoVan.Views
         private void InitializeComponent()
         {
             // page resources
-            var boolNegationConverter = new BoolInverter();
+            var boolNegationConverter = new Converters.BoolInverter();
             var colorNameToColor = new ColorNameToColor();
 
             var animalInfoLayoutStyle = new Style(typeof(Grid));
             animalInfoLayoutStyle.Setters.Add(new Setter { Property = Grid.RowSpacingProperty, Value = 10d });
-            animalInfoLayoutStyle.Setters.Add(new Setter { Property = Layout.PaddingProperty, Value = new Thickness(5d) });
+            animalInfoLayoutStyle.Setters.Add(new Setter { Property = Xamarin.Forms.Layout.PaddingProperty, Value = new Thickness(5d) });
             animalInfoLayoutStyle.Setters.Add(new Setter { Property = VisualElement.BackgroundColorProperty, Value = Color.White });
 
             var labelStyle = new Style(typeof(Label)) { BasedOn = GlobalStyle("LabelBoldText") };

@@ -70,7 +70,7 @@ namespace IxnoVan.Tests.Servers
         /// <summary>The server built beside this test assembly's configuration (the test project references it).</summary>
         private static string ServerDll()
         {
-            var dir = new DirectoryInfo(AppContext.BaseDirectory);
+            var dir = new DirectoryInfo(System.AppContext.BaseDirectory);
             var configuration = dir.Parent.Name;
             while (dir != null && !File.Exists(Path.Combine(dir.FullName, "IxnoVan.sln"))) dir = dir.Parent;
             return Path.Combine(dir.FullName, "stubs", "Servers", "bin", configuration, "net10.0", "Servers.dll");

@@ -1,6 +1,7 @@
 using IxnoVan.Domain.Enums;
 using System.Collections.Generic;
 using VALMELIN.AnimalTracing;
+using Genus = IxnoVan.Domain.Enums.Genus;
 
 namespace IxnoVan.Models.Interfaces
 {

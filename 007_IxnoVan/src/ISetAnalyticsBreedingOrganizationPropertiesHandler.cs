@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace IxnoVan
+{
+    public interface ISetAnalyticsBreedingOrganizationPropertiesHandler
+    {
+        Task SetAnalyticsBreedingOrganizationPropertiesAsync();
+    }
+}

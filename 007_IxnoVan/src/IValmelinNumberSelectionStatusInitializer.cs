@@ -1,0 +1,9 @@
+using System.Threading.Tasks;
+
+namespace IxnoVan
+{
+    public interface IValmelinNumberSelectionStatusInitializer
+    {
+        Task InitializeUserValmelinNumberSelectionStatusAsync();
+    }
+}

@@ -1,0 +1,10 @@
+using IxnoVan.Domain.DataObjects;
+
+namespace IxnoVan.ItemViewModels
+{
+    /// <summary>Creates the action calendar list rows.</summary>
+    public interface IActionCalendarListItemViewModelFactory
+    {
+        IActionCalendarListItemViewModel Create(IActionCalendar actionCalendar);
+    }
+}
