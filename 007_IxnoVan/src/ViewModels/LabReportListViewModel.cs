@@ -6,6 +6,7 @@ using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using VALMELIN;
 
@@ -94,8 +95,8 @@ namespace IxnoVan.ViewModels
         /// <param name="disposing"></param>
         protected virtual void Dispose(bool disposing)
         {
-            // Each item deletes the document file it opened, if any.
-            foreach (var labReportItemViewModel in EntityListItemViewModelList)
+            // Each item deletes the document file it opened, if any; a list never loaded has none.
+            foreach (var labReportItemViewModel in EntityListItemViewModelList ?? Enumerable.Empty<LabReportListItemViewModel>())
             {
                 labReportItemViewModel.Dispose();
             }

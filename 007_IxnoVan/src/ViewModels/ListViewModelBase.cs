@@ -18,7 +18,7 @@ namespace IxnoVan.ViewModels {
         private readonly IOpenAuthValidationUiHelper _openAuthValidationUiHelper;
 
         // ViewModel properties
-        private ObservableCollection<TEntityListItemVM> _entityListItemViewModelList;
+        private ObservableCollection<TEntityListItemVM> _entityListItemViewModelList = new ObservableCollection<TEntityListItemVM>();
         private TEntityListItemVM _selectedEntityListItem;
 
         public ListViewModelBase() {

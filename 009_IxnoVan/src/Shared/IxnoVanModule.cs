@@ -5,11 +5,9 @@ using Taldara.Components.XamarinForms.Navigation;
 using Taldara.Components.XamarinForms.ViewModel;
 using RestSharp;
 using IxnoVan.AppShell;
-using IxnoVan.Barcode;
 using IxnoVan.Common.Interfaces;
 using IxnoVan.Domain;
 using IxnoVan.Domain.DataObjects;
-using IxnoVan.Domain.DataObjects.CattleLabelRegistration;
 using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Domain.Managers;
@@ -28,10 +26,10 @@ using IxnoVan.Net.ToolKits.Application.HtmlParser;
 using IxnoVan.Net.ToolKits.Application.LocalNotification;
 using IxnoVan.Net.ToolKits.Interfaces;
 using IxnoVan.Services;
-using IxnoVan.Shared.Services;
 using IxnoVan.User_Settings;
 using IxnoVan.Utilities;
 using IxnoVan.ViewModels;
+using IxnoVan.ViewModels.Brokers;
 using IxnoVan.Views;
 using IxnoVan.Webservice.Application;
 using IxnoVan.Webservice.Interfaces;
@@ -39,13 +37,40 @@ using VALMELIN;
 using VALMELIN.AppSettings;
 using VALMELIN.Base.Droid;
 using VALMELIN.Domain;
-using VALMELIN.Domain.Interfaces;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Navigation;
 using VALMELIN.ViewModels;
 using Xamarin.Essentials.Implementation;
 using Xamarin.Essentials.Interfaces;
 using Xamarin.Forms;
+using ViewModelBase = Taldara.Components.XamarinForms.ViewModel.ViewModelBase;
+using IYardSlaughterSelectEarTagNumberHandler = VALMELIN.ViewModels.IYardSlaughterSelectEarTagNumberHandler;
+using IYardSlaughterSubmitNotificationHandlers = VALMELIN.ViewModels.IYardSlaughterSubmitNotificationHandlers;
+using DeathBirthNotificationManager = IxnoVan.Domain.Managers.DeathBirthNotificationManager;
+using DeformationManager = IxnoVan.Domain.Managers.DeformationManager;
+using DeceasedNotificationManager = IxnoVan.Domain.Managers.DeceasedNotificationManager;
+using OpenAuthClientOptionsSettingStrategy = IxnoVan.Domain.Managers.OpenAuthClientOptionsSettingStrategy;
+using CattleBatchArrivalQueryManager = IxnoVan.Domain.Managers.CattleBatchArrivalQueryManager;
+using CattleBatchArrivalSubmitRequestManager = IxnoVan.Domain.Managers.CattleBatchArrivalSubmitRequestManager;
+using YardSlaughterSelectionListQueryManager = IxnoVan.Domain.Managers.YardSlaughterSelectionListQueryManager;
+using YardSlaughterSubmitRequestManager = IxnoVan.Domain.Managers.YardSlaughterSubmitRequestManager;
+using DeformationProvider = IxnoVan.Domain.Managers.DeformationProvider;
+using IDeathBirthNotificationManager = IxnoVan.Domain.Interfaces.IDeathBirthNotificationManager;
+using ICattleBatchArrivalQueryManager = IxnoVan.Domain.Interfaces.ICattleBatchArrivalQueryManager;
+using ICattleBatchArrivalSubmitRequestManager = IxnoVan.Domain.Interfaces.ICattleBatchArrivalSubmitRequestManager;
+using IYardSlaughterSelectionListQueryManager = IxnoVan.Domain.Interfaces.IYardSlaughterSelectionListQueryManager;
+using IYardSlaughterSubmitRequestManager = IxnoVan.Domain.Interfaces.IYardSlaughterSubmitRequestManager;
+using AnimalStatusViewModel = IxnoVan.ViewModels.AnimalStatusViewModel;
+using EarTagLossNotificationViewModel = IxnoVan.ViewModels.EarTagLossNotificationViewModel;
+using DeceasedNotificationViewModel = IxnoVan.ViewModels.DeceasedNotificationViewModel;
+using OpenAuthLoginViewModel = IxnoVan.ViewModels.OpenAuthLoginViewModel;
+using IOpenAuthLoginViewModel = IxnoVan.ViewModels.IOpenAuthLoginViewModel;
+using ListPickerViewModel = IxnoVan.ViewModels.ListPickerViewModel;
+using CattleBatchArrivalViewModel = IxnoVan.ViewModels.CattleBatchArrivalViewModel;
+using ICattleBatchArrivalViewModel = IxnoVan.ViewModels.ICattleBatchArrivalViewModel;
+using AnimalHistoryViewModel = IxnoVan.ViewModels.AnimalHistoryViewModel;
+using ArrivalNotificationViewModel = IxnoVan.ViewModels.ArrivalNotificationViewModel;
+using SubmitCattleBatchArrivalNotificationResultMessage = IxnoVan.Domain.Event_Messages.SubmitCattleBatchArrivalNotificationResultMessage;
 
 namespace IxnoVan.Shared
 {
@@ -665,7 +690,7 @@ namespace IxnoVan.Shared
 
             builder.RegisterType<LocalNotifIdGenerator>().As<ILocalNotifIdGenerator>().SingleInstance();
             // ITVDBarcode resolves to the VALMELINAcrBarcode implementation.
-            builder.RegisterType<VALMELINAcrBarcode>().As<ITVDBarcode>().SingleInstance();
+            builder.RegisterType<VALMELIN.Barcode.VALMELINAcrBarcode>().As<ITVDBarcode>().SingleInstance();
 
             builder.RegisterType<IxnoVanWS>().As<IIxnoVanWS>().SingleInstance();
             builder.RegisterType<IxnoVanWSParser>().As<IIxnoVanWSParser>().SingleInstance();
@@ -699,7 +724,7 @@ namespace IxnoVan.Shared
             builder.RegisterType<BrowserImplementation>().As<IBrowser>().SingleInstance();
             builder.RegisterType<DeviceInfoImplementation>().As<IDeviceInfo>().SingleInstance();
             builder.RegisterType<LauncherImplementation>().As<ILauncher>().SingleInstance();
-            builder.RegisterType<FileSystemImplementation>().As<IFileSystem>().SingleInstance();
+            builder.RegisterType<FileSystemImplementation>().As<Xamarin.Essentials.Interfaces.IFileSystem>().SingleInstance();
             builder.RegisterType<LabelBaseServiceSettings>().As<ILabelBaseServiceSettings>().SingleInstance();
             builder.RegisterType<LabelBaseTokenService>().As<ILabelBaseTokenService>().SingleInstance();
             builder.RegisterType<LabelBaseProfileService>().As<ILabelBaseProfileService>().SingleInstance();
@@ -1021,11 +1046,11 @@ namespace IxnoVan.Shared
             // The two membership fetching strategies are keyed by enum value. A consumer picks the
             // repository or the service strategy by key, and an unregistered key fails to resolve.
             builder.RegisterType<ZoMembershipsRepoFetchingStrategy>()
-                .Keyed<IZoMembershipsFetchingStrategy>(ZoMembershipsFetchingStrategyEnum.FromRepository)
+                .Keyed<IZoMembershipsFetchingStrategy>(ZoMembershipsFetchingStrategyEnum.Repo)
                 .InstancePerLifetimeScope();
 
             builder.RegisterType<ZoMembershipsServiceFetchingStrategy>()
-                .Keyed<IZoMembershipsFetchingStrategy>(ZoMembershipsFetchingStrategyEnum.FromService)
+                .Keyed<IZoMembershipsFetchingStrategy>(ZoMembershipsFetchingStrategyEnum.Service)
                 .InstancePerLifetimeScope();
 
             // One scoped manager implements all five insemination registry roles, so the selector,

@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
 using IxnoVan.Behaviors;
 using IxnoVan.ChartJS.Views;
 using IxnoVan.Domain.DataObjects;
@@ -11,6 +14,34 @@ namespace IxnoVan.Tests.IxnoVanApp
     [Collection("Xamarin.Forms")]
     public class ViewsTests
     {
+        /// <summary>The application resources as App builds them: App.xaml, then the StyleManager dictionaries.</summary>
+        static void StartApplication()
+        {
+            DeviceHost.Init();
+            var app = new Application();
+            Xamarin.Forms.Xaml.Extensions.LoadFromXaml(app, typeof(App));
+            Application.Current = app;
+            var styleManager = new global::IxnoVan.Droid.Services.StyleManager();
+            app.Resources.Add(styleManager.GetConstantResources());
+            app.Resources.Add(styleManager.GetStyleResources());
+        }
+
+        [Fact]
+        public void EveryPageAndViewLoadsItsLayoutWithItsResources()
+        {
+            StartApplication();
+            string[] namespaces = { "IxnoVan.Views", "IxnoVan.ItemViews", "IxnoVan.CustomControls", "IxnoVan.AppShell" };
+            var failures = new List<string>();
+            foreach (var type in typeof(App).Assembly.GetTypes().Where(t =>
+                         typeof(Element).IsAssignableFrom(t) && !t.IsAbstract && !t.IsNested &&
+                         t.GetConstructor(Type.EmptyTypes) != null && namespaces.Contains(t.Namespace)))
+            {
+                try { Activator.CreateInstance(type); }
+                catch (Exception e) { failures.Add(type.Name + ": " + e.GetBaseException().Message); }
+            }
+            Assert.Empty(failures);
+        }
+
         [Fact]
         public void HerdFertilityChartShowsTheCusumTrendAndZeroLines()
         {

@@ -14,11 +14,11 @@ namespace IxnoVan.Droid.Services
         public virtual void SelectEncryptedManufacturerKey(string givenAgateNumber, out string cryptManufacturerKey)
         {
             var givenAgate = givenAgateNumber?.ToLower() ?? string.Empty;
-            if (string.Equals(givenAgate, ServerEnvironment.QS.ToString().ToLower()))
+            if (string.Equals(givenAgate, ServerEnvironment.Qs.ToString().ToLower()))
             {
                 cryptManufacturerKey = ManufacturerKeysStringConstants.DroidQs;
             }
-            else if (string.Equals(givenAgate, ServerEnvironment.TEST.ToString().ToLower()))
+            else if (string.Equals(givenAgate, ServerEnvironment.Test.ToString().ToLower()))
             {
                 cryptManufacturerKey = ManufacturerKeysStringConstants.DroidTest;
             }else
