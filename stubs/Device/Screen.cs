@@ -6,6 +6,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -39,6 +40,7 @@ namespace Device
         readonly Queue<Dialog> _Dialogs = new Queue<Dialog>();
         List<Row> _Rows = new List<Row>();
         string _Shown;
+        Page _ShownPage;
         bool _Quit;
 
         public static Screen Current { get; private set; }
@@ -131,6 +133,12 @@ namespace Device
             // What a renderer does when it shows a page: the page's pending alerts are then sent.
             foreach (var shown in new[] { _App.MainPage, page }.Where(p => p != null))
                 shown.IsPlatformEnabled = true;
+            if (page != _ShownPage)
+            {
+                _ShownPage?.SendDisappearing();
+                _ShownPage = page;
+                page?.SendAppearing();
+            }
             if (_Dialogs.Count > 0)
                 return Render();
             sb.AppendLine("=== " + (page?.Title ?? page?.GetType().Name ?? "(no page)"));
@@ -139,6 +147,12 @@ namespace Device
                 {
                     var s = section;
                     Add(sb, "[tab] " + section.Title + (section == shell.CurrentItem.CurrentItem ? " *" : ""), () => shell.CurrentItem.CurrentItem = s);
+                }
+            if (_App.MainPage is TabbedPage tabbed && tabbed.Navigation.ModalStack.Count == 0)
+                foreach (var child in tabbed.Children)
+                {
+                    var c = child;
+                    Add(sb, "[tab] " + child.Title + (child == tabbed.CurrentPage ? " *" : ""), () => tabbed.CurrentPage = c);
                 }
             if (page != null)
             {
@@ -167,7 +181,8 @@ namespace Device
 
         static Page Inner(Page page) => page switch
         {
-            Shell shell => shell.CurrentPage,
+            // A shell content's page is made when it is first shown, as its renderer would.
+            Shell shell => shell.CurrentPage ?? (shell.CurrentItem?.CurrentItem?.CurrentItem as IShellContentController)?.GetOrCreateContent(),
             NavigationPage navigation => Inner(navigation.CurrentPage),
             TabbedPage tabbed => Inner(tabbed.CurrentPage),
             FlyoutPage flyout => Inner(flyout.Detail),
@@ -233,6 +248,7 @@ namespace Device
                     cell.BindingContext = item;
                 int i = index++;
                 Add(sb, "[item] " + Describe(content, item), () => list.NotifyRowTapped(i, content as Cell));
+                Toggles((content as ViewCell)?.View ?? content as Element, sb);
             }
         }
 
@@ -252,6 +268,20 @@ namespace Device
                     else TapOf(content)?.Invoke();
                 });
             }
+        }
+
+        /// <summary>
+        /// The on/off controls inside an item (a Switch, or a platform check box with an IsToggled
+        /// property), each on a row of its own under the item.
+        /// </summary>
+        void Toggles(Element element, StringBuilder sb)
+        {
+            if (element == null || element is VisualElement visual && !visual.IsVisible)
+                return;
+            if (element.GetType().GetField("IsToggledProperty", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.GetValue(null) is BindableProperty toggled)
+                Add(sb, "  [toggle] " + element.AutomationId + ": " + ((bool)element.GetValue(toggled) ? "on" : "off"), () => element.SetValue(toggled, !(bool)element.GetValue(toggled)));
+            foreach (var child in ((IElementController)element).LogicalChildren.ToList())
+                Toggles(child, sb);
         }
 
         static IEnumerable<object> Flatten(IEnumerable source, bool grouped)
