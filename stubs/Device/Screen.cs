@@ -1,5 +1,5 @@
 // Stand-in for the phone's screen: prints the page on top as numbered text rows after each change
-// and reads commands from a line reader: tap N, type N text, pick N item, back, quit. Alerts,
+// and reads commands from a line reader: tap N, type N text, pick N item, menu, back, quit. Alerts,
 // prompts, action sheets and dialogs of the user-dialog stand-in are shown and answered here.
 using System;
 using System.Collections;
@@ -56,7 +56,7 @@ namespace Device
                 var (index, _) = await AskAsync(a.Title, a.Message, buttons);
                 a.SetResult(a.Accept != null && index == 0);
             });
-            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.SendActionSheet", async (_, a) =>
+            MessagingCenter.Subscribe<Page, ActionSheetArguments>(this, "Xamarin.ShowActionSheet", async (_, a) =>
             {
                 var buttons = a.Buttons.Concat(new[] { a.Destruction, a.Cancel }).Where(b => b != null).ToArray();
                 var (index, _) = await AskAsync(a.Title, null, buttons);
@@ -141,6 +141,18 @@ namespace Device
             }
             if (_Dialogs.Count > 0)
                 return Render();
+            // The shell's flyout while it is open (command menu): its items, as its renderer lists them.
+            if (_App.MainPage is Shell open && open.FlyoutIsPresented)
+            {
+                sb.AppendLine("=== Menu");
+                foreach (var element in ((IShellController)open).GenerateFlyoutGrouping().SelectMany(group => group))
+                {
+                    var text = (element as BaseShellItem)?.Title ?? (element as MenuItem)?.Text;
+                    if (!string.IsNullOrEmpty(text))
+                        Add(sb, "[menu] " + text, () => ((IShellController)open).OnFlyoutItemSelected(element));
+                }
+                return sb.ToString();
+            }
             sb.AppendLine("=== " + (page?.Title ?? page?.GetType().Name ?? "(no page)"));
             if (_App.MainPage is Shell shell && shell.CurrentItem != null && shell.CurrentItem.Items.Count > 1)
                 foreach (var section in shell.CurrentItem.Items)
@@ -226,6 +238,10 @@ namespace Device
                 case DatePicker date:
                     Add(sb, "[date] " + date.Date.ToString("yyyy-MM-dd"), pick: p => date.Date = DateTime.Parse(p));
                     return;
+                // A tappable image (e.g. the arrow of a selection field that has no text yet).
+                case Image image when TapOf(image) is Action tapImage:
+                    Add(sb, "[image]", tapImage);
+                    return;
                 case ListView list:
                     WalkItems(list, sb);
                     return;
@@ -247,7 +263,9 @@ namespace Device
                 if (content is Cell cell)
                     cell.BindingContext = item;
                 int i = index++;
-                Add(sb, "[item] " + Describe(content, item), () => list.NotifyRowTapped(i, content as Cell));
+                // A tap on the row also reaches a tap gesture recognizer of the cell's view, as on a phone.
+                var cellTap = (content as ViewCell)?.View?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
+                Add(sb, "[item] " + Describe(content, item), () => { list.NotifyRowTapped(i, content as Cell); cellTap?.SendTapped(((ViewCell)content).View); });
                 Toggles((content as ViewCell)?.View ?? content as Element, sb);
             }
         }
@@ -350,6 +368,9 @@ namespace Device
                 case "pick" when row?.Pick != null:
                     row.Pick(parts.Length > 2 ? parts[2] : "");
                     break;
+                case "menu" when _App.MainPage is Shell flyout:
+                    flyout.FlyoutIsPresented = !flyout.FlyoutIsPresented;
+                    break;
                 case "back":
                     Back();
                     break;
@@ -359,7 +380,7 @@ namespace Device
                 case "":
                     break;
                 default:
-                    _Out.WriteLine("? tap N | type N text | pick N item | back | quit");
+                    _Out.WriteLine("? tap N | type N text | pick N item | menu | back | quit");
                     break;
             }
         }
@@ -369,13 +390,21 @@ namespace Device
             var main = _App.MainPage;
             if (main == null)
                 return;
+            if (main is Shell { FlyoutIsPresented: true } flyout)
+            {
+                flyout.FlyoutIsPresented = false;
+                return;
+            }
             if (main.Navigation.ModalStack.Count > 0)
             {
                 if (!main.Navigation.ModalStack.Last().SendBackButtonPressed())
                     main.Navigation.PopModalAsync();
                 return;
             }
-            if (!main.SendBackButtonPressed())
+            // A shell page's back arrow runs the page's back button command, as the shell's toolbar does.
+            if (main is Shell && Shell.GetBackButtonBehavior(TopPage())?.Command is ICommand back)
+                back.Execute(null);
+            else if (!main.SendBackButtonPressed())
             {
                 var page = TopPage();
                 if (page?.Navigation.NavigationStack.Count > 1)

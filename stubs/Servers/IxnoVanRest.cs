@@ -110,7 +110,8 @@ public static class IxnoVanRest
         {
             Animal cow = x.Animal(), bull = store.Find(c.Request.Query["eartagNumberBull"]) ?? throw new Fail(404, $"Unknown ear tag number {c.Request.Query["eartagNumberBull"]}");
             var inbreeding = Inbreeding(store, cow, bull);
-            return new { inbreedingDegreeCombined = (inbreeding * 100).ToString("0.00", CultureInfo.InvariantCulture), hereditaryDefectRisk = Ancestors(store, cow, 3).Concat(Ancestors(store, bull, 3)).Any(a => a.Deformations.Count > 0) ? "erhöht" : "keines" };
+            // The app shows both as the colour they name: green, orange (from 3.125 %) or red (from 6.25 %).
+            return new { inbreedingDegreeCombined = inbreeding < 0.03125 ? "Green" : inbreeding < 0.0625 ? "Orange" : "Red", hereditaryDefectRisk = Ancestors(store, cow, 3).Concat(Ancestors(store, bull, 3)).Any(a => a.Deformations.Count > 0) ? "Red" : "Green" };
         });
 
         // ---- estrus data ----
@@ -134,8 +135,8 @@ public static class IxnoVanRest
             var a = x.Animal();
             return new { aT_EARTAG_NR = a.EarTagNumber, aT_NAME = a.Name, aT_DATE_LAST_CALVING = a.LastCalving(store), aT_EVENT = History(store, a, false).Select(e => new
             {
-                id = (long)e["id"], event_date = (string)e["date"], event_type = Item((int)e["kind"], EventNames[(int)e["kind"]]), estrus_category = Item((int?)e["estrus_category"]),
-                pregnancy_state = Item((int?)e["pregnancy_state"]), days_to_previous_estrus = (int)e["days"], bull_name = (string)e["bull_name"],
+                id = (long)e["id"], event_date = (string)e["date"], event_type = Item((int)e["kind"], EventNames[(int)e["kind"]]), estrus_category = Item((int?)e["estrus_category"] ?? 0),
+                pregnancy_state = Item((int?)e["pregnancy_state"] ?? 0), days_to_previous_estrus = (int)e["days"], bull_name = (string)e["bull_name"],
             }).ToArray() };
         });
         Api("GET", "api/estrusdata/{earTag}/estrushistoryV2", (c, x) =>
@@ -143,10 +144,10 @@ public static class IxnoVanRest
             var a = x.Animal();
             return new { EarTagNumber = a.EarTagNumber, AnimalName = a.Name, LastCalvingDate = a.LastCalving(store), Events = History(store, a, c.Request.Query["zoMember"] == "True").Select(e => new
             {
-                id = (long)e["id"], bull_eartag_number = (string)e["bull_eartag_number"], inseminationInformation = (string)e["bull_name"], lact_nr = (int?)e["lact_nr"],
+                id = (long)e["id"], bull_eartag_number = (string)e["bull_eartag_number"], inseminationInformation = e["zo"] != null ? "ZO" : "SCC", lact_nr = (int?)e["lact_nr"],
                 insem_nr = (int?)e["insem_nr"], deviating_husbandry_valmelin = e["deviating_husbandry_valmelin"]?.ToString(), sexing = (string)e["sexing"], unobserved = (bool?)e["unobserved"],
                 insemination_end_date = (string)e["insemination_end_date"], event_date = (string)e["date"], event_type = Item((int)e["kind"], EventNames[(int)e["kind"]]),
-                estrus_category = Item((int?)e["estrus_category"]), pregnancy_state = Item((int?)e["pregnancy_state"]), days_to_previous_estrus = (int)e["days"], bull_name = (string)e["bull_name"],
+                estrus_category = Item((int?)e["estrus_category"] ?? 0), pregnancy_state = Item((int?)e["pregnancy_state"] ?? 0), days_to_previous_estrus = (int)e["days"], bull_name = (string)e["bull_name"],
             }).ToArray() };
         });
         Api("GET", "api/estrusdata/{earTag}/estruscalendar", (c, x) =>
@@ -164,6 +165,7 @@ public static class IxnoVanRest
                 aT_date_minest_waitingtime = V(Plus(calving, "minwaittime")), aT_estrus_date = V(estrus), aT_first_insemination_date = V(insemination), aT_date_last_estrus = V(Plus(estrus, "estrus2estrus")),
                 aT_date_next_est_ex = V(Plus(insemination, "insem2estcontrol")), aT_date_last_est_ex = V(control), aT_date_next_drainer = V(Plus(insemination, "insem2instakeoff")),
                 aT_date_last_drainer = V(dry), aT_date_next_calving = V(Plus(insemination, "insem2estcalv")), aT_date_est_calving = V(Plus(insemination, "insem2estcalv")),
+                aT_bull_name = (string)a.Events.Where(e => Kind(e) == Insemination).OrderBy(e => Date(e["date"])).LastOrDefault()?["bull_name"],
             };
         });
         Api("GET", "api/estrusdata/{holding:int}/masterdata", (c, x) => { x.Holding(int.Parse((string)c.Request.RouteValues["holding"])); return MasterData(store); });

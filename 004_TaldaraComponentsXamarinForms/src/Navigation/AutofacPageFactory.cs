@@ -11,7 +11,7 @@ namespace Taldara.Components.XamarinForms.Navigation
     /// <summary>
     /// Resolves a page by its name key from the Autofac scope (registered with .Named&lt;Page&gt;),
     /// together with the view model registered under the same name (.Named&lt;ViewModelBase&gt;),
-    /// binds the two and initializes first the page, then the view model. A page without a
+    /// initializes the view model, binds the two and then initializes the page. A page without a
     /// registered view model is its own binding context.
     /// </summary>
     public class AutofacPageFactory : IPageFactory
@@ -23,23 +23,11 @@ namespace Taldara.Components.XamarinForms.Navigation
             _lifetimeScope = lifetimeScope ?? throw new ArgumentNullException(nameof(lifetimeScope));
         }
 
-        public virtual async Task<Page> GetAsync(string pageName)
-        {
-            var page = await GetBoundPageAsync(pageName);
+        public virtual Task<Page> GetAsync(string pageName)
+            => GetInitializedPageAsync(pageName, x => x is IInitializableAsync i ? i.InitializeAsync() : null);
 
-            await InitializeAsync(pageName, page, x => x is IInitializableAsync i ? i.InitializeAsync() : null);
-
-            return page;
-        }
-
-        public virtual async Task<Page> GetAsync<TParam>(string pageName, params TParam[] param)
-        {
-            var page = await GetBoundPageAsync(pageName);
-
-            await InitializeAsync(pageName, page, x => x is IInitializableAsync<TParam> i ? i.InitializeAsync(param) : null);
-
-            return page;
-        }
+        public virtual Task<Page> GetAsync<TParam>(string pageName, params TParam[] param)
+            => GetInitializedPageAsync(pageName, x => x is IInitializableAsync<TParam> i ? i.InitializeAsync(param) : null);
 
         /// <summary>
         /// bindingContext is null when no view model is registered under the page name.
@@ -102,18 +90,31 @@ namespace Taldara.Components.XamarinForms.Navigation
             Debug.WriteLine(new ViewModelInitializationException(pageName, e));
         }
 
-        async Task<Page> GetBoundPageAsync(string pageName)
+        /// <summary>
+        /// The view model is initialized before it is bound, so the page shows the values that its
+        /// initialization wrote (some write their fields without raising PropertyChanged); the
+        /// page is initialized once bound. initialize returns null for an object that takes no
+        /// such initialization.
+        /// </summary>
+        async Task<Page> GetInitializedPageAsync(string pageName, Func<object, Task> initialize)
         {
             Resolve(pageName, out Page page, out object bindingContext);
-            await SetBindingContextAsync(pageName, page, bindingContext ?? page);
-            return page;
-        }
 
-        /// <summary>
-        /// initialize returns null for an object that takes no such initialization.
-        /// </summary>
-        async Task InitializeAsync(string pageName, Page page, Func<object, Task> initialize)
-        {
+            if (bindingContext != null)
+            {
+                try
+                {
+                    var task = initialize(bindingContext);
+                    if (task != null) await task;
+                }
+                catch (Exception e)
+                {
+                    OnViewModelInitializationFailed(pageName, e);
+                }
+            }
+
+            await SetBindingContextAsync(pageName, page, bindingContext ?? page);
+
             try
             {
                 var task = initialize(page);
@@ -124,17 +125,7 @@ namespace Taldara.Components.XamarinForms.Navigation
                 throw new PageInitializationException(pageName, e);
             }
 
-            if (page.BindingContext == page) return;
-
-            try
-            {
-                var task = initialize(page.BindingContext);
-                if (task != null) await task;
-            }
-            catch (Exception e)
-            {
-                OnViewModelInitializationFailed(pageName, e);
-            }
+            return page;
         }
     }
 }

@@ -13,8 +13,9 @@ namespace IxnoVan.ViewModels
     {
         public FilterSelectableList(IEnumerable<SimpleSelectableItemViewModel> initialSelectableList)
         {
-            // A null source becomes an empty list so filtering and selection never hit null.
-            AllSelectables = initialSelectableList ?? new List<SimpleSelectableItemViewModel>();
+            // Read once: a lazy source would give new items on every read, and the selection made on
+            // the shown items would be lost. A null source becomes an empty list.
+            AllSelectables = initialSelectableList?.ToList() ?? new List<SimpleSelectableItemViewModel>();
         }
 
         public IEnumerable<SimpleSelectableItemViewModel> AllSelectables { get; }

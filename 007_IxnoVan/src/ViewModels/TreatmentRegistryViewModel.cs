@@ -183,6 +183,9 @@ namespace IxnoVan.ViewModels
             data.IsAntibiogrammed = IsAntibiogrammed;
             data.VeterinaryName = VeterinaryName;
             data.Remarks = Remarks;
+            // The request carries the finding locations and extended findings as lists, empty when none are chosen.
+            data.FindingLocationCodes = data.FindingLocationCodes ?? new List<int>();
+            data.ExtendedFindings = data.ExtendedFindings ?? new List<ExtendedFindingData>();
             if (_diagnosis == null)
             {
                 data.DiagnosisId = await _manager.SaveDiagnosisAsync(data, _animal.EarTagNumber);

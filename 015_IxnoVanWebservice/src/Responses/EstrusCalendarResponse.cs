@@ -57,11 +57,7 @@ namespace IxnoVan.Webservice.Responses
 		[JsonProperty("aT_date_est_calving")]
 		public DateTime EstimatedCalvingDate { get; set; }
 
-		/// <summary>
-		/// This key is also mapped by EstimatedCalvingDate above; two properties on one JSON key
-		/// make Newtonsoft.Json reject the type when it builds the contract.
-		/// </summary>
-		[JsonProperty("aT_date_est_calving")]
+		[JsonProperty("aT_bull_name")]
 		public string BullName { get; set; }
 	}
 }

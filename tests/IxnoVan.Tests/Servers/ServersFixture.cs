@@ -33,6 +33,8 @@ namespace IxnoVan.Tests.Servers
             _process.ErrorDataReceived += (_, _) => { };
             _process.BeginOutputReadLine();
             _process.BeginErrorReadLine();
+            // A test class whose set-up failed never disposes its fixture: the server ends with the test process.
+            AppDomain.CurrentDomain.ProcessExit += (_, _) => { try { if (!_process.HasExited) _process.Kill(true); } catch (InvalidOperationException) { } };
             using var client = new HttpClient();
             for (var i = 0; i < 100; i++)
             {
