@@ -23,13 +23,17 @@ namespace IxnoVan.Tests.VALMELIN
     /// </summary>
     public sealed class VALMELINApp : IDisposable
     {
-        private readonly string _host = Environment.GetEnvironmentVariable("SERVICES_HOST"), _home = Environment.GetEnvironmentVariable("HOME");
+        private readonly string _host = Environment.GetEnvironmentVariable("SERVICES_HOST"), _home = Environment.GetEnvironmentVariable("HOME"),
+            _appData = Environment.GetEnvironmentVariable("APP_DATA_DIR");
 
         public VALMELINApp()
         {
             Servers = new ServersFixture();
             Environment.SetEnvironmentVariable("SERVICES_HOST", Servers.BaseUrl);
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
+            // A fresh private folder (as start/VALMELIN's Program sets it): no stored sign-in, no stored user.
+            var dataDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+            Environment.SetEnvironmentVariable("HOME", dataDir);
+            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
             Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) =>
             {
                 Alerts.Add($"{title}: {message}");
@@ -77,7 +81,7 @@ namespace IxnoVan.Tests.VALMELIN
         {
             var watch = Stopwatch.StartNew();
             DeviceHost.RunUntil(() => until() || watch.Elapsed > TimeSpan.FromSeconds(30));
-            Assert.True(until(), string.Join("\n", Alerts));
+            Assert.True(until(), Application.Current?.MainPage + "\n" + string.Join("\n", Alerts));
         }
 
         public static IEnumerable<Element> Descendants(Element element) =>
@@ -90,6 +94,7 @@ namespace IxnoVan.Tests.VALMELIN
             Acr.UserDialogs.UserDialogs.Ask = null;
             Environment.SetEnvironmentVariable("SERVICES_HOST", _host);
             Environment.SetEnvironmentVariable("HOME", _home);
+            Environment.SetEnvironmentVariable("APP_DATA_DIR", _appData);
         }
     }
 }

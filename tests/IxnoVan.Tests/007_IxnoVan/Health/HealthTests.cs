@@ -210,7 +210,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             await search.SelectMedicineAsync(Assert.Single(search.FilteredMedications));
             other.MedQty = "250";
             other.IntervalOfAdministration = "24";
-            other.MedicineSource = other.MedicineSource ?? "Tierarzt";
+            other.MedicineSource = "Tierarzt";
             _app.Alerts.Clear();
             Assert.True(other.SaveMedicineCommand.CanExecute(null));
             await ((AsyncCommand)other.SaveMedicineCommand).RunAsync(null);

@@ -49,7 +49,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
             // picker ends without a pick (seen beside the terms popup); the user then picks with the button.
             var holding = ServersFixture.Holding.ToString();
             Run(() => ((AsyncCommand)login.LoginCommand).RunAsync(null), holding, true);
-            if (login.ValmelinNumber == null)
+            for (var retry = 0; retry < 3 && login.ValmelinNumber == null; retry++)
                 Run(() => ((AsyncCommand)login.SelectValmelinNumberCommand).RunAsync(null), holding);
             Assert.True(ServersFixture.Holding == login.ValmelinNumber, string.Join(",", Alerts));
             Run(() => ((AsyncCommand)login.ConfirmLoginCommand).RunAsync(null));
@@ -71,10 +71,12 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         /// </summary>
         public void Run(Func<Task> job, string tap = null, bool mayNotAsk = false)
         {
+            // The tap waits for the page that the job opens, so it cannot hit the page below.
+            var shownBefore = Screen.Render().Split('\n')[0];
             var task = Task.Run(job);
             var tapped = tap == null;
             var until = DateTime.Now.AddSeconds(30);
-            DeviceHost.RunUntil(() => (task.IsCompleted && (tapped || mayNotAsk)) || DateTime.Now > until, TimeSpan.FromMilliseconds(100), () => tapped = tapped || Tap(tap));
+            DeviceHost.RunUntil(() => (task.IsCompleted && (tapped || mayNotAsk)) || DateTime.Now > until, TimeSpan.FromMilliseconds(100), () => tapped = tapped || ((task.IsCompleted || Screen.Render().Split('\n')[0] != shownBefore) && Tap(tap)));
             Assert.True(task.IsCompleted && (tapped || mayNotAsk), "The job waits for the user: " + string.Join("\n", Alerts) + "\n" + Screen.Render() + string.Join(",", Shell.Current.Navigation.ModalStack.Select(p => p.GetType().Name)) + task.Status);
             var settled = DateTime.Now.AddMilliseconds(300);
             DeviceHost.RunUntil(() => DateTime.Now > settled);
