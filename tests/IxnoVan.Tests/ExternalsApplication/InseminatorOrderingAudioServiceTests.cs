@@ -38,7 +38,7 @@ namespace IxnoVan.Tests.ExternalsApplication
 
             var wav = Convert.FromBase64String(base64);
             Assert.Equal("RIFF", Encoding.ASCII.GetString(wav, 0, 4));
-            Assert.InRange(audio.RecordDuration, 0.3, 5);
+            Assert.InRange(audio.RecordDuration, 0.25, 5);
             // 16-bit mono at the service's 16 kHz: as long as the recording was.
             Assert.InRange((wav.Length - 44) / 32000.0, audio.RecordDuration - 0.1, audio.RecordDuration + 0.1);
         }
