@@ -87,10 +87,9 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             return navigation.ModalStack.Concat(navigation.NavigationStack).Select(page => page?.BindingContext).OfType<T>().Last();
         }
 
-        [Fact]
-        public void StockMedicineSearchedAndSavedIsInTheMedicationList() => _app.Run(async () =>
+        /// <summary>Saves an organ-system diagnosis for the cow from its health data and goes on to its medication list.</summary>
+        private async Task<MedicationListViewModel> DiagnosisToMedicationListAsync(AnimalData cow)
         {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0003.1" };
             var health = _app.ViewModel<HealthDataListViewModel>("Page-HealthData");
             await health.InitializeAsync(cow);
             var registry = _app.ViewModel<TreatmentRegistryViewModel>("Page-TreatmentRegistry");
@@ -99,7 +98,14 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             await Task.Delay(50);
             await ((AsyncCommand)registry.SaveDiagnosisCommand).RunAsync(null);
             await ((AsyncCommand)registry.ProceedToMedicationCommand).RunAsync(null);
-            var medications = Shown<MedicationListViewModel>();
+            return Shown<MedicationListViewModel>();
+        }
+
+        [Fact]
+        public void StockMedicineSearchedAndSavedIsInTheMedicationList() => _app.Run(async () =>
+        {
+            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0003.1" };
+            var medications = await DiagnosisToMedicationListAsync(cow);
             await ((AsyncCommand)medications.SelectStockMedicineCommand).RunAsync(null);
             var stock = Shown<StockMedicationViewModel>();
             await ((AsyncCommand)stock.SelectMedicineCommand).RunAsync(null);
@@ -193,15 +199,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
         public void OtherMedicineFromTheCompendiumIsInTheMedicationList() => _app.Run(async () =>
         {
             var cow = new AnimalData { EarTagNumber = "CH 120.0001.0004.8" };
-            var health = _app.ViewModel<HealthDataListViewModel>("Page-HealthData");
-            await health.InitializeAsync(cow);
-            var registry = _app.ViewModel<TreatmentRegistryViewModel>("Page-TreatmentRegistry");
-            await registry.InitializeAsync(cow);
-            await ((AsyncCommand)registry.SelectOrganSystemCommand).RunAsync(null);
-            await Task.Delay(50);
-            await ((AsyncCommand)registry.SaveDiagnosisCommand).RunAsync(null);
-            await ((AsyncCommand)registry.ProceedToMedicationCommand).RunAsync(null);
-            var medications = Shown<MedicationListViewModel>();
+            var medications = await DiagnosisToMedicationListAsync(cow);
             await ((AsyncCommand)medications.SelectOtherMedicineCommand).RunAsync(null);
             var other = Shown<OtherMedicineViewModel>();
             await ((AsyncCommand)other.SearchMedicineCommand).RunAsync(null);
