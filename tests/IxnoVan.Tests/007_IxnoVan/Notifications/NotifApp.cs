@@ -94,7 +94,6 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         public bool Tap(string text)
         {
             var row = Screen.Render().Split('\n').FirstOrDefault(line => line.Contains(". [") && line.Contains(text, StringComparison.OrdinalIgnoreCase));
-            File.AppendAllText("/tmp/jobs-ixnovan-notif/trace", Screen.Render() + "\n");
             if (row == null) return false;
             Screen.Execute("tap " + row.Substring(0, row.IndexOf('.')));
             return true;
