@@ -11,6 +11,7 @@ using VALMELIN.Domain.Managers;
 using VALMELIN.ViewModels;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Event_Messages;
+using IxnoVan.Navigation;
 using IxnoVan.Utilities;
 
 namespace IxnoVan.ViewModels
@@ -86,6 +87,16 @@ namespace IxnoVan.ViewModels
             // Null means the handler has already shown an error, so the page stays put.
             if (cattleStateData != null)
                 await _navigator.GoToAsync<CattleStatusData>("Page-AnimalStatus", cattleStateData);
+        }
+
+        /// <summary>
+        /// IxnoVan's history page takes the ear tag with its foreign flag, as the animal detail
+        /// opens it; the detail lookup tells whether the animal is foreign.
+        /// </summary>
+        protected override async Task OpenAnimalHistoryPage(object obj)
+        {
+            if (await _earTagQueryGetAnimalDetailHandler.GetAnimalDetailAsync(EarTagQueryNumber) != null)
+                await _navigator.GoToAsync("Page-AnimalHistory", new AnimalDetailHistoryNavParam(EarTagQueryNumber, await _earTagQueryGetAnimalDetailHandler.IsAnimalForeignAsync()));
         }
 
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs args)
