@@ -9,7 +9,7 @@ using IxnoVan.Localizations;
 namespace IxnoVan.ViewModels
 {
 	/// <inheritdoc cref="IActionCalendarConfigViewModel" />
-	public class ActionCalendarConfigViewModel : ViewModelAbs, IActionCalendarConfigViewModel
+	public class ActionCalendarConfigViewModel : ViewModelAbs, IActionCalendarConfigViewModel, IInitializableAsync, IDisposable
 	{
 		private readonly IActionCalendarConfigManager _actionCalendarConfigManager;
 		private readonly Func<IActionCalendarConfig> _actionCalendarFunc;
