@@ -241,6 +241,11 @@ namespace IxnoVan.AppShell
 			if (targetPage.BindingContext is ITaskHandlerAsync taskHandlerAsync)
 			{
 				await this.ProcessTaskHandlerAsync(taskHandlerAsync, pageName);
+				// Its task done (e.g. an item picked), the page closes, as TabbedMainPage closes the
+				// page it waited for.
+				PageAnalyticsLog(pageName);
+				await Shell.Current.Navigation.PopAsync(true);
+				return;
 			}
 
 			SetNavigationPopEvent(targetPage);
