@@ -296,22 +296,30 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             await ((AsyncCommand)registration.InHeatOnlyAndInseminationCommand).RunAsync(null);
             Assert.Contains(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
 
-            async Task ConfigureAsync(bool dryOffOnly)
+            // The config page as the list's config icon opens it (by name): its boxes are ticked on the screen
+            // (dry off only, or none, which shows every event type) and the shell's back saves the choice, after
+            // which the list is filtered again. Returns the boxes as the page showed them when it opened.
+            string[] labels = { IxnoVan.Localizations.Localized.lblStartEstrusControl, IxnoVan.Localizations.Localized.lblNextEstrus,
+                IxnoVan.Localizations.Localized.lblPregnancyCheck, IxnoVan.Localizations.Localized.lblDryOff, IxnoVan.Localizations.Localized.lblCalvingDate };
+            async Task<bool[]> ConfigureAsync(bool dryOffOnly)
             {
-                var config = _app.ViewModel<ActionCalendarConfigViewModel>("Page-ActionCalendarConfig");
-                await config.InitializeAsync();
-                config.StartEstrusControl = config.NextEstrus = config.PregnancyCheck = config.CalvingDate = !dryOffOnly;
-                config.DryOff = true;
-                // Leaving the page saves the configuration in the background; the list is then filtered again.
-                config.Dispose();
+                await _app.Start.AppContainer.Resolve<INavigationExt>().NavigateTo("Page-ActionCalendarConfig");
+                var rows = _app.Screen.Render().Split('\n');
+                var boxes = labels.Select(label => rows[Array.FindIndex(rows, row => row.EndsWith(". " + label)) - 1]).ToArray();
+                for (var i = 0; i < labels.Length; i++)
+                    if (boxes[i].EndsWith("x") != (dryOffOnly && i == 3))
+                        _app.Screen.Execute("tap " + boxes[i].Split('.')[0]);
+                _app.Screen.Execute("back");
                 for (var i = 0; i < 50 && list.EntityListItemViewModelList.Any(item => item.EarTagNumber == "CH 120.0001.0001.7") == dryOffOnly; i++)
                     await Task.Delay(100);
+                return boxes.Select(box => box.EndsWith("x")).ToArray();
             }
 
             await ConfigureAsync(dryOffOnly: true);
             Assert.All(list.EntityListItemViewModelList, item => Assert.Equal(BreedingNotificationEventType.DryOff, ((ActionCalendarListItemViewModel)item).Entity.NextUpcomingEventTypeId));
             Assert.DoesNotContain(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
-            await ConfigureAsync(dryOffOnly: false);
+            // The page shows the stored choice when it opens again.
+            Assert.Equal(new[] { false, false, false, true, false }, await ConfigureAsync(dryOffOnly: false));
             Assert.Contains(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
             Assert.Empty(_app.Alerts);
         });
