@@ -1,7 +1,9 @@
 // Stand-in for the registers behind the servers: holdings with their animals, stays, ear tags,
 // notifications and herd-book events, kept in memory, seeded from seed.json and changed by the calls.
+using System.Globalization;
 using System.Text.Json;
 using System.Text.Json.Nodes;
+using System.Text.Json.Serialization;
 
 namespace Servers;
 
@@ -109,7 +111,16 @@ public class Store
     public int NextId { get; set; } = 1000;
 
     public static Store Load(string path) =>
-        JsonSerializer.Deserialize<Store>(File.ReadAllText(path), new JsonSerializerOptions { PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip });
+        JsonSerializer.Deserialize<Store>(File.ReadAllText(path), new JsonSerializerOptions { PropertyNameCaseInsensitive = true, ReadCommentHandling = JsonCommentHandling.Skip, Converters = { new SeedDate() } });
+
+    /// <summary>A seed date: "yyyy-MM-dd", or "today-N", N days before the day the server starts (e.g. leavings within the last year).</summary>
+    class SeedDate : JsonConverter<DateTime>
+    {
+        public override DateTime Read(ref Utf8JsonReader reader, Type type, JsonSerializerOptions options) =>
+            reader.GetString() is var s && s.StartsWith("today") ? DateTime.Today.AddDays(s.Length > 5 ? int.Parse(s[5..]) : 0) : DateTime.Parse(s, CultureInfo.InvariantCulture);
+
+        public override void Write(Utf8JsonWriter writer, DateTime value, JsonSerializerOptions options) => writer.WriteStringValue(value);
+    }
 
     public Animal Find(string earTag) =>
         string.IsNullOrWhiteSpace(earTag) ? null : Animals.FirstOrDefault(a => string.Equals(Norm(a.EarTagNumber), Norm(earTag), StringComparison.OrdinalIgnoreCase));

@@ -26,6 +26,9 @@ public static class IxnoVanRest
         app.MapPost("/token", async (HttpContext c) =>
         {
             var form = await c.Request.ReadFormAsync();
+            // An app below the minimum version (setting MinAppVersion, none by default) is asked to update.
+            if (Version.TryParse(app.Configuration["MinAppVersion"], out var minimum) && !(Version.TryParse(form["AppVersion"], out var version) && version >= minimum))
+                return Results.Json(new { error = $"App version {form["AppVersion"]} is no longer supported: please update to {minimum} or later." }, statusCode: 412);
             var user = users.Authenticate("Bearer " + form["AccessToken"]);
             if (form["grant_type"] != "password" || user == null || string.IsNullOrEmpty(form["manufacturerKey"]))
                 return Results.Json(new { error = "invalid_grant" }, statusCode: 401);
@@ -310,7 +313,9 @@ public static class IxnoVanRest
             var favourite = store.Catalogues["treatmentFavorites"].AsArray().FirstOrDefault(f => (long)f["medFavorId"] == ((long?)body["medFavorId"] ?? -1)) ?? throw new Fail(404, $"Unknown favourite {body["medFavorId"]}");
             var medicine = store.Catalogues["medicines"].AsArray().FirstOrDefault(m => (string)m["key"] == favourite["medicineKey"]?.ToString());
             var date = (string)body["dateOfTreatment"] ?? throw new Fail(400, "dateOfTreatment is required");
-            var diagnosis = x.Add(a, new JsonObject { ["kind"] = "diagnosis", ["date_of_diagnosis"] = date, ["organ_system_code"] = (int?)favourite["organSystemCode"], ["remarks"] = (string)body["remarks"] });
+            // Stored with the fields of a diagnosis that the app sends (ZoDiagnosisRequest), which GET gives back.
+            var diagnosis = x.Add(a, new JsonObject { ["kind"] = "diagnosis", ["date_of_diagnosis"] = date, ["organ_system_code"] = (int?)favourite["organSystemCode"] ?? 0,
+                ["FindingLocationCodes"] = new JsonArray(), ["SimpleFindingCode"] = 0, ["ExtendedFindings"] = new JsonArray(), ["Antibiogram"] = false, ["remarks"] = (string)body["remarks"] });
             x.Add(a, new JsonObject { ["kind"] = "medication", ["diagnosis_id"] = diagnosis, ["medication_start_date"] = date, ["medication_medicinename"] = (string)medicine?["name"],
                 ["medicine_code"] = (string)medicine?["key"], ["medication_wmilk_days"] = (double?)medicine?["wmilk"], ["medication_wmeat_days"] = (double?)medicine?["wmeat"] });
             return null;
@@ -414,9 +419,10 @@ public static class IxnoVanRest
         {
             Estrus => (Cyclic, 2, date.AddDays((int)m["estrus2estrus"])),
             Insemination => (Inseminated, 3, date.AddDays((int)m["insem2estcontrol"])),
-            PregnancyControl when (int?)last["pregnancy_state"] == 2 => (Pregnant, 4, inseminated.AddDays((int)m["insem2instakeoff"])),
+            PregnancyControl when (int?)last["pregnancy_state"] == 2 => inseminated == default ? (Pregnant, 0, default) : (Pregnant, 4, inseminated.AddDays((int)m["insem2instakeoff"])),
             PregnancyControl => (NotPregnant, 2, date.AddDays((int)m["estrus2estrus"])),
-            _ => (DriedOff, 5, inseminated.AddDays((int)m["insem2estcalv"])),
+            // Without an insemination there is no dry-off or calving date to expect.
+            _ => inseminated == default ? (DriedOff, 0, default) : (DriedOff, 5, inseminated.AddDays((int)m["insem2estcalv"])),
         };
     }
 
@@ -495,7 +501,7 @@ public static class IxnoVanRest
     }
 
     static object Item(int? value, string name = null) => value == null ? null : new { value, localizedName = name ?? value.ToString() };
-    static string Breed(int race) => race switch { 1 => "HO", 2 => "SI", 3 => "JE", 4 => "BV", 6 => "OB", 7 => "RH", _ => "KR" };
+    static string Breed(int race) => race switch { 1 => "HO", 2 => "RH", 3 => "JE", 4 => "BV", 5 => "RE", 6 => "OB", 7 => "RH", _ => "KR" };
     static string Day(DateTime date) => date.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
     static DateTime Date(JsonNode node) =>
         DateTime.Parse((string)node ?? throw new Fail(400, "A date is missing"), CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces);
