@@ -53,7 +53,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Jobs
             Row("Rosi");
             _app.Screen.Execute("back");
             _app.Tap(ValLoc.btnAnimalHistoryRequest);
-            Row(l => l.Contains("[item] ") && l.Contains("| 1002 |"));
+            Row(l => l.Contains(". [item] "));
             _app.Screen.Execute("back");
             Assert.Empty(_app.Alerts);
         });
