@@ -12,6 +12,7 @@ using IxnoVan.Domain.Interfaces;
 using IxnoVan.Droid.Services;
 using IxnoVan.LabelBaseService.Application;
 using IxnoVan.LabelBaseService.Interfaces;
+using IxnoVan.Navigation;
 using IxnoVan.Shared;
 using IxnoVan.Utilities;
 using IxnoVan.ViewModels;
@@ -23,12 +24,18 @@ using Start;
 using Taldara.Components;
 using Taldara.Components.ApplicationDeployment;
 using Taldara.Components.BarCode;
+using Taldara.Components.ComponentMessaging;
 using Taldara.Components.OAuthClient.Extra.Abs;
 using Taldara.Components.SystemLog;
+using Taldara.Components.XamarinForms;
+using Taldara.Components.XamarinForms.Navigation;
+using VALMELIN;
 using VALMELIN.AnimalTracing;
 using VALMELIN.Base.Droid;
 using VALMELIN.Domain;
+using VALMELIN.Domain.Managers;
 using Xamarin.Forms;
+using ViewModelBase = Taldara.Components.XamarinForms.ViewModel.ViewModelBase;
 
 namespace IxnoVan.Start
 {
@@ -43,6 +50,7 @@ namespace IxnoVan.Start
         public Application OnCreate()
         {
             AppDomain.CurrentDomain.UnhandledException += (sender, e) => _SystemLog.LogCrashAsync(e.ExceptionObject as Exception);
+            DeviceHost.UnhandledExceptionRaiser += (sender, e) => _SystemLog.LogCrashAsync(e.Exception);
 
             InitializeContainer();
 
@@ -121,6 +129,8 @@ namespace IxnoVan.Start
             builder.RegisterType<LocalWebserviceConfigGenerator>().As<IWebserviceConfigGenerator>().SingleInstance();
             builder.RegisterType<LocalLabelBaseServiceSettings>().As<ILabelBaseServiceSettings>().SingleInstance();
             builder.RegisterType<LocalOpenAuthClientOptionsSetting>().As<IOpenAuthClientOptionsSetting<OAuthClientOptions>>().InstancePerLifetimeScope();
+            builder.RegisterType<LocalSearchBullArticleViewModel>().Named<ViewModelBase>("Page-SearchBullArticle")
+                .As<ISearchBullArticleViewModel>().As<ISearchedSelectedBullArticle>().InstancePerDependency();
         }
 
         /// <summary>The label service settings with the service's URL on the services host.</summary>
@@ -130,6 +140,23 @@ namespace IxnoVan.Start
 
             public override void Configure(string url, string openAuthToken, string labelBaseToken)
                 => base.Configure(LocalServices.At(url), openAuthToken, labelBaseToken);
+        }
+
+        /// <summary>The bull article search with the bull catalogue's address (UrlDictionary) on the services host.</summary>
+        private class LocalSearchBullArticleViewModel : SearchBullArticleViewModel
+        {
+            public LocalSearchBullArticleViewModel(INamedNavigation navigator, IDialog dialog, IMessageHub messageHub,
+                IOpenAuthValidationUiHelper openAuthValidationUiHelper, ILocaleManager localeManager, ISearchBullArticleManager manager,
+                IModalNavigation modalNavigation, ISearchedSelectedBullArticleParser jsonParser)
+                : base(navigator, dialog, messageHub, openAuthValidationUiHelper, localeManager, manager, modalNavigation, jsonParser)
+            {
+            }
+
+            public override string BullArticlesUrl
+            {
+                get => base.BullArticlesUrl;
+                set => base.BullArticlesUrl = value == null ? null : LocalServices.At(value);
+            }
         }
     }
 }

@@ -32,6 +32,7 @@ namespace VALMELIN.Start
         public Application OnCreate()
         {
             AppDomain.CurrentDomain.UnhandledException += (sender, e) => _SystemLog.LogCrashAsync(e.ExceptionObject as Exception);
+            DeviceHost.UnhandledExceptionRaiser += (sender, e) => _SystemLog.LogCrashAsync(e.Exception);
 
             InitializeContainer();
 

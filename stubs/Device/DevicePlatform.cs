@@ -1,6 +1,7 @@
 // Stand-in for the phone's Xamarin.Forms platform (what Forms.Init does on Android): platform
 // services, device info and system resources, with one main loop on the console thread that runs
-// everything sent to the main thread, timers and animation ticks.
+// everything sent to the main thread, timers and animation ticks. What that work throws is handed to
+// UnhandledExceptionRaiser, as Android hands it to AndroidEnvironment.UnhandledExceptionRaiser.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -20,6 +21,9 @@ namespace Device
     {
         static readonly BlockingCollection<Action> _Queue = new BlockingCollection<Action>();
         static int _MainThreadId;
+
+        /// <summary>Receives what the main loop throws, as AndroidEnvironment.UnhandledExceptionRaiser does on the phone.</summary>
+        public static event EventHandler<RaiseThrowableEventArgs> UnhandledExceptionRaiser;
 
         public static bool IsMainThread => Thread.CurrentThread.ManagedThreadId == _MainThreadId;
 
@@ -44,7 +48,11 @@ namespace Device
                 if (_Queue.TryTake(out var action, idle ?? TimeSpan.FromMilliseconds(50)))
                 {
                     try { action(); }
-                    catch (Exception e) { Console.WriteLine("! " + e.GetBaseException().Message); }
+                    catch (Exception e)
+                    {
+                        UnhandledExceptionRaiser?.Invoke(null, new RaiseThrowableEventArgs(e));
+                        Console.WriteLine("! " + e.GetBaseException().Message);
+                    }
                 }
                 else onIdle?.Invoke();
             }
@@ -61,6 +69,13 @@ namespace Device
         {
             RunUntil(() => task.IsCompleted);
             task.GetAwaiter().GetResult();
+        }
+
+        public class RaiseThrowableEventArgs : EventArgs
+        {
+            public RaiseThrowableEventArgs(Exception exception) => Exception = exception;
+
+            public Exception Exception { get; }
         }
 
         class LoopSynchronizationContext : SynchronizationContext

@@ -1,16 +1,24 @@
-// Stand-in for the phone's screen: prints the page on top as numbered text rows after each change
-// and reads commands from a line reader: tap N, type N text, pick N item, menu, back, quit. Alerts,
-// prompts, action sheets and dialogs of the user-dialog stand-in are shown and answered here.
+// Stand-in for the phone's screen: prints the page on top as numbered text rows after each change,
+// with the popups (Rg.Plugins.Popup) above it, and reads commands from a line reader: tap N,
+// type N text, pick N item, menu, back, offline, online (the network, Xamarin.Essentials'
+// Connectivity), quit. Alerts, prompts, action sheets and dialogs of the user-dialog stand-in are
+// shown and answered here.
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Http;
 using System.Reflection;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Input;
+using Rg.Plugins.Popup.Pages;
+using Rg.Plugins.Popup.Services;
+using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
 
@@ -38,6 +46,8 @@ namespace Device
         readonly Application _App;
         readonly TextWriter _Out;
         readonly Queue<Dialog> _Dialogs = new Queue<Dialog>();
+        // The pages that web views load from an address, by address (null while loading).
+        readonly Dictionary<string, string> _Loaded = new Dictionary<string, string>();
         List<Row> _Rows = new List<Row>();
         string _Shown;
         Page _ShownPage;
@@ -175,6 +185,13 @@ namespace Device
                 }
                 Walk(page, sb);
             }
+            // The popups lie above the page, the last one on top.
+            foreach (var popup in PopupNavigation.Instance.PopupStack)
+            {
+                popup.IsPlatformEnabled = true;
+                sb.AppendLine("--- " + (popup.Title ?? popup.GetType().Name));
+                Walk(popup, sb);
+            }
             return sb.ToString();
         }
 
@@ -221,6 +238,9 @@ namespace Device
                 case Editor editor:
                     Add(sb, "[editor] " + editor.Placeholder + ": " + editor.Text, type: t => editor.Text = t);
                     return;
+                case WebView web:
+                    WalkWeb(web, sb);
+                    return;
                 case SearchBar search:
                     Add(sb, "[search] " + search.Placeholder + ": " + search.Text, type: t => { search.Text = t; search.OnSearchButtonPressed(); });
                     return;
@@ -251,6 +271,63 @@ namespace Device
             }
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, sb);
+        }
+
+        static readonly Regex _Hidden = new Regex(@"<(head|style)\b.*?</\1>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+        static readonly Regex _Choice = new Regex(@"<(\w+)[^>]*\bonclick=""[^""]*invokeAction\('([^']*)'\)[^""]*""[^>]*>(.*?)</\1>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+
+        /// <summary>
+        /// The text of the page that a web view shows: its HTML, or the file or address it loads. An element
+        /// whose click calls the app's script bridge (invokeAction('…')) is a [link] row whose tap hands that
+        /// text to the view's InvokeAction (HybridWebView), as the Android renderer's bridge does.
+        /// </summary>
+        void WalkWeb(WebView web, StringBuilder sb)
+        {
+            var html = (web.Source as HtmlWebViewSource)?.Html;
+            if (web.Source is UrlWebViewSource { Url: { Length: > 0 } url })
+            {
+                Add(sb, "[web] " + url);
+                html = Load(url);
+            }
+            html = _Hidden.Replace(html ?? "", "");
+            var invoke = web.GetType().GetMethod("InvokeAction", new[] { typeof(string) });
+            int at = 0;
+            foreach (Match choice in _Choice.Matches(html))
+            {
+                AddText(sb, html.Substring(at, choice.Index - at));
+                var data = WebUtility.HtmlDecode(choice.Groups[2].Value);
+                Add(sb, "[link] " + TextOf(choice.Groups[3].Value), invoke == null ? null : () => invoke.Invoke(web, new object[] { data }));
+                at = choice.Index + choice.Length;
+            }
+            AddText(sb, html.Substring(at));
+        }
+
+        void AddText(StringBuilder sb, string html)
+        {
+            foreach (var line in TextOf(html).Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0))
+                Add(sb, line);
+        }
+
+        static string TextOf(string html)
+            => WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(html, @"<(br|/?(p|div|li|tr|h\d|ul|ol|table|script))\b[^>]*>", "\n", RegexOptions.IgnoreCase), "<[^>]*>", "")).Trim();
+
+        /// <summary>The text of a file, or of an address read once in the background (null until it is read).</summary>
+        string Load(string url)
+        {
+            if (_Loaded.TryGetValue(url, out var text))
+                return text;
+            if (File.Exists(url))
+                return _Loaded[url] = File.ReadAllText(url);
+            _Loaded[url] = null;
+            if (Uri.TryCreate(url, UriKind.Absolute, out var uri) && uri.Scheme.StartsWith("http"))
+                Task.Run(async () =>
+                {
+                    string page;
+                    try { page = await new HttpClient().GetStringAsync(uri); }
+                    catch (HttpRequestException e) { page = "(" + e.Message + ")"; }
+                    DeviceHost.Post(() => _Loaded[url] = page);
+                });
+            return null;
         }
 
         void WalkItems(ListView list, StringBuilder sb)
@@ -368,6 +445,10 @@ namespace Device
                 case "pick" when row?.Pick != null:
                     row.Pick(parts.Length > 2 ? parts[2] : "");
                     break;
+                case "offline":
+                case "online":
+                    Connectivity.Switch(parts[0] == "online");
+                    break;
                 case "menu" when _App.MainPage is Shell flyout:
                     flyout.FlyoutIsPresented = !flyout.FlyoutIsPresented;
                     break;
@@ -380,7 +461,7 @@ namespace Device
                 case "":
                     break;
                 default:
-                    _Out.WriteLine("? tap N | type N text | pick N item | menu | back | quit");
+                    _Out.WriteLine("? tap N | type N text | pick N item | menu | back | offline | online | quit");
                     break;
             }
         }
@@ -393,6 +474,12 @@ namespace Device
             if (main is Shell { FlyoutIsPresented: true } flyout)
             {
                 flyout.FlyoutIsPresented = false;
+                return;
+            }
+            if (PopupNavigation.Instance.PopupStack.LastOrDefault() is PopupPage popup)
+            {
+                if (!popup.SendBackButtonPressed())
+                    PopupNavigation.Instance.PopAsync();
                 return;
             }
             if (main.Navigation.ModalStack.Count > 0)

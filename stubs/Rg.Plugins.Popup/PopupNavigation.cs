@@ -1,8 +1,10 @@
-// Stand-in for Rg.Plugins.Popup's popup navigation: popups are pushed on and popped from
-// Xamarin.Forms' modal stack of the main page, on the main thread.
+// Stand-in for Rg.Plugins.Popup's popup navigation: popups lie on a stack of their own, one per
+// application (as the package keeps them in the activity's window, above every page), pushed and
+// popped on the main thread; the screen (stubs/Device) shows them above the page.
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Threading.Tasks;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
@@ -19,23 +21,33 @@ namespace Rg.Plugins.Popup.Services
 
     public static class PopupNavigation
     {
-        public static IPopupNavigation Instance { get; } = new ModalPopupNavigation();
+        public static IPopupNavigation Instance { get; } = new StackPopupNavigation();
 
-        class ModalPopupNavigation : IPopupNavigation
+        class StackPopupNavigation : IPopupNavigation
         {
-            static INavigation Navigation => Application.Current.MainPage.Navigation;
+            static readonly ConditionalWeakTable<Application, List<PopupPage>> _Stacks = new ConditionalWeakTable<Application, List<PopupPage>>();
 
-            public IReadOnlyList<PopupPage> PopupStack => Navigation.ModalStack.OfType<PopupPage>().ToList();
+            static List<PopupPage> Stack => _Stacks.GetOrCreateValue(Application.Current);
+
+            public IReadOnlyList<PopupPage> PopupStack => Stack.ToList();
 
             public Task PushAsync(PopupPage page, bool animate = true)
-                => OnMainThread(() => Navigation.PushModalAsync(page, animate));
+                => OnMainThread(() =>
+                {
+                    page.Parent = Application.Current;
+                    Stack.Add(page);
+                    page.SendAppearing();
+                    return Task.CompletedTask;
+                });
 
             public Task PopAsync(bool animate = true)
                 => OnMainThread(() =>
                 {
-                    if (!(Navigation.ModalStack.LastOrDefault() is PopupPage))
-                        throw new InvalidOperationException("No Page in PopupStack");
-                    return Navigation.PopModalAsync(animate);
+                    var page = Stack.LastOrDefault() ?? throw new InvalidOperationException("No Page in PopupStack");
+                    Stack.Remove(page);
+                    page.SendDisappearing();
+                    page.Parent = null;
+                    return Task.CompletedTask;
                 });
 
             static Task OnMainThread(Func<Task> work)

@@ -1,4 +1,4 @@
-// Stand-in for Rg.Plugins.Popup's PopupPage: a content page shown on Xamarin.Forms' modal stack;
+// Stand-in for Rg.Plugins.Popup's PopupPage: a content page shown on the popup stack (PopupNavigation);
 // the popup-only settings are kept but change nothing off a phone.
 using Xamarin.Forms;
 

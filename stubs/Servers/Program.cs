@@ -13,6 +13,7 @@ Oidc.Map(app, users);
 AnimalTracingSoap.Map(app, store, users);
 IxnoVanRest.Map(app, store, users);
 LabelRest.Map(app, store, users);
+BullCatalog.Map(app, store);
 app.Run();
 
 namespace Servers

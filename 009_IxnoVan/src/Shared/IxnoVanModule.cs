@@ -193,6 +193,7 @@ namespace IxnoVan.Shared
             // One log page per scope, so it shares its scope with the log view model registered
             // under "Page-SystemLogs".
             builder.RegisterType<ScSystemLogPage>().Named<Page>("Page-SystemLogs").InstancePerLifetimeScope();
+            builder.RegisterType<Taldara.Components.XamarinForms.SystemLog.DefaultLogContentsView>().Named<Page>("Page-LogContents").InstancePerLifetimeScope();
             // One offline lock page per scope. The lock dialog switcher can therefore show and
             // hide the same instance again.
             builder.RegisterType<OfflineLockPage>().Named<Page>("Page-OfflineLock").InstancePerLifetimeScope();

@@ -85,7 +85,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             await Start.AppContainer.Resolve<IAppStartHandler>().OnAppStartAsync();
             var login = Application.Current.MainPage.Navigation.ModalStack.Select(page => page.BindingContext).OfType<OpenAuthLoginViewModel>().Single();
             var signIn = ((AsyncCommand)login.LoginCommand).RunAsync(null);
-            Tap(ServersFixture.Holding.ToString());
+            // The holding's item in the picker (the login page beside it shows the number too).
+            Tap("[item] " + ServersFixture.Holding);
             await signIn;
             Assert.True(login.IsLogin, string.Join("\n", Alerts));
             await ((AsyncCommand)login.ConfirmLoginCommand).RunAsync(null);

@@ -12,6 +12,7 @@ using Taldara.Components.XamarinForms;
 using Xamarin.Forms;
 using Xunit;
 using Device;
+using Rg.Plugins.Popup.Services;
 
 namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
@@ -42,7 +43,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
             Run(() => Start.AppContainer.Resolve<IAppStartHandler>().OnAppStartAsync());
             // The start ends by showing the terms over the sign-in page; the sign-in runs under them.
             var shown = DateTime.Now.AddSeconds(10);
-            DeviceHost.RunUntil(() => Top is TermsPage || DateTime.Now > shown);
+            DeviceHost.RunUntil(() => PopupNavigation.Instance.PopupStack.Any(page => page is TermsPage) || DateTime.Now > shown);
 
             var login = (OpenAuthLoginViewModel)Shell.Current.Navigation.ModalStack.OfType<OpenAuthLoginPage>().Single().BindingContext;
             // The test user keeps two holdings: the login offers them in the list picker. Now and then the
