@@ -53,29 +53,44 @@ namespace IxnoVan.ViewModels
     }
 
     /// <summary>
-    /// Saves a mating of an own animal, then navigates back.
+    /// Runs a mating save or delete through the task handler; the page goes back once it has
+    /// succeeded.
     /// </summary>
-    public class ZoAnimalMatingRegistrationHandler : IZoAnimalMatingRegistrationHandler
+    public abstract class ZoMatingSaveHandler<TManager>
     {
         private readonly INavigationExt _navigator;
         private readonly IDomainTaskHandler _domainTaskHandler;
-        private readonly IZoMatingRegistryManager _manager;
+        private readonly TManager _manager;
 
-        public ZoAnimalMatingRegistrationHandler(INavigationExt navigator, IDomainTaskHandler domainTaskHandler, IZoMatingRegistryManager manager)
+        protected ZoMatingSaveHandler(INavigationExt navigator, IDomainTaskHandler domainTaskHandler, TManager manager)
         {
             _navigator = navigator;
             _domainTaskHandler = domainTaskHandler;
             _manager = manager;
         }
 
-        public virtual Task RegisterZoMatingAsync(IZoMatingRegistry registry)
-            => _domainTaskHandler.RunSafeAsync(RegisterAsync(registry), Localized.titleZoMatingRegistration, string.Empty);
+        protected virtual Task SaveAsync(Func<TManager, Task> save, string title)
+            => _domainTaskHandler.RunSafeAsync(SaveAndGoBackAsync(save), title, string.Empty);
 
-        protected virtual async Task RegisterAsync(IZoMatingRegistry registry)
+        private async Task SaveAndGoBackAsync(Func<TManager, Task> save)
         {
-            await _manager.RegisterZoMatingAsync(registry);
+            await save(_manager);
             await _navigator.GoBackAsync();
         }
+    }
+
+    /// <summary>
+    /// Saves a mating of an own animal, then navigates back.
+    /// </summary>
+    public class ZoAnimalMatingRegistrationHandler : ZoMatingSaveHandler<IZoMatingRegistryManager>, IZoAnimalMatingRegistrationHandler
+    {
+        public ZoAnimalMatingRegistrationHandler(INavigationExt navigator, IDomainTaskHandler domainTaskHandler, IZoMatingRegistryManager manager)
+            : base(navigator, domainTaskHandler, manager)
+        {
+        }
+
+        public virtual Task RegisterZoMatingAsync(IZoMatingRegistry registry)
+            => SaveAsync(manager => manager.RegisterZoMatingAsync(registry), Localized.titleZoMatingRegistration);
     }
 
     /// <summary>
@@ -99,51 +114,27 @@ namespace IxnoVan.ViewModels
     /// <summary>
     /// Saves the changes of a mating, then navigates back.
     /// </summary>
-    public class ZoMatingModificationHandler : IZoMatingModificationHandler
+    public class ZoMatingModificationHandler : ZoMatingSaveHandler<IZoMatingModificationManager>, IZoMatingModificationHandler
     {
-        private readonly INavigationExt _navigator;
-        private readonly IDomainTaskHandler _domainTaskHandler;
-        private readonly IZoMatingModificationManager _manager;
-
         public ZoMatingModificationHandler(INavigationExt navigator, IDomainTaskHandler domainTaskHandler, IZoMatingModificationManager manager)
+            : base(navigator, domainTaskHandler, manager)
         {
-            _navigator = navigator;
-            _domainTaskHandler = domainTaskHandler;
-            _manager = manager;
         }
 
         public virtual Task ModifyZoMatingAsync(IZoMatingRegistry registry)
-            => _domainTaskHandler.RunSafeAsync(ModifyAsync(registry), Localized.titleZoMatingModification, string.Empty);
-
-        protected virtual async Task ModifyAsync(IZoMatingRegistry registry)
-        {
-            await _manager.ModifyZoMatingAsync(registry);
-            await _navigator.GoBackAsync();
-        }
+            => SaveAsync(manager => manager.ModifyZoMatingAsync(registry), Localized.titleZoMatingModification);
     }
 
     /// <summary>
     /// Deletes the mating loaded by the modification screen, then navigates back.
     /// </summary>
-    public class ZoMatingModificationDeletionHandler : IZoMatingModificationDeletionHandler
+    public class ZoMatingModificationDeletionHandler : ZoMatingSaveHandler<IZoMatingModificationManager>, IZoMatingModificationDeletionHandler
     {
-        private readonly INavigationExt _navigator;
-        private readonly IDomainTaskHandler _domainTaskHandler;
-        private readonly IZoMatingModificationManager _manager;
-
         public ZoMatingModificationDeletionHandler(INavigationExt navigator, IDomainTaskHandler domainTaskHandler, IZoMatingModificationManager manager)
+            : base(navigator, domainTaskHandler, manager)
         {
-            _navigator = navigator;
-            _domainTaskHandler = domainTaskHandler;
-            _manager = manager;
         }
 
-        public virtual Task DeleteZoMatingAsync() => _domainTaskHandler.RunSafeAsync(DeleteAsync(), Localized.titleZoMatingModification, string.Empty);
-
-        protected virtual async Task DeleteAsync()
-        {
-            await _manager.DeleteZoMatingAsync();
-            await _navigator.GoBackAsync();
-        }
+        public virtual Task DeleteZoMatingAsync() => SaveAsync(manager => manager.DeleteZoMatingAsync(), Localized.titleZoMatingModification);
     }
 }

@@ -330,12 +330,21 @@ namespace IxnoVan.ViewModels
 
             _earTagNumber = param[0].EarTagNumber;
             _cattleName = param[0].CattleName;
+            _ownForeignPageStatus = param[0].AnimalFarmOwnForeignPageStatus;
+            await LoadAsync(() => _manager.InitializeAsync(this, param[0].ZoInseminationById));
+        }
+
+        /// <summary>
+        /// Fills the form through the given manager call, then sets the texts and flags that follow
+        /// from what it loaded.
+        /// </summary>
+        protected virtual async Task LoadAsync(Func<Task> initialize)
+        {
             _cattleHistoryState = string.Empty;
             // The insemination date may be chosen from 1 Jan 1980 up to the last second of today,
             // 23:59:59, so a time later today is still accepted.
             _maxInseminationDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, 23, 59, 59);
             _minInseminationDate = new DateTime(1980, 1, 1);
-            _ownForeignPageStatus = param[0].AnimalFarmOwnForeignPageStatus;
 
             try
             {
@@ -343,7 +352,7 @@ namespace IxnoVan.ViewModels
                 // not pile up. The same pattern is used before every wait dialog below.
                 _dialog.HideWaitDialog();
                 _dialog.ShowWaitDialog(string.Empty);
-                await _manager.InitializeAsync(this, param[0].ZoInseminationById);
+                await initialize();
                 _dialog.HideWaitDialog();
 
                 // A stored farm number is shown only if it passes the husbandry check.
@@ -756,10 +765,7 @@ namespace IxnoVan.ViewModels
                     SelectedBullEartagNumber = BullEarTagNumberText;
                 }
 
-                await _manager.UpdateZoInseminationAsync(this);
-                _dialog.HideWaitDialog();
-                await _dialog.ShowAlertDialogAsync(Localized.msgZoInseminationUpdateSuccessful,
-                    Localized.titleZoInseminationRegistry);
+                await SaveAsync();
                 await _navigator.GoBackAsync();
             }
             catch (ZoInseminationException zoInseminationException)
@@ -781,6 +787,14 @@ namespace IxnoVan.ViewModels
                 await _dialog.ShowAlertDialogAsync(VALMELIN.Localizations.Localized.msgUnknownError,
                     Localized.titleZoInseminationRegistry);
             }
+        }
+
+        protected virtual async Task SaveAsync()
+        {
+            await _manager.UpdateZoInseminationAsync(this);
+            _dialog.HideWaitDialog();
+            await _dialog.ShowAlertDialogAsync(Localized.msgZoInseminationUpdateSuccessful,
+                Localized.titleZoInseminationRegistry);
         }
 
         protected virtual bool CanDeleteInsemination(object arg) => true;
