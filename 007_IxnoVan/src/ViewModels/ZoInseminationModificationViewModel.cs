@@ -226,6 +226,7 @@ namespace IxnoVan.ViewModels
                 Set(ref _bullEarTagNumberText, value);
 
                 TryResetInbreedingInfo();
+                _updateZoInseminationCommand?.RaiseCanExecuteChanged();
             }
         }
 

@@ -42,11 +42,16 @@ namespace IxnoVan.ViewModels
         /// </summary>
         public virtual ICommand RegisterZoInseminationCommand => UpdateZoInseminationCommand;
 
+        /// <summary>
+        /// The remembered bull type is restored by the manager; a manual entry shows the ear tag
+        /// entry at once, as picking that type does.
+        /// </summary>
         public virtual async Task InitializeAsync(params ZoInseminationRegistryNavParam[] param)
         {
             EarTagNumber = param[0].AnimalData.EarTagNumber;
             CattleName = param[0].AnimalData.Name;
             await LoadAsync(() => _manager.InitializeAsync(this));
+            IsBullTypeManualInput = BullType == Domain.Enums.BullType.ManualEntry;
         }
 
         /// <summary>
