@@ -22,6 +22,10 @@ namespace IxnoVan.ViewModels
         private readonly IDialog _dialog;
         private readonly IZoInseminationRegistryManager _manager;
 
+        /// <summary>
+        /// The modification manager is the base's; of it the registry uses only the bull lists,
+        /// which it takes from the same bull selection as the registry manager.
+        /// </summary>
         public ZoInseminationRegistryViewModel(INamedNavigation navigator,
             IDialog dialog, IMessageHub messageHub, ITVDBarcode barCodeReader,
             IMainThread mainThread,
