@@ -235,8 +235,17 @@ namespace Device
                     Add(sb, "[picker] " + picker.Title + ": " + selected + " (" + string.Join(" | ", picker.Items) + ")",
                         pick: p => picker.SelectedIndex = IndexOf(picker.Items, p));
                     return;
+                // The phone's date dialog takes the focus while it is open and gives it back when it closes.
                 case DatePicker date:
-                    Add(sb, "[date] " + date.Date.ToString("yyyy-MM-dd"), pick: p => date.Date = DateTime.Parse(p));
+                    Add(sb, "[date] " + date.Date.ToString("yyyy-MM-dd"), pick: p =>
+                    {
+                        date.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, true);
+                        date.Date = DateTime.Parse(p);
+                        date.SetValueFromRenderer(VisualElement.IsFocusedPropertyKey, false);
+                    });
+                    return;
+                case ImageButton imageButton:
+                    Add(sb, "[imagebutton] " + (imageButton.Source as FileImageSource)?.File, () => { if (imageButton.IsEnabled) imageButton.SendClicked(); });
                     return;
                 // A tappable image (e.g. the arrow of a selection field that has no text yet).
                 case Image image when TapOf(image) is Action tapImage:
@@ -249,8 +258,13 @@ namespace Device
                     WalkItems(items, sb);
                     return;
             }
+            int rows = _Rows.Count;
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
                 Walk(child, sb);
+            // A tappable field whose label is still empty (e.g. a choice not made yet) is a row of its own,
+            // beside its image button if it has one.
+            if (element is View field && field.GestureRecognizers.OfType<TapGestureRecognizer>().Any() && _Rows.Skip(rows).All(row => row.Text.StartsWith("[imagebutton]")))
+                Add(sb, "[field]", TapOf(field));
         }
 
         void WalkItems(ListView list, StringBuilder sb)
@@ -266,7 +280,7 @@ namespace Device
                 // A tap on the row also reaches a tap gesture recognizer of the cell's view, as on a phone.
                 var cellTap = (content as ViewCell)?.View?.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault();
                 Add(sb, "[item] " + Describe(content, item), () => { list.NotifyRowTapped(i, content as Cell); cellTap?.SendTapped(((ViewCell)content).View); });
-                Toggles((content as ViewCell)?.View ?? content as Element, sb);
+                Toggles((content as ViewCell)?.View ?? content as Element, sb, null);
             }
         }
 
@@ -285,21 +299,29 @@ namespace Device
                         selectable.SelectedItem = it;
                     else TapOf(content)?.Invoke();
                 });
+                Toggles(content, sb, null);
             }
         }
 
         /// <summary>
-        /// The on/off controls inside an item (a Switch, or a platform check box with an IsToggled
-        /// property), each on a row of its own under the item.
+        /// The on/off controls inside an item (a Switch, a CheckBox, or a platform check box with an
+        /// IsToggled or IsChecked property) and its tappable elements below the item's own view, each
+        /// on a row of its own under the item.
         /// </summary>
-        void Toggles(Element element, StringBuilder sb)
+        void Toggles(Element element, StringBuilder sb, Element root)
         {
             if (element == null || element is VisualElement visual && !visual.IsVisible)
                 return;
-            if (element.GetType().GetField("IsToggledProperty", BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.GetValue(null) is BindableProperty toggled)
+            var toggled = new[] { "IsToggledProperty", "IsCheckedProperty" }.Select(name => element.GetType().GetField(name, BindingFlags.Public | BindingFlags.Static | BindingFlags.FlattenHierarchy)?.GetValue(null)).OfType<BindableProperty>().FirstOrDefault();
+            if (toggled != null)
+            {
                 Add(sb, "  [toggle] " + element.AutomationId + ": " + ((bool)element.GetValue(toggled) ? "on" : "off"), () => element.SetValue(toggled, !(bool)element.GetValue(toggled)));
+                return;
+            }
+            if (root != null && element is View view && view.GestureRecognizers.OfType<TapGestureRecognizer>().FirstOrDefault() is TapGestureRecognizer tap)
+                Add(sb, "  [tap] " + Describe(view, null), () => tap.SendTapped(view));
             foreach (var child in ((IElementController)element).LogicalChildren.ToList())
-                Toggles(child, sb);
+                Toggles(child, sb, root ?? element);
         }
 
         static IEnumerable<object> Flatten(IEnumerable source, bool grouped)
