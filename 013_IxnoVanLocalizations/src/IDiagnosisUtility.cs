@@ -1,4 +1,7 @@
 using System.Collections.Generic;
+using mf.CommonModels.EnumClasses;
+using mf.CommonModels.Models;
+using mf.CommonModels.Enum;
 
 namespace IxnoVan.Localizations
 {

@@ -1244,6 +1244,12 @@ namespace IxnoVan.Localizations {
             }
         }
         
+        public static string lblExtendedFinding {
+            get {
+                return ResourceManager.GetString("lblExtendedFinding", resourceCulture);
+            }
+        }
+        
         public static string lblFather {
             get {
                 return ResourceManager.GetString("lblFather", resourceCulture);
@@ -1265,6 +1271,12 @@ namespace IxnoVan.Localizations {
         public static string lblFavoriteTreatmentRemarks {
             get {
                 return ResourceManager.GetString("lblFavoriteTreatmentRemarks", resourceCulture);
+            }
+        }
+        
+        public static string lblFindingLocation {
+            get {
+                return ResourceManager.GetString("lblFindingLocation", resourceCulture);
             }
         }
         

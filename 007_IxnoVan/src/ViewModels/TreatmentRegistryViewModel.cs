@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
@@ -10,6 +11,9 @@ using Taldara.Components.XamarinForms.Navigation;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Localizations;
+using IxnoVan.Navigation;
+using mf.CommonModels.Enum;
+using mf.CommonModels.Models;
 using VALMELIN;
 using VALMELIN.Domain.DataObjects;
 
@@ -17,8 +21,9 @@ namespace IxnoVan.ViewModels
 {
     /// <summary>
     /// Registers a new diagnosis of an animal, or shows and changes a registered one, and leads on
-    /// to its medication. The organ systems come from the diagnosis keys; simple and extended
-    /// findings and finding locations are kept as the diagnosis holds them.
+    /// to its medication. The organ system, its simple finding, finding locations and the simple
+    /// finding's extended findings come from the diagnosis keys; the locations and extended findings
+    /// are chosen on their own pages, which send the confirmed choice back in a message.
     /// </summary>
     public class TreatmentRegistryViewModel : ScViewModelBase, IInitializableAsync<AnimalData>, IInitializableAsync<Tuple<AnimalData, SubjectDiagnosisData>>
     {
@@ -30,6 +35,9 @@ namespace IxnoVan.ViewModels
         private SubjectDiagnosisData _diagnosis;
         private List<DiagnoseKeysOrganSystem> _organSystems = new List<DiagnoseKeysOrganSystem>();
         private int? _organSystemCode;
+        private int? _simpleFindingCode;
+        private List<int> _findingLocationCodes = new List<int>();
+        private List<ExtendedFindingData> _extendedFindings = new List<ExtendedFindingData>();
         private DateTime _diagnosisDate = DateTime.Today;
         private string _selectedOrganSystemText;
         private string _selectedSimpleFindingText;
@@ -49,9 +57,12 @@ namespace IxnoVan.ViewModels
             _manager = manager ?? throw new ArgumentNullException(nameof(manager));
 
             SelectOrganSystemCommand = new AsyncCommand(OnSelectOrganSystemAsync);
-            SelectSimpleFindingCommand = new AsyncCommand(() => Task.CompletedTask, _ => false);
-            FindingLocationVisibilityCommand = new AsyncCommand(() => Task.CompletedTask, _ => false);
-            ExtendedFindingVisibilityCommand = new AsyncCommand(() => Task.CompletedTask, _ => false);
+            SelectSimpleFindingCommand = new AsyncCommand(OnSelectSimpleFindingAsync, _ => OrganSystem != null);
+            FindingLocationVisibilityCommand = new AsyncCommand(() => _navigator.GoToAsync("Page-FindingLocationSelection",
+                new FindingLocationSelectionNavParam(OrganSystem.FindingLocations.Select(l => new FindingLocationItemViewModel(l.Code, l.Description, _findingLocationCodes.Contains(l.Code))).ToList(),
+                    OrganSystem.FindingLocationKind == FindingLocationKind.Musculoskeletal)));
+            ExtendedFindingVisibilityCommand = new AsyncCommand(() => _navigator.GoToAsync("Page-ExtendedFindingSelection",
+                new ExtendedFindingSelectionNavParam(SimpleFinding.ExtendedFindings.Select(ExtendedFindingGroupOf).ToList())));
             _saveDiagnosisCommand = new AsyncCommand(() => _taskHandler.RunSafeAsync(SaveAsync(), Localized.titleTreatmentRegistry, Localized.waitMsgDiagnosisLoading),
                 _ => _organSystemCode.HasValue);
             DeleteDiagnosisCommand = new AsyncCommand(() => _taskHandler.RunSafeAsync(DeleteAsync(), Localized.titleTreatmentRegistry, Localized.msgWait),
@@ -59,6 +70,8 @@ namespace IxnoVan.ViewModels
             CancelDiagnosisCommand = new AsyncCommand(() => _navigator.GoBackAsync());
             _proceedToMedicationCommand = new AsyncCommand(
                 () => _navigator.GoToAsync("Page-MedicationList", new Tuple<AnimalData, SubjectDiagnosisData>(_animal, _diagnosis)), _ => _diagnosis != null);
+            messageHub.Subscribe<ConfirmedFindingLocationsMessage>(OnFindingLocationsConfirmedAsync);
+            messageHub.Subscribe<ConfirmedExtendedFindingsMessage>(OnExtendedFindingsConfirmedAsync);
         }
 
         public virtual string EarTagNumber => _animal?.EarTagNumber;
@@ -87,17 +100,23 @@ namespace IxnoVan.ViewModels
             set => Set(ref _selectedSimpleFindingText, value);
         }
 
-        public virtual string SelectedFindingLocationsInfo => string.Join(", ", _diagnosis?.FindingLocationCodes ?? Enumerable.Empty<int>());
+        /// <summary>"Finding location: Front left, Rear right"; the caption alone while none is chosen.</summary>
+        public virtual string SelectedFindingLocationsInfo => Info(Localized.lblFindingLocation,
+            OrganSystem?.FindingLocations.Where(l => _findingLocationCodes.Contains(l.Code)).Select(l => l.Description));
 
-        public virtual string SelectedExtendedFindingInfo => string.Join(", ", _diagnosis?.ExtendedFindings?.Select(f => f.AggregatedFindingDetailCodes) ?? Enumerable.Empty<string>());
+        /// <summary>"Extended finding: 1 Milk appearance (Flakes, Watery)"; the caption alone while none is chosen.</summary>
+        public virtual string SelectedExtendedFindingInfo => Info(Localized.lblExtendedFinding,
+            SimpleFinding?.ExtendedFindings.Select(ExtendedFindingGroupOf).Where(g => g.IsSelectedExtendedFinding)
+                .Select(g => g.ExtendedFindingValue + Info("", g.Where(d => d.IsSelectedFindingDetail).Select(d => d.FindingDetailValue), " ({0})")));
 
-        public virtual string FindingLocationIcon => string.Empty;
+        // FontAwesome's chevron-right: the row opens the selection page.
+        public virtual string FindingLocationIcon => "\uf054";
 
-        public virtual string ExtendedFindingIcon => string.Empty;
+        public virtual string ExtendedFindingIcon => "\uf054";
 
-        public virtual bool IsFindingLocationListVisible => _diagnosis?.FindingLocationCodes?.Any() == true;
+        public virtual bool IsFindingLocationListVisible => OrganSystem?.FindingLocations.Any() == true;
 
-        public virtual bool IsExtendedFindingListVisible => _diagnosis?.ExtendedFindings?.Any() == true;
+        public virtual bool IsExtendedFindingListVisible => SimpleFinding?.ExtendedFindings.Any() == true;
 
         public virtual bool IsAntibiogrammed
         {
@@ -151,7 +170,10 @@ namespace IxnoVan.ViewModels
                 _diagnosisDate = diagnosis.DateOfDiagnosis;
                 _organSystemCode = diagnosis.OrganSystemCode;
                 _selectedOrganSystemText = _organSystems.FirstOrDefault(o => o.Code == diagnosis.OrganSystemCode)?.Description;
-                _selectedSimpleFindingText = diagnosis.SimpleFindingCode.ToString();
+                _simpleFindingCode = diagnosis.SimpleFindingCode;
+                _selectedSimpleFindingText = SimpleFinding?.Description;
+                _findingLocationCodes = diagnosis.FindingLocationCodes?.ToList() ?? new List<int>();
+                _extendedFindings = diagnosis.ExtendedFindings?.ToList() ?? new List<ExtendedFindingData>();
                 _isAntibiogrammed = diagnosis.IsAntibiogrammed;
                 _veterinaryName = diagnosis.VeterinaryName;
                 _remarks = diagnosis.Remarks;
@@ -164,12 +186,74 @@ namespace IxnoVan.ViewModels
         {
             _dialog.ShowEnumActionSeet(_organSystems.ToDictionary(o => o.Description, o => o.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
             {
+                // Another organ system has other findings: those chosen for the last one are dropped.
+                if (code != _organSystemCode)
+                {
+                    _simpleFindingCode = null;
+                    _selectedSimpleFindingText = null;
+                    _findingLocationCodes = new List<int>();
+                    _extendedFindings = new List<ExtendedFindingData>();
+                }
                 _organSystemCode = code;
-                SelectedOrganSystemText = _organSystems.First(o => o.Code == code).Description;
+                _selectedOrganSystemText = OrganSystem.Description;
+                RaiseAllPropertyChanged();
                 RaiseCanExecuteChanged();
             }, _organSystemCode);
             return Task.CompletedTask;
         }
+
+        protected virtual Task OnSelectSimpleFindingAsync()
+        {
+            _dialog.ShowEnumActionSeet(OrganSystem.SimpleFindings.ToDictionary(f => f.Description, f => f.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
+            {
+                if (code != _simpleFindingCode)
+                    _extendedFindings = new List<ExtendedFindingData>();
+                _simpleFindingCode = code;
+                _selectedSimpleFindingText = SimpleFinding.Description;
+                RaiseAllPropertyChanged();
+            }, _simpleFindingCode);
+            return Task.CompletedTask;
+        }
+
+        protected virtual Task OnFindingLocationsConfirmedAsync(ConfirmedFindingLocationsMessage message)
+        {
+            _findingLocationCodes = message.FindingLocationItemViewModels.Where(l => l.IsSelected).Select(l => l.Code).ToList();
+            RaisePropertyChanged(nameof(SelectedFindingLocationsInfo));
+            return Task.CompletedTask;
+        }
+
+        /// <summary>An extended finding counts as chosen when it is ticked or any of its details is.</summary>
+        protected virtual Task OnExtendedFindingsConfirmedAsync(ConfirmedExtendedFindingsMessage message)
+        {
+            _extendedFindings = message.ExtendedFindings.Where(g => g.IsSelectedExtendedFinding || g.Any(d => d.IsSelectedFindingDetail))
+                .Select(g => new ExtendedFindingData
+                {
+                    ExtendedFindingCode = g.ExtendedFindingCode,
+                    FindingDetailCodes = g.Where(d => d.IsSelectedFindingDetail).Select(d => d.FindingDetailCode).ToList()
+                }).ToList();
+            RaisePropertyChanged(nameof(SelectedExtendedFindingInfo));
+            return Task.CompletedTask;
+        }
+
+        private DiagnoseKeysOrganSystem OrganSystem => _organSystems.FirstOrDefault(o => o.Code == _organSystemCode);
+
+        private DiagnoseKeysSimpleFinding SimpleFinding => OrganSystem?.SimpleFindings.FirstOrDefault(f => f.Code == _simpleFindingCode);
+
+        /// <summary>An extended finding of the diagnosis keys with its details, ticked as the diagnosis holds them.</summary>
+        private ExtendedFindingGroup ExtendedFindingGroupOf(DiagnoseKeysExtendedFinding extendedFinding)
+        {
+            var chosen = _extendedFindings.FirstOrDefault(f => f.ExtendedFindingCode == extendedFinding.Code);
+            var details = extendedFinding.FindingDetails.Select(d => new FindingDetailViewModel
+            {
+                FindingDetailCode = d.Code,
+                FindingDetailValue = d.Description,
+                IsSelectedFindingDetail = chosen?.FindingDetailCodes?.Contains(d.Code) == true
+            });
+            return new ExtendedFindingGroup(new ObservableCollection<FindingDetailViewModel>(details), extendedFinding.Code, extendedFinding.Description, chosen != null);
+        }
+
+        private static string Info(string caption, IEnumerable<string> chosen, string format = ": {0}") =>
+            chosen?.Any() == true ? caption + string.Format(format, string.Join(", ", chosen)) : caption;
 
         /// <summary>
         /// A new diagnosis is saved and then opened as the registered one, so its medication can
@@ -183,9 +267,10 @@ namespace IxnoVan.ViewModels
             data.IsAntibiogrammed = IsAntibiogrammed;
             data.VeterinaryName = VeterinaryName;
             data.Remarks = Remarks;
+            data.SimpleFindingCode = _simpleFindingCode.GetValueOrDefault();
             // The request carries the finding locations and extended findings as lists, empty when none are chosen.
-            data.FindingLocationCodes = data.FindingLocationCodes ?? new List<int>();
-            data.ExtendedFindings = data.ExtendedFindings ?? new List<ExtendedFindingData>();
+            data.FindingLocationCodes = _findingLocationCodes.ToList();
+            data.ExtendedFindings = _extendedFindings.ToList();
             if (_diagnosis == null)
             {
                 data.DiagnosisId = await _manager.SaveDiagnosisAsync(data, _animal.EarTagNumber);
@@ -208,6 +293,7 @@ namespace IxnoVan.ViewModels
         protected virtual void RaiseCanExecuteChanged()
         {
             _saveDiagnosisCommand.RaiseCanExecuteChanged();
+            (SelectSimpleFindingCommand as AsyncCommand)?.RaiseCanExecuteChanged();
             (DeleteDiagnosisCommand as AsyncCommand)?.RaiseCanExecuteChanged();
             _proceedToMedicationCommand.RaiseCanExecuteChanged();
         }

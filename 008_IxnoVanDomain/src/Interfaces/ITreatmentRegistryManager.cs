@@ -1,5 +1,6 @@
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Localizations;
+using mf.CommonModels.Models;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using IxnoVan.Common.Interfaces;
 using System.Collections.Generic;
 using IxnoVan.Localizations;
+using mf.CommonModels.Models;
 using IxnoVan.Domain.DataObjects;
 using Taldara.Components.Exceptions;
 using IxnoVan.Domain.Interfaces;
