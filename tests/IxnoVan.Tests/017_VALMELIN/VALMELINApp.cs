@@ -34,6 +34,8 @@ namespace IxnoVan.Tests.VALMELIN
             var dataDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             Environment.SetEnvironmentVariable("HOME", dataDir);
             Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
+            // The Personal folder in it, which holds the SQLite file, must exist (else the file lands in the working folder).
+            Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
             Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) =>
             {
                 Alerts.Add($"{title}: {message}");

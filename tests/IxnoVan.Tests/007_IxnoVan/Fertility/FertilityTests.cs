@@ -8,100 +8,15 @@ using IxnoVan.Domain.DataObjects;
 using VALMELIN.Domain.DataObjects;
 using IxnoVan.Domain.Enums;
 using IxnoVan.Domain.Interfaces;
-using IxnoVan.Start;
-using IxnoVan.Tests.Servers;
 using IxnoVan.ItemViewModels;
 using IxnoVan.Navigation;
 using IxnoVan.Navigation.Parameters;
 using IxnoVan.ViewModels;
 using Taldara.Components.XamarinForms;
-using Xamarin.Forms;
 using Xunit;
-using DeviceHost = Device.DeviceHost;
-using Screen = Device.Screen;
-using ViewModelBase = Taldara.Components.XamarinForms.ViewModel.ViewModelBase;
 
 namespace IxnoVan.Tests.IxnoVanApp.Fertility
 {
-    /// <summary>
-    /// IxnoVan as its start joins it, against stubs/Servers, signed in with the login page's view model
-    /// (holding 1001): the fertility jobs run through their view models.
-    /// </summary>
-    public sealed class SignedInIxnoVan : IDisposable
-    {
-        public const string Cow = "CH 120.0001.0002.4";
-
-        private readonly string _host = Environment.GetEnvironmentVariable("SERVICES_HOST"), _home = Environment.GetEnvironmentVariable("HOME"),
-            _appData = Environment.GetEnvironmentVariable("APP_DATA_DIR");
-
-        public SignedInIxnoVan()
-        {
-            Servers = new ServersFixture();
-            Environment.SetEnvironmentVariable("SERVICES_HOST", Servers.BaseUrl);
-            // The app's private folder, as the start program sets it.
-            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", Environment.GetEnvironmentVariable("HOME"));
-            Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) =>
-            {
-                Alerts.Add($"{title}: {message}");
-                return Task.FromResult((0, (string)null));
-            };
-            Start = new AppStart();
-            Start.InitializeContainer();
-            Run(async () =>
-            {
-                Screen = new Screen(Start.AppLifetimeScope.Resolve<Application>(), TextWriter.Null);
-                await StartAndSignInAsync();
-            });
-        }
-
-        public ServersFixture Servers { get; }
-        public AppStart Start { get; }
-        public Screen Screen { get; private set; }
-        public List<string> Alerts { get; } = new List<string>();
-
-        /// <summary>Runs a job on this thread as the phone's main thread, as the screen does.</summary>
-        public void Run(Func<Task> job)
-        {
-            DeviceHost.Init();
-            DeviceHost.Wait(job());
-        }
-
-        /// <summary>Taps the first row of the screen that shows the text, once it shows (within 20 s).</summary>
-        public void Tap(string text)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            string row = null;
-            DeviceHost.RunUntil(() => (row = Screen.Render().Split('\n').FirstOrDefault(l => l.Contains(text) && char.IsDigit(l[0]))) != null || DateTime.Now > until);
-            Assert.True(row != null, $"No row '{text}' on the screen:\n{Screen.Render()}");
-            Screen.Execute("tap " + row.Split('.')[0]);
-        }
-
-        public T ViewModel<T>(string name) => (T)(object)Start.AppContainer.ResolveNamed<ViewModelBase>(name);
-
-        /// <summary>The app's start (it asks for the sign-in), then the sign-in page: login, holding 1001, confirm.</summary>
-        private async Task StartAndSignInAsync()
-        {
-            await Start.AppContainer.Resolve<IAppStartHandler>().OnAppStartAsync();
-            var login = Application.Current.MainPage.Navigation.ModalStack.Select(page => page.BindingContext).OfType<OpenAuthLoginViewModel>().Single();
-            var signIn = ((AsyncCommand)login.LoginCommand).RunAsync(null);
-            Tap(ServersFixture.Holding.ToString());
-            await signIn;
-            Assert.True(login.IsLogin, string.Join("\n", Alerts));
-            await ((AsyncCommand)login.ConfirmLoginCommand).RunAsync(null);
-        }
-
-        public void Dispose()
-        {
-            Start.OnDestroy();
-            Servers.Dispose();
-            Acr.UserDialogs.UserDialogs.Ask = null;
-            Environment.SetEnvironmentVariable("SERVICES_HOST", _host);
-            Environment.SetEnvironmentVariable("HOME", _home);
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", _appData);
-        }
-    }
-
     [Collection("Xamarin.Forms")]
     public class FertilityTests : IClassFixture<SignedInIxnoVan>
     {

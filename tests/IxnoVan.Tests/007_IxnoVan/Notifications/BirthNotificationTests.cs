@@ -2,16 +2,17 @@ using System.Linq;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.ViewModels;
 using Taldara.Components.XamarinForms;
+using IxnoVan.Tests.IxnoVanApp.Fertility;
 using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
     [Collection("Xamarin.Forms")]
-    public class BirthNotificationTests : IClassFixture<NotifApp>
+    public class BirthNotificationTests : IClassFixture<SignedInIxnoVan>
     {
-        private readonly NotifApp _app;
+        private readonly SignedInIxnoVan _app;
 
-        public BirthNotificationTests(NotifApp app)
+        public BirthNotificationTests(SignedInIxnoVan app)
         {
             _app = app;
             _app.Alerts.Clear();
@@ -31,7 +32,9 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
             viewModel.Name = "Flora";
             _app.Run(() => ((AsyncCommand)viewModel.SendNotificationCommand).RunAsync(null));
             Assert.Empty(_app.Alerts);
-            Assert.Equal("Flora", _app.Get(() => Autofac.ResolutionExtensions.Resolve<ISCEartagQueryManager>(_app.Start.AppContainer).GetCattleStatusDataAsync("CH 120.0010.0103.8")).Name);
+            string name = null;
+            _app.Run(async () => name = (await Autofac.ResolutionExtensions.Resolve<ISCEartagQueryManager>(_app.Start.AppContainer).GetCattleStatusDataAsync("CH 120.0010.0103.8")).Name);
+            Assert.Equal("Flora", name);
         }
 
         [Fact]

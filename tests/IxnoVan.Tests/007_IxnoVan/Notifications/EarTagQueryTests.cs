@@ -1,15 +1,16 @@
 using IxnoVan.ViewModels;
 using Taldara.Components.XamarinForms;
+using IxnoVan.Tests.IxnoVanApp.Fertility;
 using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
     [Collection("Xamarin.Forms")]
-    public class EarTagQueryTests : IClassFixture<NotifApp>
+    public class EarTagQueryTests : IClassFixture<SignedInIxnoVan>
     {
-        private readonly NotifApp _app;
+        private readonly SignedInIxnoVan _app;
 
-        public EarTagQueryTests(NotifApp app)
+        public EarTagQueryTests(SignedInIxnoVan app)
         {
             _app = app;
             _app.Alerts.Clear();

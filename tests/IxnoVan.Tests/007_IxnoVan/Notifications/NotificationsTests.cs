@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Threading.Tasks;
 using IxnoVan.Navigation;
 using VALMELIN.ItemViewModels;
 using IxnoVan.ViewModels;
@@ -8,6 +7,7 @@ using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Taldara.Components.XamarinForms;
+using IxnoVan.Tests.IxnoVanApp.Fertility;
 using Xunit;
 using ValmelinLocalized = VALMELIN.Localizations.Localized;
 
@@ -15,11 +15,11 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
     /// <summary>The notifications of the menu, each through its page's view model as the user fills it in.</summary>
     [Collection("Xamarin.Forms")]
-    public class NotificationsTests : IClassFixture<NotifApp>
+    public class NotificationsTests : IClassFixture<SignedInIxnoVan>
     {
-        private readonly NotifApp _app;
+        private readonly SignedInIxnoVan _app;
 
-        public NotificationsTests(NotifApp app)
+        public NotificationsTests(SignedInIxnoVan app)
         {
             _app = app;
             _app.Alerts.Clear();
@@ -52,7 +52,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         public void TransponderIsCreated()
         {
             // As the animal detail opens it: a popup for the animal and its current number.
-            var page = _app.Get(() => Autofac.ResolutionExtensions.Resolve<IPageFactoryExt>(_app.Start.AppContainer).GetAsync("Page-TransponderNumberCreation", "CH 120.0001.0002.4", ""));
+            Page page = null;
+            _app.Run(async () => page = await Autofac.ResolutionExtensions.Resolve<IPageFactoryExt>(_app.Start.AppContainer).GetAsync("Page-TransponderNumberCreation", "CH 120.0001.0002.4", ""));
             _app.Run(() => Application.Current.MainPage.Navigation.PushPopupAsync((PopupPage)page, false));
             var viewModel = (TransponderCreationViewModel)page.BindingContext;
             viewModel.TransponderCode = "123456";
@@ -103,8 +104,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         {
             var viewModel = _app.ViewModel<ScLeavingNotificationViewModel>("Page-LeavingNotification");
             _app.Run(() => ((AsyncCommand)viewModel.SelectAnimalCommand).RunAsync(null), "Lotti");
-            _app.Run(() => Task.CompletedTask, "[button] OK");
-            _app.Run(() => ((AsyncCommand)viewModel.SelectLeavingReasonCommand).RunAsync(null), "zu anderem Betrieb");
+            _app.Tap("[button] OK");
+            _app.Run(() => ((AsyncCommand)viewModel.SelectLeavingReasonCommand).RunAsync(null), "zu anderem betrieb");
             _app.Run(() => ((AsyncCommand)viewModel.SelectAccompanyingDocumentMethodCommand).RunAsync(null), "Without accompanying document");
             _app.Run(() => ((AsyncCommand)viewModel.SendLeavingNotificationCommand).RunAsync(null));
 
