@@ -119,6 +119,16 @@ namespace IxnoVan.Tests.IxnoVanApp.Jobs
         });
 
         [Fact]
+        public void HelpShowsItsPageInTheAppsLanguage() => _app.Run(async () =>
+        {
+            _app.Screen.Execute("menu");
+            _app.Tap(IxLoc.menuHelp);
+            var page = Row(l => l.Contains("[web] ") && l.EndsWith("Help.html"));
+            Assert.Equal(page + 1, Row(l => new[] { ". Hilfe", ". Aide", ". Aiuto" }.Any(l.EndsWith)));
+            _app.Screen.Execute("back");
+        });
+
+        [Fact]
         public void YardSlaughterPickerClosesWithThePickAndTheSlaughterIsSent() => _app.Run(async () =>
         {
             _app.Tap("[tab] " + IxLoc.titleNotifications);
