@@ -1070,8 +1070,7 @@ namespace VALMELIN.ViewModels
         /// <summary>
         /// The submit rule needs valid birth date, breed, coat colour, sex and mother ear tag, plus
         /// a time of death other than the enum default. It also needs either a valid father ear tag
-        /// or the "father unknown" box ticked. Nothing shown ever sets _isValidFatherEarTagNumber,
-        /// so as written only the checkbox satisfies that last term.
+        /// or the "father unknown" box ticked.
         /// </summary>
         protected virtual bool CanSubmitNotification(object obj)
         {
