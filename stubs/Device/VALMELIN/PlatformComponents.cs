@@ -68,7 +68,7 @@ namespace Device
             ("LabelWarning", typeof(Label)),
             ("LabelEarTagLossName", typeof(Label)),
             ("LabelEarTagLossEarTagNo", typeof(Label)),
-            ("ButtonSelectStyle", typeof(Button)),
+            ("ButtonSelectStyle", typeof(View)),
             ("DatePickerDefault", typeof(DatePicker)),
             ("ImageBottomPageLogo", typeof(Image)),
         };
