@@ -63,7 +63,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             _app.Screen.Execute("back");
             TapBeside("Health data list", "Udder", 0);
 
-            Shown(registry, "Delete diagnosis", "[button] Udder", "[button] Mastitis", "Finding location: Front left, Rear right", "Extended finding: 1 Milk appearance (Flakes)");
+            Shown(registry, "Delete diagnosis", "Udder", "Mastitis", "Finding location: Front left, Rear right", "Extended finding: 1 Milk appearance (Flakes)");
         });
     }
 }

@@ -72,7 +72,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Rows
         {
             Open("Bella", "[button] Estrus calendar head", "[button] Register zo mating");
             On("pick", "[date]", "Zo mating date", $"{DateTime.Today.AddDays(-2):yyyy-MM-dd}");
-            On("tap", "[button]", "Bull identity");
+            On("tap", "[image]", "Bull identity");
             _app.Tap("[button] CH 120.0009.0001.2");
             _app.Tap("[button] Submit zo mating registration");
 
@@ -98,7 +98,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Rows
         public void StockMedicineIsChosenInItsEmptyNameFieldAndAddedToTheDiagnosis()
         {
             Open("Lotti", "[button] Health data list", "New diagnosis");
-            On("tap", "[button]", "Organ system");
+            On("tap", "[image]", "Organ system");
             On("type", "[entry]", "Veterinary name", "Dr. Huber");
             _app.Tap("[button] Save diagnosis");
             // Once saved, the diagnosis can be deleted, and the medication follows.
