@@ -16,9 +16,18 @@ namespace Xamarin.Essentials.Implementation
         public Task OpenAsync(string uri, BrowserLaunchMode launchMode) => Browser.OpenAsync(uri, launchMode);
     }
 
-    public class ConnectivityImplementation : IConnectivity
+    /// <summary>Hands ConnectivityChanged on until the container that holds it ends, as the app's process does.</summary>
+    public class ConnectivityImplementation : IConnectivity, IDisposable
     {
+        public ConnectivityImplementation() => Connectivity.ConnectivityChanged += OnConnectivityChanged;
+
         public NetworkAccess NetworkAccess => Connectivity.NetworkAccess;
+
+        public event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
+
+        private void OnConnectivityChanged(object sender, ConnectivityChangedEventArgs e) => ConnectivityChanged?.Invoke(sender, e);
+
+        public void Dispose() => Connectivity.ConnectivityChanged -= OnConnectivityChanged;
     }
 
     public class DeviceInfoImplementation : IDeviceInfo

@@ -18,6 +18,7 @@ namespace Xamarin.Essentials.Interfaces
     public interface IConnectivity
     {
         NetworkAccess NetworkAccess { get; }
+        event EventHandler<ConnectivityChangedEventArgs> ConnectivityChanged;
     }
 
     public interface IDeviceInfo

@@ -5,6 +5,7 @@ namespace IxnoVan.AppShell
 	using System.Diagnostics.CodeAnalysis;
 	using System.Linq;
 	using System.Threading.Tasks;
+	using global::IxnoVan.Domain.Event_Messages;
 	using global::IxnoVan.Enums;
 	using global::IxnoVan.Localizations;
 	using global::IxnoVan.Navigation;
@@ -37,6 +38,9 @@ namespace IxnoVan.AppShell
 		private readonly IAppContext _appContext;
 		private readonly INavigationPageAnalytics _navigationPageAnalytics;
 		private readonly IMainThread _mainThread;
+		private readonly IMessageHub _messageHub;
+		private readonly IInternetDisconnectedDialogVisibility _internetDisconnectedDialogVisibility;
+		private readonly Func<IOfflineLockDialogSwitcher> _offlineLockDialogSwitcher;
 
 		private readonly Dictionary<string, ViewModelBase> _bindingContexts = new Dictionary<string, ViewModelBase>();
 
@@ -46,7 +50,10 @@ namespace IxnoVan.AppShell
 			IMessageHub messageHub,
 			IAppContext appContext,
 			INavigationPageAnalytics navigationPageAnalytics,
-			IMainThread mainThread)
+			IMainThread mainThread,
+			IConnectivity connectivity,
+			IInternetDisconnectedDialogVisibility internetDisconnectedDialogVisibility,
+			Func<IOfflineLockDialogSwitcher> offlineLockDialogSwitcher)
 		{
 			InitializeComponent();
 
@@ -60,10 +67,44 @@ namespace IxnoVan.AppShell
 			_pageFactory = pageFactory ?? throw new ArgumentNullException(nameof(pageFactory));
 			_mainThread = mainThread ?? throw new ArgumentNullException(nameof(mainThread));
 			_navigationPageAnalytics = navigationPageAnalytics ?? throw new ArgumentNullException(nameof(navigationPageAnalytics));
+			_messageHub = messageHub;
+			_internetDisconnectedDialogVisibility = internetDisconnectedDialogVisibility ?? throw new ArgumentNullException(nameof(internetDisconnectedDialogVisibility));
+			// A factory, since the switcher navigates through this shell.
+			_offlineLockDialogSwitcher = offlineLockDialogSwitcher ?? throw new ArgumentNullException(nameof(offlineLockDialogSwitcher));
 
 			RegisterRoutes();
 
 			messageHub.Subscribe<VALMELINCredentialsChanged>(this.OnLoginCredentialChangedAsync);
+			connectivity.ConnectivityChanged += this.OnConnectivityChanged;
+		}
+
+		/// <summary>
+		/// Sends the new connection state. Going offline opens the internet-lost dialog unless it is
+		/// shown already; coming back online closes it, and where the offline lock is shown, its
+		/// switcher lifts it and sends the state instead.
+		/// </summary>
+		private async void OnConnectivityChanged(object sender, Xamarin.Essentials.ConnectivityChangedEventArgs e)
+		{
+			if (!_appContext.IsInternetConnected)
+			{
+				await _messageHub.SendAsync(new InternetConnectionChanged { IsConnected = false });
+				if (!_internetDisconnectedDialogVisibility.IsVisible
+					&& await _pageFactory.GetAsync("Page-InternetDisconnectedDialog", new InternetDisconnectedInfo { Title = global::VALMELIN.Localizations.Localized.msgNetworkError, Message = Localized.msgOfflineLockMessage }) is PopupPage dialog)
+				{
+					await PopupNavigation.Instance.PushAsync(dialog, false);
+				}
+				return;
+			}
+
+			await _messageHub.SendAsync(new CloseInternetDiconnectedDialogMessage());
+			if (Shell.Current.Navigation.ModalStack.OfType<OfflineLockPage>().Any())
+			{
+				await _offlineLockDialogSwitcher().SwitchOfflineLockDialogAsync(true);
+			}
+			else
+			{
+				await _messageHub.SendAsync(new InternetConnectionChanged { IsConnected = true });
+			}
 		}
 
 		/// <summary>

@@ -39,6 +39,7 @@ namespace IxnoVan.Navigation
             _messageHub = messageHub ?? throw new System.ArgumentNullException(nameof(messageHub));
 
             _confirmCommand = new AsyncCommand(this.OnConfirmAsync, this.CanConfirm);
+            _messageHub.Subscribe<CloseInternetDiconnectedDialogMessage>(this.OnCloseDialogAsync);
         }
 
         public virtual string TitleText
@@ -105,6 +106,7 @@ namespace IxnoVan.Navigation
 
         protected virtual async Task OnConfirmAsync(object arg)
         {
+            _messageHub.Unsubscribe<CloseInternetDiconnectedDialogMessage>(this);
             _internetDisconnectedDialogVisibility.IsVisible = false;
             await PopPopupPageAsync();
         }
@@ -114,6 +116,7 @@ namespace IxnoVan.Navigation
         /// </summary>
         protected virtual async Task OnCloseDialogAsync(CloseInternetDiconnectedDialogMessage arg)
         {
+            _messageHub.Unsubscribe<CloseInternetDiconnectedDialogMessage>(this);
             _internetDisconnectedDialogVisibility.IsVisible = false;
             await PopPopupPageAsync();
         }
