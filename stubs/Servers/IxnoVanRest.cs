@@ -236,7 +236,7 @@ public static class IxnoVanRest
         Api("PUT", "api/BreedingData/animal/insemination/{id:long}", (c, x) =>
         {
             var (a, e) = x.Event(Insemination);
-            var updated = ZoInsemination(store, a, x.Required());
+            var updated = ZoInsemination(store, a, x.Required(), e);
             foreach (var (key, value) in updated.ToList()) e[key] = value?.DeepClone();
             return null;
         });
@@ -440,7 +440,8 @@ public static class IxnoVanRest
         }
     }
 
-    static JsonObject ZoInsemination(Store store, Animal cow, JsonObject body)
+    /// <summary>An insemination as the app sends it; a modification passes the insemination it replaces, which its number does not count again.</summary>
+    static JsonObject ZoInsemination(Store store, Animal cow, JsonObject body, JsonObject replaced = null)
     {
         if (body["insemination_date"] == null || body["insemination"] == null) throw new Fail(400, "insemination_date and insemination are required");
         var bull = (string)body["bull_eartag_number"];
@@ -455,7 +456,7 @@ public static class IxnoVanRest
         e["bull_eartag_number"] = bull;
         e["bull_name"] = store.Find(bull)?.Name ?? (string)seed?["bull_name"];
         e["lact_nr"] = store.Animals.Count(o => o.Mother == cow.EarTagNumber && o.BirthDate <= date);
-        e["insem_nr"] = cow.Events.Count(o => o["zo"] != null && (calving == null || Date(o["date"]) >= calving)) + 1;
+        e["insem_nr"] = cow.Events.Count(o => o != replaced && o["zo"] != null && (calving == null || Date(o["date"]) >= calving)) + 1;
         return e;
     }
 
