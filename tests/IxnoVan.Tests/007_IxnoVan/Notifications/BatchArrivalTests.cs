@@ -6,7 +6,6 @@ using IxnoVan.Domain.Event_Messages;
 using IxnoVan.Tests.IxnoVanApp.Fertility;
 using IxnoVan.ViewModels;
 using Taldara.Components.ComponentMessaging;
-using Taldara.Components.XamarinForms;
 using Xamarin.Forms;
 using Xunit;
 using Localized = IxnoVan.Localizations.Localized;
@@ -29,7 +28,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         private string Row(string text) => _app.Screen.Render().Split('\n').First(line => line.Contains(text) && char.IsDigit(line[0])).Split('.')[0];
 
         [Fact]
-        public void TwoAnimalsThatLeftTheValidHoldingAWeekAgoArrive() => _app.Run(async () =>
+        public void TwoAnimalsThatLeftTheValidHoldingAWeekAgoArrive() => _app.Run(() =>
         {
             SubmitCattleBatchArrivalNotificationResultMessage result = null;
             _app.Start.AppContainer.Resolve<IMessageHub>().Subscribe<SubmitCattleBatchArrivalNotificationResultMessage>(message => { result = message; return Task.CompletedTask; });
@@ -43,16 +42,16 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
             _app.Tap("Rosi");
             _app.Tap("Heidi");
             _app.Tap(Localized.btnMultiSelectionConfirm);
-            // The breeding organisation's picker shows no row on the screen yet (issue 18): its bound command, as a tap on it runs it.
-            var pick = ((AsyncCommand)viewModel.SelectBreedOrganisationCommand).RunAsync(null);
+            // The breeding organisation's field, below its caption, shows only its arrow while nothing is picked.
+            _app.Screen.Execute($"tap {int.Parse(Row(ValmelinLocalized.lblRegisterBirthBreedingOrganisation)) + 1}");
             _app.Tap("Braunvieh Schweiz");
-            await pick;
             _app.Tap(ValmelinLocalized.btnSubmitCattleBatchArrivalNotification);
             _app.Tap("[button] OK");
 
             Assert.Empty(_app.Alerts);
             Assert.True(result.IsSuccess, result.Description);
             Assert.Empty(viewModel.SelectedCattleList);
+            return Task.CompletedTask;
         });
     }
 }
