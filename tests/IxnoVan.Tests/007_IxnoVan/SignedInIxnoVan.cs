@@ -85,26 +85,21 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         });
 
         /// <summary>Taps the first row of the screen that shows the text, once it shows (within 20 s).</summary>
-        public void Tap(string text)
-        {
-            string row = null;
-            WhenIdle(() => (row = Screen.Render().Split('\n').FirstOrDefault(l => l.Contains(text) && char.IsDigit(l[0]))) != null, $"No row '{text}' on the screen");
-            Screen.Execute("tap " + row.Split('.')[0]);
-        }
+        public void Tap(string text) => ScreenRows.Tap(Screen, text);
+
+        /// <summary>The number of the first row that shows the text, after the first row that shows the label.</summary>
+        public int Row(string text, string after = "") => ScreenRows.Row(Screen, text, after);
+
+        /// <summary>A screen command (tap, type, pick) on a row, with its text or item.</summary>
+        public void On(string command, int row, string value = "") => ScreenRows.On(Screen, command, row, value);
+
+        /// <summary>The screen once it shows all the texts.</summary>
+        public string Shown(params string[] texts) => ScreenRows.Shown(Screen, texts);
 
         public T ViewModel<T>(string name) => (T)(object)Start.AppContainer.ResolveNamed<ViewModelBase>(name);
 
-        /// <summary>
-        /// Runs the main loop until the condition holds, looked at whenever the loop has nothing to do, as
-        /// the screen shows a page then (within 20 s).
-        /// </summary>
         private void WhenIdle(Func<bool> condition, string otherwise)
-        {
-            var until = DateTime.Now.AddSeconds(20);
-            var holds = false;
-            DeviceHost.RunUntil(() => holds || DateTime.Now > until, TimeSpan.FromMilliseconds(10), () => holds = condition());
-            Assert.True(holds, $"{otherwise}:\n{Screen.Render()}\n{string.Join("\n", Alerts)}");
-        }
+            => ScreenRows.WhenIdle(Screen, condition, () => otherwise + "\n" + string.Join("\n", Alerts));
 
         public void Dispose()
         {
