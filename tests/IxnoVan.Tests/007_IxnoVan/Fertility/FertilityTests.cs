@@ -2,25 +2,47 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Autofac;
-using IxnoVan.Domain.DataObjects;
-using VALMELIN.Domain.DataObjects;
-using IxnoVan.Domain.Enums;
-using IxnoVan.Domain.Interfaces;
-using IxnoVan.ItemViewModels;
 using IxnoVan.Navigation;
-using IxnoVan.Navigation.Parameters;
 using IxnoVan.ViewModels;
-using Taldara.Components.XamarinForms;
+using Taldara.Components.XamarinForms.Navigation;
+using VALMELIN.Domain.DataObjects;
+using Xamarin.Forms;
 using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp.Fertility
 {
+    /// <summary>The screen's pages as the user reaches them in IxnoVan's shell.</summary>
+    public static class Pages
+    {
+        /// <summary>The tab's first page (as a tap on the tab that shows brings it back on a phone), then the rows tapped one after another.</summary>
+        public static void Open(this SignedInIxnoVan app, string tab, params string[] taps)
+        {
+            app.Tap("[tab] " + tab);
+            app.Run(() => Shell.Current.Navigation.PopToRootAsync(false));
+            foreach (var text in taps)
+                app.Tap(text);
+        }
+
+        /// <summary>The page of the menu's item.</summary>
+        public static void Menu(this SignedInIxnoVan app, string item)
+        {
+            app.Screen.Execute("menu");
+            app.Tap("[menu] " + item);
+        }
+
+        /// <summary>Runs the main loop until the screen no longer shows the text.</summary>
+        public static void Gone(this SignedInIxnoVan app, string text)
+            => ScreenRows.WhenIdle(app.Screen, () => !app.Screen.Render().Contains(text), () => "Still shown: " + text);
+    }
+
+    /// <summary>IxnoVan's fertility jobs on the screen: the animal's estrus calendar and its registrations, the herd's calendar and chart.</summary>
     [Collection("Xamarin.Forms")]
     public class FertilityTests : IClassFixture<SignedInIxnoVan>
     {
+        private const string Bella = "CH 120.0001.0001.7", Lotti = "CH 120.0001.0003.1";
         private readonly SignedInIxnoVan _app;
+        private readonly string _today = DateTime.Today.ToString("dd.MM.yyyy"), _twoDaysAgo = DateTime.Today.AddDays(-2).ToString("dd.MM.yyyy");
 
         public FertilityTests(SignedInIxnoVan app)
         {
@@ -28,215 +50,178 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             _app.Alerts.Clear();
         }
 
-        /// <summary>The animal's info calendar, as the animal overview opens it.</summary>
-        private async Task<EstrusInfoCalendarViewModel> InfoCalendarAsync(string earTag)
+        /// <summary>The animal's estrus registration from her estrus calendar: the date picked, the first category, then the button.</summary>
+        private void RegisterEstrus(string animal, string button, DateTime date)
         {
-            var calendar = _app.ViewModel<EstrusInfoCalendarViewModel>("Page-EstrusInfoCalendar");
-            await calendar.InitializeAsync(new AnimalData { EarTagNumber = earTag, Name = "Fiona" });
-            return calendar;
-        }
-
-        private async Task<List<EstrusHistoryItemViewModel>> HistoryAsync(string earTag)
-        {
-            var history = _app.ViewModel<EstrusHistoryViewModel>("Page-EstrusHistory");
-            await history.InitializeAsync(new AnimalData { EarTagNumber = earTag });
-            return history.EntityListItemViewModelList.ToList();
+            _app.Open("Animal list", "] ♀ " + animal, "[button] Estrus calendar head", "[button] Ixno van heat insemination");
+            _app.On("pick", _app.Row("[date]"), $"{date:yyyy-MM-dd}");
+            _app.On("tap", _app.Row("[image]", "Estrus category"));
+            _app.Tap("[item] Estrus category 10");
+            _app.Tap("[button] " + button);
+            _app.Shown("=== Estrus calendar head", "[button] Register dry off");
         }
 
         [Fact]
-        public void EstrusRegisteredFromTheInfoCalendarIsInTheHistory() => _app.Run(async () =>
+        public void EstrusRegisteredIsInTheCalendarAndTheHistory()
         {
-            var calendar = await InfoCalendarAsync(SignedInIxnoVan.Cow);
-            var registration = _app.ViewModel<EstrusRegistrationViewModel>("Page-EstrusRegistration");
-            await registration.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            registration.EstrusDate = DateTime.Today.AddDays(-2);
-            await ((AsyncCommand)registration.InHeatOnlyCommand).RunAsync(null);
+            RegisterEstrus("Fiona", "Display estrus status", DateTime.Today.AddDays(-2));
+            Assert.Equal(_app.Row("Last estrus date") + 1, _app.Row(_twoDaysAgo, "Last estrus date"));
 
+            // The estrus history, by its name.
+            _app.Run(() => _app.Start.AppContainer.Resolve<INamedNavigation>().GoToAsync("Page-EstrusHistory", new AnimalData { EarTagNumber = SignedInIxnoVan.Cow }));
+            _app.Shown($"Brunst | {DateTime.Today.AddDays(-2):dd.MM.yy} | 1");
             Assert.Empty(_app.Alerts);
-            Assert.Contains(await HistoryAsync(SignedInIxnoVan.Cow), e => e.Event == "Brunst" && e.Entity.EventDate.Date == DateTime.Today.AddDays(-2));
-            Assert.Equal(DateTime.Today.AddDays(-2), (await InfoCalendarAsync(SignedInIxnoVan.Cow)).EstrusData.LatestEstrusDate?.Date);
-        });
+        }
 
         [Fact]
-        public void PregnancyControlAndDryOffAreRegistered() => _app.Run(async () =>
+        public void CombinedHistoryShowsTheLatestFirstAndItsIconDeletesIt()
         {
-            var calendar = await InfoCalendarAsync("CH 120.0001.0001.7");
-            var control = _app.ViewModel<PregnancyControlRegistrationViewModel>("Page-PregnancyControllRegistration");
-            await control.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await control.ExecPregCmdAsync(null);
-            var dryOff = _app.ViewModel<DryOffRegistrationViewModel>("Page-DryOffRegistration");
-            await dryOff.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await ((AsyncCommand)dryOff.SaveCommand).RunAsync(null);
+            RegisterEstrus("Fiona", "Ixno van heat insemination", DateTime.Today);
+            _app.Tap("[tab] Animal list");
+            _app.Screen.Execute("back");
+            _app.Tap("[button] Estrus history");
+            var latest = _app.Row("[item] ");
+            Assert.Equal(latest, _app.Row($"[item] Besamung | {_today}"));
 
-            Assert.Empty(_app.Alerts);
-            var history = await HistoryAsync("CH 120.0001.0001.7");
-            Assert.Contains(history, e => e.Event == "Trächtigkeitskontrolle" && e.IsPregnancyCheckTextVisible);
-            Assert.Contains(history, e => e.Event == "Trockenstellen" && e.Entity.EventDate.Date == DateTime.Today);
-        });
+            // The icon of the latest entry, which the user confirms.
+            _app.On("tap", latest + 1);
+            _app.Gone("[item] Besamung");
+            Assert.Equal(new[] { "Estrus history: Confirm to delete latest notif" }, _app.Alerts);
+        }
 
         [Fact]
-        public void CombinedHistoryListsTheAnimalsEventsLatestFirst() => _app.Run(async () =>
+        public void PregnancyControlAndDryOffAreInTheHistory()
         {
-            var calendar = await InfoCalendarAsync("CH 120.0001.0003.1");
-            var registration = _app.ViewModel<EstrusRegistrationViewModel>("Page-EstrusRegistration");
-            await registration.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await ((AsyncCommand)registration.InHeatOnlyAndInseminationCommand).RunAsync(null);
-            var history = _app.ViewModel<CombinedEstrusHistoryViewModel>("Page-CombinedEstrusHistory");
-            await history.InitializeAsync(new EstrusHistoryNavParam("CH 120.0001.0003.1", false));
+            RegisterEstrus("Lotti", "Ixno van heat insemination", DateTime.Today);
+            _app.Tap("[button] Pregnancy control");
+            _app.Tap("[button] Register pregnant");
+            _app.Tap("[button] Register dry off");
+            _app.Tap("[button] Register dry off");
+            _app.Shown("=== Estrus calendar head", "Latest dry off date");
+            _app.Screen.Execute("back");
+            _app.Tap("[button] Estrus history");
 
+            _app.Shown($"Trächtigkeitskontrolle | {_today}", $"Trockenstellen | {_today}");
             Assert.Empty(_app.Alerts);
-            Assert.Equal("Besamung", history.EstrusHistory.LatestEntry.Model.Event);
-            Assert.Contains(history.EstrusHistory.CombinedList, e => e.Model.Event == "Besamung" && e.Model.Date.Date == DateTime.Today);
-        });
+        }
 
         [Fact]
-        public void MasterDataSavedIsLoadedAgain() => _app.Run(async () =>
+        public void MasterDataSavedShowsWhenTheSettingsOpenAgain()
         {
-            var masterData = _app.ViewModel<EstrusMasterDataViewModel>("Page-EstrusMasterData");
-            await masterData.InitializeAsync();
-            var estrus2Estrus = masterData.Estrus2Estrus + 1;
-            masterData.Estrus2Estrus = estrus2Estrus;
-            Assert.True(masterData.IsDirty);
-            await ((AsyncCommand)masterData.SaveCommand).RunAsync(null);
+            _app.Menu("Settings");
+            _app.On("type", _app.Row("[entry] : 21", "Estrus 2 estrus"), "22");
+            _app.Tap("[button] Save");
 
-            // The handler sends the master data after the alarm time without waiting for it.
-            EstrusMasterDataViewModel reloaded = null;
-            for (var i = 0; i < 20 && reloaded?.Estrus2Estrus != estrus2Estrus; i++)
+            // The handler sends the master data after the alarm time without waiting for it: the settings are opened
+            // again until their loaded field (the first 2x after its caption) shows it.
+            bool Saved() => _app.Screen.Render().Contains($"\n{_app.Row("[entry] : 2", "Estrus 2 estrus")}. [entry] : 22\n");
+            var tries = 0;
+            do
             {
-                await Task.Delay(100);
-                reloaded = _app.ViewModel<EstrusMasterDataViewModel>("Page-EstrusMasterData");
-                await reloaded.InitializeAsync();
+                _app.Screen.Execute("back");
+                _app.Menu("Settings");
             }
+            while (!Saved() && ++tries < 20);
+            Assert.True(Saved());
             Assert.Empty(_app.Alerts);
-            Assert.Equal(estrus2Estrus, reloaded.Estrus2Estrus);
-            Assert.False(reloaded.IsDirty);
-        });
+        }
 
         [Fact]
-        public void HerdFertilityChartIsCalculatedFromTheInseminations() => _app.Run(async () =>
+        public void HerdFertilityChartShowsTheHerdsInsemination()
         {
-            var calendar = await InfoCalendarAsync("CH 120.0001.0003.1");
-            var registration = _app.ViewModel<EstrusRegistrationViewModel>("Page-EstrusRegistration");
-            await registration.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await ((AsyncCommand)registration.InHeatOnlyAndInseminationCommand).RunAsync(null);
-            var fertility = _app.ViewModel<HerdFertilityViewModel>("Page-HerdFertility");
-            await fertility.InitializeAsync();
-            await ((AsyncCommand)fertility.CalculateCommand).RunAsync(null);
+            RegisterEstrus("Lotti", "Ixno van heat insemination", DateTime.Today);
+            _app.Open("Menu herd fertility", "[button] Herd calculate");
 
+            // Days from Lotti's birth (20.09.2020) to the insemination, without a pregnancy since.
+            _app.Shown($"{{\"x\":{(DateTime.Today - new DateTime(2020, 9, 20)).TotalDays:0}.0,\"y\":");
             Assert.Empty(_app.Alerts);
-            Assert.IsType<HerdFertilityChartViewConfig>(fertility.ChartConfig);
-            Assert.False(string.IsNullOrEmpty(fertility.InfoText));
-        });
+        }
 
         [Fact]
-        public void ActionCalendarIsReloadedAfterAnInseminationAndItsAlarmsAreScheduled() => _app.Run(async () =>
+        public void ActionCalendarShowsTheInseminatedCowItsAlarmAndTheConfiguredEvents()
         {
-            var list = _app.ViewModel<ActionCalendarListViewModel>("Page-ActionCalendarList");
-            await list.InitializeAsync();
-            var calendar = await InfoCalendarAsync(SignedInIxnoVan.Cow);
-            var registration = _app.ViewModel<EstrusRegistrationViewModel>("Page-EstrusRegistration");
-            await registration.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await ((AsyncCommand)registration.InHeatOnlyAndInseminationCommand).RunAsync(null);
+            RegisterEstrus("Bella", "Ixno van heat insemination", DateTime.Today);
+            // The master data's 42 days from the insemination to the pregnancy control.
+            var control = DateTime.Today.AddDays(42);
+            _app.Open("Action calendar");
+            _app.Shown($"{Bella} | Event type pregnancy control |  Bella | {control:dd.MM.yyyy}");
+            _app.Menu("Diagnostic local notif list");
+            _app.Shown($"Event type pregnancy control: Alert message 1 {control:dd.MM.yy}");
 
+            // The config page as the list's config icon opens it: its boxes ticked on the screen (dry off only, or
+            // none, which shows every event type); the shell's back saves the choice and the list is filtered again.
+            // Returns the boxes as the page showed them when it opened.
+            bool[] Configure(bool dryOffOnly)
+            {
+                _app.Open("Action calendar", "\uf013");
+                var boxes = new[] { "Start estrus control", "Next estrus", "Pregnancy check", "Dry off", "Calving date" }.Select(label => _app.Row(label) - 1).ToArray();
+                var ticked = boxes.Select(box => _app.Screen.Render().Contains($"\n{box}. [checkbox] x")).ToArray();
+                for (var i = 0; i < boxes.Length; i++)
+                    if (ticked[i] != (dryOffOnly && i == 3))
+                        _app.On("tap", boxes[i]);
+                _app.Screen.Execute("back");
+                return ticked;
+            }
+            Configure(dryOffOnly: true);
+            _app.Gone(Bella);
+            Assert.All(_app.Screen.Render().Split('\n').Where(row => row.Contains("[item] ")), item => Assert.Contains("Event type dry off", item));
+            // The page shows the stored choice when it opens again.
+            Assert.Equal(new[] { false, false, false, true, false }, Configure(dryOffOnly: false));
+            _app.Shown($"{Bella} | Event type pregnancy control |  Bella | {control:dd.MM.yyyy}");
             Assert.Empty(_app.Alerts);
-            Assert.Contains(list.EntityListItemViewModelList, item => item.EarTagNumber == SignedInIxnoVan.Cow);
-            Assert.NotEmpty(await Plugin.LocalNotification.NotificationCenter.Current.GetPendingNotificationList());
-        });
+        }
 
         [Fact]
-        public void InbreedingDegreeOfAMatingWithTheFatherIsRed() => _app.Run(async () =>
+        public void InbreedingDegreeOfAMatingWithTheFatherIsRed()
         {
-            var inbreeding = _app.ViewModel<InbreedingDegreeViewModel>("Page-InbreedingDegree");
-            await inbreeding.InitializeAsync(new InbreedingDegreeNavParam(SignedInIxnoVan.Cow, "Fiona"));
-            inbreeding.BullEarTagNumber.TrySetIdentity("CH 120.0009.0001.2", "Vigor");
-            Assert.True(inbreeding.RequestInbreedingInfoCommand.CanExecute(null));
-            await ((AsyncCommand)inbreeding.RequestInbreedingInfoCommand).RunAsync(null);
+            _app.Open("Animal list", "] ♀ Fiona", "[button] Inbreeding degree");
+            _app.On("type", _app.Row("[entry]", "Bull identity") + 1, "120.0009.0001.2");
+            _app.Tap("[button] Request inbreeding info");
+            _app.Shown("Hereditary defect");
 
+            // The colours of the two dots after their captions.
+            static IEnumerable<Element> All(Element e) => ((IElementController)e).LogicalChildren.SelectMany(All).Prepend(e);
+            var dots = All(_app.Top).OfType<Label>().Where(label => label.Text == "\uf111" && label.Parent is Grid { IsVisible: true }).Select(label => label.TextColor);
+            Assert.Equal(new[] { Color.Red, Color.Green }, dots.Take(2));
             Assert.Empty(_app.Alerts);
-            Assert.True(inbreeding.InbreedingInfo.IsInfoAvailable);
-            Assert.Equal("Red", inbreeding.InbreedingInfo.InbreedingDegreeColorString);
-            Assert.Equal("Green", inbreeding.InbreedingInfo.HereditaryDefectColorString);
-        });
+        }
 
         [Fact]
-        public void MukuCertificateIsOrderedWithTheProgramAndBrokerPicked() => _app.Run(async () =>
+        public void MukuCertificateIsOrderedWithTheProgramAndBrokerPicked()
         {
-            var muku = _app.ViewModel<MukuCertificateViewModel>("Page-MuKuCertificates");
-            await muku.InitializeAsync(new MukuCertificationNavParam(SignedInIxnoVan.Cow, "Fiona", new DateTime(2019, 5, 2)));
-            Assert.False(muku.OrderCommand.CanExecute(null));
-            var pick = ((AsyncCommand)muku.SelectTrademarkProgramCommand).RunAsync(null);
-            _app.Tap(IxnoVan.Localizations.Localized.TrademarkProgramText1);
-            await pick;
-            pick = ((AsyncCommand)muku.SelectBrokerCommand).RunAsync(null);
-            _app.Tap(IxnoVan.Localizations.Localized.BorkerText1);
-            await pick;
-            await ((AsyncCommand)muku.OrderCommand).RunAsync(null);
+            _app.Open("Animal list", "] ♀ Fiona", "[button] Muku certification");
+            _app.On("tap", _app.Row("[image]", "Trademark programs"));
+            _app.Tap("Trademark program text 1");
+            _app.On("tap", _app.Row("[image]", "Broker"));
+            _app.Tap("Borker text 1");
+            _app.Tap("[button] Order");
 
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleMukuCertificatePage}: {IxnoVan.Localizations.Localized.msgSentMutterKuhAnyTrademarkProgram}" }, _app.Alerts);
-        });
+            ScreenRows.WhenIdle(_app.Screen, () => _app.Alerts.Count > 0, () => "No answer");
+            Assert.Equal(new[] { "Muku certificate page: Sent mutter kuh any trademark program" }, _app.Alerts);
+        }
 
         [Fact]
-        public void AccompanyingDocumentWizardCreatesThePdf() => _app.Run(async () =>
+        public void AccompanyingDocumentWizardCreatesThePdf()
         {
-            var wizard = _app.ViewModel<AccompanyingDocumentViewModel>("Page-AccompanyingDocument");
-            await wizard.InitializeAsync(new AccompanyingDocumentNavParam(new[] { new AccompanyingDocumentCattleListItemViewModel { EarTagNumber = SignedInIxnoVan.Cow, Name = "Fiona" } }, DateTime.Today));
-            var step1 = (AccompanyingDocument1ViewModel)wizard.AccompanyingDocument1ViewModel;
-            var pick = ((AsyncCommand)step1.SelectIntendedUseCommand).RunAsync(null);
-            _app.Tap(IxnoVan.Localizations.Localized.lblAccDocIntendedUseSelectionSale);
-            await pick;
-            pick = ((AsyncCommand)step1.SelectPossibleFatherCommand).RunAsync(null);
-            _app.Tap(IxnoVan.Localizations.Localized.lblAccDocPossibleFatherSelectionFalse);
-            await pick;
-            await ((AsyncCommand<int>)wizard.NavigateForwardCommand).RunAsync(0);
-            ((AccompanyingDocument2ViewModel)wizard.AccompanyingDocument2ViewModel).Name = "Hof Berg";
-            await ((AsyncCommand<int>)wizard.NavigateForwardCommand).RunAsync(1);
-            await ((AsyncCommand<int>)wizard.NavigateForwardCommand).RunAsync(2);
-            Assert.Equal(3, wizard.CurrentStep);
-            var step4 = (AccompanyingDocument4ViewModel)wizard.AccompanyingDocument4ViewModel;
-            step4.IsEpidemicFree.IsPositive = step4.AreAllHealthy.IsPositive = step4.AreAllNotMedicated.IsPositive = true;
-            await ((AsyncCommand)step4.CreateCommand).RunAsync(null);
+            // The wizard as the leaving notification opens it, by its name.
+            var cow = new AccompanyingDocumentCattleListItemViewModel { EarTagNumber = SignedInIxnoVan.Cow, Name = "Fiona" };
+            _app.Run(() => _app.Start.AppContainer.Resolve<INamedNavigation>().GoToAsync("Page-AccompanyingDocument", new AccompanyingDocumentNavParam(new[] { cow }, DateTime.Today)));
+            _app.On("tap", _app.Row("[image]", "Acc doc indented use"));
+            _app.Tap("Acc doc intended use selection sale");
+            _app.On("tap", _app.Row("[image]", "Acc doc possible father"));
+            _app.Tap("Acc doc possible father selection false");
+            _app.Tap("\uf0a9");
+            _app.On("type", _app.Row("[entry]", "App doc destination name"), "Hof Berg");
+            _app.Tap("\uf0a9");
+            _app.Tap("\uf0a9");
+            _app.Shown("(4/4)");
+            foreach (var question in new[] { "Acc doc is husbandry epidemic free", "Acc doc is husbandry animals healthy", "Acc doc are animals not medicated" })
+                _app.On("tap", _app.Row("[checkbox]", question));
+            _app.Tap("[button] Acc doc create");
 
             var cache = _app.Start.AppContainer.Resolve<Xamarin.Essentials.Interfaces.IFileSystem>().CacheDirectory;
+            ScreenRows.WhenIdle(_app.Screen, () => Directory.GetFiles(cache, "*.pdf").Length > 0, () => "No PDF");
             Assert.Empty(_app.Alerts);
-            Assert.NotEmpty(Directory.GetFiles(cache, "*.pdf"));
-        });
-
-        [Fact]
-        public void ActionCalendarConfigFiltersTheListByEventType() => _app.Run(async () =>
-        {
-            var list = _app.ViewModel<ActionCalendarListViewModel>("Page-ActionCalendarList");
-            var calendar = await InfoCalendarAsync("CH 120.0001.0001.7");
-            var registration = _app.ViewModel<EstrusRegistrationViewModel>("Page-EstrusRegistration");
-            await registration.InitializeAsync(Tuple.Create(calendar.EstrusData, calendar.CattleData));
-            await ((AsyncCommand)registration.InHeatOnlyAndInseminationCommand).RunAsync(null);
-            Assert.Contains(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
-
-            // The config page as the list's config icon opens it (by name): its boxes are ticked on the screen
-            // (dry off only, or none, which shows every event type) and the shell's back saves the choice, after
-            // which the list is filtered again. Returns the boxes as the page showed them when it opened.
-            string[] labels = { IxnoVan.Localizations.Localized.lblStartEstrusControl, IxnoVan.Localizations.Localized.lblNextEstrus,
-                IxnoVan.Localizations.Localized.lblPregnancyCheck, IxnoVan.Localizations.Localized.lblDryOff, IxnoVan.Localizations.Localized.lblCalvingDate };
-            async Task<bool[]> ConfigureAsync(bool dryOffOnly)
-            {
-                await _app.Start.AppContainer.Resolve<INavigationExt>().NavigateTo("Page-ActionCalendarConfig");
-                var rows = _app.Screen.Render().Split('\n');
-                var boxes = labels.Select(label => rows[Array.FindIndex(rows, row => row.EndsWith(". " + label)) - 1]).ToArray();
-                for (var i = 0; i < labels.Length; i++)
-                    if (boxes[i].EndsWith("x") != (dryOffOnly && i == 3))
-                        _app.Screen.Execute("tap " + boxes[i].Split('.')[0]);
-                _app.Screen.Execute("back");
-                for (var i = 0; i < 50 && list.EntityListItemViewModelList.Any(item => item.EarTagNumber == "CH 120.0001.0001.7") == dryOffOnly; i++)
-                    await Task.Delay(100);
-                return boxes.Select(box => box.EndsWith("x")).ToArray();
-            }
-
-            await ConfigureAsync(dryOffOnly: true);
-            Assert.All(list.EntityListItemViewModelList, item => Assert.Equal(BreedingNotificationEventType.DryOff, ((ActionCalendarListItemViewModel)item).Entity.NextUpcomingEventTypeId));
-            Assert.DoesNotContain(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
-            // The page shows the stored choice when it opens again.
-            Assert.Equal(new[] { false, false, false, true, false }, await ConfigureAsync(dryOffOnly: false));
-            Assert.Contains(list.EntityListItemViewModelList, item => item.EarTagNumber == "CH 120.0001.0001.7");
-            Assert.Empty(_app.Alerts);
-        });
+        }
     }
 }
