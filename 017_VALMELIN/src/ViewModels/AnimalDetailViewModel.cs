@@ -139,9 +139,9 @@ namespace VALMELIN.ViewModels
         }
 
         /// <summary>
-        /// Tapping the header opens the animal's history.
+        /// Tapping the header opens the animal's history (the history page reads the ear tag and the context).
         /// </summary>
-        protected virtual Task OnTappedAsync(object obj) => _navigator.GoToAsync(PageNames.AnimalHistory, EarTagNumber);
+        protected virtual Task OnTappedAsync(object obj) => _navigator.GoToAsync(PageNames.AnimalHistory, EarTagNumber, PageNames.AnimalDetail);
 
         public virtual void Dispose()
         {

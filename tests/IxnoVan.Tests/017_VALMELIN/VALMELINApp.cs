@@ -1,25 +1,20 @@
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
 using System.Threading.Tasks;
-using System.Windows.Input;
 using Autofac;
 using IxnoVan.Tests.Servers;
-using Taldara.Components.XamarinForms;
+using VALMELIN.Localizations;
 using VALMELIN.Start;
-using VALMELIN.ViewModels;
 using Xamarin.Forms;
-using Xunit;
 using DeviceHost = Device.DeviceHost;
-using ViewModelBase = Taldara.Components.XamarinForms.ViewModel.ViewModelBase;
+using Screen = Device.Screen;
 
 namespace IxnoVan.Tests.VALMELIN
 {
     /// <summary>
-    /// VALMELIN as its start joins it, against stubs/Servers: started (tables, sign-in page as root)
-    /// and signed in with the login page's view model on holding 1001, which opens the main page.
+    /// VALMELIN as its start joins it, against stubs/Servers, in a fresh private folder, signed in on the
+    /// screen as a user does: Login, holding 1001 from the holding picker, OK. Everything runs on this
+    /// thread as the phone's main thread; dialogs show on the screen, as start/VALMELIN shows them.
     /// </summary>
     public sealed class VALMELINApp : IDisposable
     {
@@ -30,64 +25,50 @@ namespace IxnoVan.Tests.VALMELIN
         {
             Servers = new ServersFixture();
             Environment.SetEnvironmentVariable("SERVICES_HOST", Servers.BaseUrl);
-            // A fresh private folder (as start/VALMELIN's Program sets it): no stored sign-in, no stored user.
-            var dataDir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            Environment.SetEnvironmentVariable("HOME", dataDir);
-            Environment.SetEnvironmentVariable("APP_DATA_DIR", dataDir);
-            // The Personal folder in it, which holds the SQLite file, must exist (else the file lands in the working folder).
+            // The app's private folder, as the start program sets it; the Personal folder in it, which holds the
+            // SQLite file, must exist (else the file lands in the working folder, shared by every run).
+            Environment.SetEnvironmentVariable("HOME", Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName);
+            Environment.SetEnvironmentVariable("APP_DATA_DIR", Environment.GetEnvironmentVariable("HOME"));
             Environment.GetFolderPath(Environment.SpecialFolder.Personal, Environment.SpecialFolderOption.Create);
-            Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) =>
-            {
-                Alerts.Add($"{title}: {message}");
-                return Task.FromResult((0, (string)null));
-            };
             Start = new AppStart();
             Start.InitializeContainer();
             DeviceHost.Init();
             var app = Start.AppLifetimeScope.Resolve<Application>();
+            Screen = new Screen(app, TextWriter.Null);
+            Acr.UserDialogs.UserDialogs.Ask = Screen.AskAsync;
             app.SendStart();
-            RunUntil(() => app.MainPage is global::VALMELIN.Views.OpenAuthLoginPage);
 
-            // The page factory, a single instance, resolves the pages' view models from the container itself.
-            Login = (OpenAuthLoginViewModel)Start.AppContainer.Resolve<IOpenAuthLoginViewModel>();
-            Run(Login.LoginCommand);
-            Login.ValmelinNumber = ServersFixture.Holding;
-            Run(Login.ConfirmLoginCommand);
-            RunUntil(() => MainPage?.Children.Count == 4);
+            Tap("[button] " + Localized.btnLogin);
+            Tap(Localized.lblSelectValmelinNumber, 1);
+            Tap("[button] " + ServersFixture.Holding);
+            Tap("[button] " + Localized.btnOK);
+            Shown("[tab] " + Localized.titleMore);
         }
 
         public ServersFixture Servers { get; }
         public AppStart Start { get; }
-        public OpenAuthLoginViewModel Login { get; }
-        public List<string> Alerts { get; } = new List<string>();
+        public Screen Screen { get; }
 
-        public global::VALMELIN.VALMELINTabbedMainPage MainPage => Application.Current.MainPage as global::VALMELIN.VALMELINTabbedMainPage;
+        public TabbedPage MainPage => (TabbedPage)Application.Current.MainPage;
 
-        /// <summary>The page on top of the current tab.</summary>
-        public Page TopPage => ((NavigationPage)MainPage.CurrentPage).CurrentPage;
-
-        /// <summary>The view model that the pages get: the page factory resolves from the container itself.</summary>
-        public T ViewModel<T>(string name) => (T)(object)Start.AppContainer.ResolveNamed<ViewModelBase>(name);
-
-        /// <summary>Runs a command as a tap does and the main loop until it is done.</summary>
-        public void Run(ICommand command, object parameter = null) => Run(() => ((AsyncCommand<object>)command).RunAsync(parameter));
-
-        /// <summary>Runs the work on this thread as the main thread, with the main loop, until it is done.</summary>
-        public void Run(Func<Task> work)
+        /// <summary>Runs a job on this thread as the phone's main thread, as the screen does.</summary>
+        public void Run(Func<Task> job)
         {
             DeviceHost.Init();
-            DeviceHost.Wait(work());
+            DeviceHost.Wait(job());
         }
 
-        public void RunUntil(Func<bool> until)
-        {
-            var watch = Stopwatch.StartNew();
-            DeviceHost.RunUntil(() => until() || watch.Elapsed > TimeSpan.FromSeconds(30));
-            Assert.True(until(), Application.Current?.MainPage + "\n" + string.Join("\n", Alerts));
-        }
+        /// <summary>Taps the first row of the screen that shows the text, or the row so many rows below it, once it shows (within 20 s).</summary>
+        public void Tap(string text, int below = 0) => ScreenRows.Tap(Screen, text, below);
 
-        public static IEnumerable<Element> Descendants(Element element) =>
-            ((IElementController)element).LogicalChildren.SelectMany(child => new[] { child }.Concat(Descendants(child)));
+        /// <summary>The number of the first row that shows the text, after the first row that shows the label.</summary>
+        public int Row(string text, string after = "") => ScreenRows.Row(Screen, text, after);
+
+        /// <summary>A screen command (tap, type, pick) on a row, with its text or item.</summary>
+        public void On(string command, int row, string value = "") => ScreenRows.On(Screen, command, row, value);
+
+        /// <summary>The screen once it shows all the texts.</summary>
+        public string Shown(params string[] texts) => ScreenRows.Shown(Screen, texts);
 
         public void Dispose()
         {

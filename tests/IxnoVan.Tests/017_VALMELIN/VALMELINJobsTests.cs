@@ -1,185 +1,211 @@
 using System;
 using System.Linq;
-using Taldara.Components.XamarinForms.ListPicker;
-using VALMELIN;
-using VALMELIN.CustomControls;
-using VALMELIN.Domain.Managers;
-using VALMELIN.ItemViewModels;
-using VALMELIN.Localizations;
-using VALMELIN.Models;
-using VALMELIN.Navigation;
-using VALMELIN.Utilities;
-using VALMELIN.ViewModels;
-using VALMELIN.Views;
+using System.Threading.Tasks;
 using Autofac;
+using VALMELIN.Domain.Managers;
+using VALMELIN.Localizations;
+using VALMELIN.Utilities;
 using Xamarin.Forms;
 using Xunit;
+using Holding = IxnoVan.Tests.Servers.ServersFixture;
 
 namespace IxnoVan.Tests.VALMELIN
 {
-    /// <summary>The jobs of VALMELIN, run through its view models as its pages bind them.</summary>
+    /// <summary>
+    /// The jobs of VALMELIN as a user does them on the screen: tabs, the menu of notification types, rows
+    /// tapped, typed and picked, back. Each test starts with every tab at its first page.
+    /// </summary>
     [Collection("Xamarin.Forms")]
     public class VALMELINJobsTests : IClassFixture<VALMELINApp>
     {
+        private const string Cow = "CH 120.0001.0002.4";
         private readonly VALMELINApp _app;
-        private string Success => $"{Localized.msgNotificationResultTitle}: {Localized.msgNotificationResultSuccessMessage}";
 
         public VALMELINJobsTests(VALMELINApp app)
         {
             _app = app;
-            _app.Alerts.Clear();
+            _app.Run(() => Task.WhenAll(_app.MainPage.Children.Select(tab => tab.Navigation.PopToRootAsync(false))));
         }
 
-        /// <summary>Opens a notification page from the menu of notification types and gives its view model.</summary>
-        private T OpenFromMenu<T>(string pageName)
+        /// <summary>Opens a notification page from the menu of notification types.</summary>
+        private void Open(string button)
         {
-            _app.Run(_app.ViewModel<NotificationTypesPageViewModel>(PageNames.NotificationTypes).MenuCommand, pageName);
-            return Assert.IsType<T>(_app.TopPage.BindingContext);
+            _app.Tap("[tab] " + Localized.titleNotifications);
+            _app.Tap("[button] " + button);
         }
 
-        [Fact]
-        public void SignInOpensTheMainPageWithItsTabsAndTheUserInfo()
+        /// <summary>Picks the item with the text in the selection field under the caption.</summary>
+        private void Pick(string caption, string item)
         {
-            Assert.Equal(4, _app.MainPage.Children.Count);
-            Assert.Equal("1000001", _app.Login.AgateNumber);
-            Assert.Equal("Anna Muster", _app.Login.Name);
+            _app.Tap(caption, 1);
+            _app.Tap(item);
         }
 
-        /// <summary>
-        /// Each button of the menu opens its page bound to its view model, which is initialized
-        /// before it is bound (the pages read what the initialization wrote, e.g. today's date).
-        /// </summary>
-        [Theory]
-        [InlineData("ArrivalNotification", typeof(ArrivalNotificationViewModel))]
-        [InlineData("CattleBatchArrivalNotification", typeof(CattleBatchArrivalViewModel))]
-        [InlineData("LeavingNotification", typeof(LeavingNotificationViewModel))]
-        [InlineData("BirthNotification", typeof(BirthNotificationViewModel))]
-        [InlineData("EarTagLossNotification", typeof(EarTagLossNotificationViewModel))]
-        [InlineData("DeceasedNotification", typeof(DeceasedNotificationViewModel))]
-        [InlineData("YardSlaughterNotification", typeof(YardSlaughterNotificationViewModel))]
-        [InlineData("DeathBirthNotification", typeof(DeathBirthNotificationViewModel))]
-        public void MenuOpensEachNotificationPageWithItsViewModel(string name, Type viewModelType)
+        /// <summary>Taps the button, waits for the dialog that shows the texts and closes it.</summary>
+        private void Send(string button, params string[] shown)
         {
-            _app.Run(_app.ViewModel<NotificationTypesPageViewModel>(PageNames.NotificationTypes).MenuCommand, "Page-" + name);
-
-            Assert.IsType(viewModelType, _app.TopPage.BindingContext);
-            Assert.All(VALMELINApp.Descendants(_app.TopPage).OfType<DatePicker>().Take(1), picker => Assert.Equal(DateTime.Today, picker.Date));
-            Assert.Empty(_app.Alerts);
+            _app.Tap("[button] " + button);
+            _app.Shown(shown);
+            _app.Tap("[button]");
         }
 
-        /// <summary>The father's ear tag scanner of the birth page marks a typed ear tag valid in the view model.</summary>
-        [Fact]
-        public void BirthNotificationTakesTheFathersEarTagFromItsScanner()
-        {
-            var viewModel = OpenFromMenu<BirthNotificationViewModel>(PageNames.BirthNotification);
-            var scanner = VALMELINApp.Descendants(_app.TopPage).OfType<EarTagScanner>().Single(s => s.AutomationId == "FatherEarTagScanner");
-
-            scanner.Identifier = "120.0009.0001.2";
-
-            Assert.Equal("CH 120.0009.0001.2", viewModel.FatherEarTagNumber);
-            Assert.True(viewModel.IsValidFatherEarTagNumber);
-        }
-
-        [Fact]
-        public void EarTagLossOfAnEarIsSent()
-        {
-            var viewModel = OpenFromMenu<EarTagLossNotificationViewModel>(PageNames.EarTagLossNotification);
-            viewModel.ItemList.OfType<EarTagLossItemViewModel>().Single(item => item.EarTagNumber == "CH 120.0001.0002.4").LeftEar = true;
-
-            _app.Run(viewModel.ConfirmCommand);
-
-            Assert.Contains($"{Localized.msgNotificationResultTitle}: CH 120.0001.0002.4: OK", _app.Alerts.Select(alert => alert.Trim()));
-        }
-
-        /// <summary>An animal that left today is then offered for the batch arrival from its holding.</summary>
-        [Fact]
-        public void LeavingIsSentAndTheAnimalIsOfferedForABatchArrival()
-        {
-            var viewModel = OpenFromMenu<LeavingNotificationViewModel>(PageNames.LeavingNotification);
-            var reason = LocalizationUtil.GetLeavingReasonList().First();
-            viewModel.Model.SelectedLeavingReason = new LeavingReasonSelectionValue((int)reason.Item1, reason.Item2);
-            viewModel.Model.LeavingAnimals.Add(new SimpleSelectableItemViewModel { MainText = "CH 120.0001.0001.7", IsSelected = true });
-
-            _app.Run(viewModel.SendLeavingNotificationCommand);
-            Assert.Equal(new[] { Success }, _app.Alerts);
-
-            var batchArrival = _app.Start.AppContainer.Resolve<ICattleBatchArrivalQueryManager>();
-            var offered = DeviceWait(batchArrival.GetCattleBatchArrivalAsync(ServersHolding, DateTime.Today));
-            Assert.Contains(offered, animal => animal.EarTagNumber == "CH 120.0001.0001.7");
-        }
-
-        private static readonly string ServersHolding = IxnoVan.Tests.Servers.ServersFixture.Holding.ToString();
-
-        private T DeviceWait<T>(System.Threading.Tasks.Task<T> task)
+        /// <summary>What the app's own manager gives back.</summary>
+        private T Result<T>(Func<Task<T>> ask)
         {
             T result = default;
-            _app.Run(async () => result = await task);
+            _app.Run(async () => result = await ask());
             return result;
         }
 
-        /// <summary>The page is bound once its view model is initialized: the date picker allows up to today.</summary>
+        /// <summary>The More tab's sign-in shows the signed-in user and holding; OK goes back to the main page's tabs.</summary>
         [Fact]
-        public void DeceasedNotificationFromTheMenuIsSent()
+        public void SignInShowsTheUserInfoAndTheTabs()
         {
-            var viewModel = OpenFromMenu<DeceasedNotificationViewModel>(PageNames.DeceasedNotification);
-            var datePicker = VALMELINApp.Descendants(_app.TopPage).OfType<DatePicker>().Single();
-            Assert.Equal(DateTime.Today, datePicker.MaximumDate);
+            _app.Tap("[tab] " + Localized.titleMore);
+            _app.Tap("[button] " + Localized.btnOAuthLogin);
+            _app.Shown(Holding.TestUser, "Anna Muster", Holding.Holding.ToString());
+            _app.Tap("[button] " + Localized.btnOK);
 
-            viewModel.EarTagNumber = "CH 120.0001.0003.1";
-            _app.Run(viewModel.SendNotificationCommand);
+            _app.Shown("[tab] " + Localized.titleScan, "[tab] " + Localized.titleAnimalList, "[tab] " + Localized.titleNotifications, "[tab] " + Localized.titleMore);
+        }
 
-            Assert.Contains(Success, _app.Alerts);
+        /// <summary>The list's animal opens its detail, whose header opens its history, whose stay opens the stay.</summary>
+        [Fact]
+        public void AnimalListOpensTheDetailItsHistoryAndAStay()
+        {
+            _app.Tap("[tab] " + Localized.titleAnimalList);
+            _app.Tap("Fiona");
+            _app.Shown(Localized.titleAnimalDetailHead, "Vigor", "Braunvieh braun");
+            _app.Tap(Localized.lblOverallStatus, 2);
+            _app.Tap("[item] 02.05.2019");
+
+            _app.Shown("Geburt", "03.05.19", "1001");
+        }
+
+        [Fact]
+        public void EarTagQueryOpensTheHistoryAndTheStatus()
+        {
+            _app.Tap("[tab] " + Localized.titleScan);
+            _app.On("type", _app.Row("[entry] : CH") + 1, "120.0001.0002.4");
+            _app.Tap("[button] " + Localized.btnAnimalHistoryRequest);
+            _app.Shown(Localized.titleHistoryHead, Cow, "Hof Muster");
+            _app.Screen.Execute("back");
+            _app.Tap("[button] " + Localized.btnCattleStatusRequest);
+
+            _app.Shown(Cow, "Fiona", "02.05.2019");
+        }
+
+        /// <summary>The father's ear tag typed into its ear tag control is the calf's father on the server.</summary>
+        [Fact]
+        public void BirthIsSentWithTheFathersEarTag()
+        {
+            Open(Localized.NotificationType40);
+            Pick(Localized.lblEarTagNumberBarcode, "CH 120.0010.0101.4");
+            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
+            Pick(Localized.lblRace, "[item] Braunvieh");
+            Pick(Localized.lblRaceColor, "[item] Braunvieh braun");
+            Pick(Localized.lblGender, "[item] Female");
+            _app.On("type", _app.Row(Localized.lblEarTagNumberFather) + 2, "120.0009.0001.2");
+
+            Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, "OK");
+            var calf = Result(() => _app.Start.AppContainer.Resolve<IAnimalDetailManager>().GetAnimalDetailAsync("CH 120.0010.0101.4"));
+            Assert.Equal("CH 120.0009.0001.2", calf.FatherId);
+        }
+
+        /// <summary>The father's ear tag typed into its field makes the death birth sendable.</summary>
+        [Fact]
+        public void DeathBirthWithTheFathersEarTagIsSent()
+        {
+            Open(Localized.btnDeathBirthNotification);
+            Pick(Localized.lblTimeOfDeath, "[item]");
+            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
+            Pick(Localized.lblRace, "[item] Braunvieh");
+            Pick(Localized.lblRaceColor, "[item] Braunvieh braun");
+            Pick(Localized.lblGender, "[item] Male");
+            _app.On("type", _app.Row(Localized.lblEarTagNumberFather) + 2, "120.0009.0001.2");
+
+            Send(Localized.btnSendNotification, Localized.titleDeathBirthNotification, "OK");
+        }
+
+        /// <summary>The page is bound once its view model is initialized: its date is today.</summary>
+        [Fact]
+        public void DeceasedIsSent()
+        {
+            Open(Localized.btnDeceasedNotification);
+            _app.Shown($"[date] {DateTime.Today:yyyy-MM-dd}");
+            Pick(Localized.lblEarTagNumberBarcode, "CH 120.0001.0003.1");
+
+            Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, Localized.msgNotificationResultSuccessMessage);
         }
 
         [Fact]
         public void ArrivalFromAnotherHoldingIsSent()
         {
-            var viewModel = OpenFromMenu<ArrivalNotificationViewModel>(PageNames.ArrivalNotification);
-            viewModel.EarTagNumber = "CH 120.0009.0001.2";
-            viewModel.Husbandry = "123456.5";
-            viewModel.IsValidEarTagNumber = viewModel.IsValidHusbandry = true;
+            Open(Localized.NotificationType10);
+            _app.On("type", _app.Row(Localized.lblEarTagNumberBarcode) + 2, "120.0009.0001.2");
+            _app.On("type", _app.Row(Localized.lblOriginAnimalHusbandryBarcode) + 1, "123456.5");
 
-            _app.Run(viewModel.SendArrivalNotification);
+            Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, Localized.msgNotificationResultSuccessMessage);
+        }
 
-            Assert.Equal(new[] { Success }, _app.Alerts);
+        [Fact]
+        public void CattleBatchArrivalFromAnotherHoldingIsSent()
+        {
+            Open(Localized.titleCattleBatchArrivalNotification);
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+            _app.On("type", _app.Row(Localized.lblCattleBatchArrivalOriginHusbandry) + 1, "123456.5");
+            _app.Tap("[button] " + Localized.lblCattleBatchArrivalShowCattleList);
+            _app.Tap("Rosi");
+            _app.Tap("Heidi");
+            _app.Tap("[button] " + Localized.btnOK);
+
+            Send(Localized.btnSubmitCattleBatchArrivalNotification, Localized.titleCattleBatchArrivalNotification, "OK");
+        }
+
+        /// <summary>The animal that left today is then offered for a batch arrival from this holding.</summary>
+        [Fact]
+        public void LeavingIsSent()
+        {
+            Open(Localized.NotificationType30);
+            Pick(Localized.lblLeaveReason, LocalizationUtil.GetLeavingReasonList().First().Item2);
+            _app.Tap("[button] " + Localized.lblShowAnimalList);
+            _app.Tap("Bella");
+            _app.Tap("[button] " + Localized.btnOK);
+
+            Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, Localized.msgNotificationResultSuccessMessage);
+            var offered = Result(() => _app.Start.AppContainer.Resolve<ICattleBatchArrivalQueryManager>().GetCattleBatchArrivalAsync(Holding.Holding.ToString(), DateTime.Today));
+            Assert.Contains(offered, animal => animal.EarTagNumber == "CH 120.0001.0001.7");
+        }
+
+        [Fact]
+        public void EarTagLossOfAnEarIsSent()
+        {
+            Open(Localized.NotificationType20);
+            _app.Tap(Cow + "-LeftEarCheckBoxControl");
+
+            Send(Localized.btnOK, Localized.msgNotificationResultTitle, Cow + ": OK");
         }
 
         [Fact]
         public void YardSlaughterIsSent()
         {
-            var viewModel = OpenFromMenu<YardSlaughterNotificationViewModel>(PageNames.YardSlaughterNotification);
-            viewModel.SelectedEarTagNumber = "CH 120.0001.0004.8";
+            Open(Localized.btnYardSlaughterNotification);
+            Pick(Localized.lblSelectSlaughterEarTagNumber, "CH 120.0001.0004.8");
 
-            _app.Run(viewModel.SubmitNotificationCommand);
-
-            Assert.Contains($"{Localized.titleYardSlaughterNotification}: {Localized.msgNotificationResultSuccessMessage}", _app.Alerts);
+            Send(Localized.btnSubmitYardSlaughterNotification, Localized.titleYardSlaughterNotification, Localized.msgNotificationResultSuccessMessage);
         }
 
+        /// <summary>The More tab's Help, Terms and About show the app's own pages (Assets/de/) and their text.</summary>
         [Fact]
-        public void EarTagQueryOpensTheHistoryItsStayAndTheStatus()
+        public void HelpTermsAndAboutShowTheirPages()
         {
-            var query = _app.ViewModel<EarTagQueryViewModel>(PageNames.EarTagQuery);
-            query.EarTagQueryNumber = "CH 120.0001.0002.4";
-
-            _app.Run(query.OpenHistoryCommand);
-            var history = Assert.IsType<AnimalHistoryViewModel>(_app.TopPage.BindingContext);
-            Assert.Equal("CH 120.0001.0002.4", history.AnimalHistoryEarTagNumber);
-            _app.Run(history.EntityListItemViewModelList.Single().TapCommand);
-            Assert.IsType<AnimalHistoryDetailPage>(_app.TopPage);
-
-            _app.Run(query.TapAnimalStatusButtonCommand);
-            Assert.Equal("Fiona", Assert.IsType<AnimalStatusViewModel>(_app.TopPage.BindingContext).Name);
-        }
-
-        [Fact]
-        public void AnimalListShowsTheHoldingsAnimalsAndOpensTheDetail()
-        {
-            var list = _app.ViewModel<AnimalListViewModel>(PageNames.AnimalList);
-            _app.RunUntil(() => list.EntityListItemViewModelList?.Any(item => item.EarTagNumber == "CH 120.0001.0002.4") == true);
-
-            _app.Run(() => list.ItemSelectedCommand.RunAsync(list.EntityListItemViewModelList.First(item => item.EarTagNumber == "CH 120.0001.0002.4")));
-
-            Assert.IsType<AnimalDetailView>(_app.TopPage);
+            _app.Tap("[tab] " + Localized.titleMore);
+            foreach (var (button, page, text) in new[] { (Localized.titleHelp, "Help", "Hilfe"), (Localized.titleTerms, "Terms", "Nutzungsbedingungen"), (Localized.titleAbout, "Info", "Info") })
+            {
+                _app.Tap("[button] " + button);
+                _app.Shown($"/de/{page}.html", text);
+                _app.Screen.Execute("back");
+            }
         }
     }
 }
