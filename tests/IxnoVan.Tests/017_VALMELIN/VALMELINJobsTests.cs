@@ -24,6 +24,9 @@ namespace IxnoVan.Tests.VALMELIN
         public VALMELINJobsTests(VALMELINApp app)
         {
             _app = app;
+            // A dialog that a failed test left open is closed with its first button.
+            if (!_app.Screen.Render().Contains("[tab] "))
+                _app.On("tap", 1);
             _app.Run(() => Task.WhenAll(_app.MainPage.Children.Select(tab => tab.Navigation.PopToRootAsync(false))));
         }
 
