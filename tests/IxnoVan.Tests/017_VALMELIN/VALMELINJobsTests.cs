@@ -44,6 +44,16 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Tap(item);
         }
 
+        /// <summary>Picks the calf's mother, race, colour and gender and types the father's ear tag into its ear tag control.</summary>
+        private void Calf()
+        {
+            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
+            Pick(Localized.lblRace, "[item] Braunvieh");
+            Pick(Localized.lblRaceColor, "[item] Braunvieh braun");
+            Pick(Localized.lblGender, "[item] Female");
+            _app.On("type", _app.Row(Localized.lblEarTagNumberFather) + 2, "120.0009.0001.2");
+        }
+
         /// <summary>Taps the button, waits for the dialog that shows the texts and closes it.</summary>
         private void Send(string button, params string[] shown)
         {
@@ -104,11 +114,7 @@ namespace IxnoVan.Tests.VALMELIN
         {
             Open(Localized.NotificationType40);
             Pick(Localized.lblEarTagNumberBarcode, "CH 120.0010.0101.4");
-            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
-            Pick(Localized.lblRace, "[item] Braunvieh");
-            Pick(Localized.lblRaceColor, "[item] Braunvieh braun");
-            Pick(Localized.lblGender, "[item] Female");
-            _app.On("type", _app.Row(Localized.lblEarTagNumberFather) + 2, "120.0009.0001.2");
+            Calf();
 
             Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, "OK");
             var calf = Result(() => _app.Start.AppContainer.Resolve<IAnimalDetailManager>().GetAnimalDetailAsync("CH 120.0010.0101.4"));
@@ -121,11 +127,7 @@ namespace IxnoVan.Tests.VALMELIN
         {
             Open(Localized.btnDeathBirthNotification);
             Pick(Localized.lblTimeOfDeath, "[item]");
-            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
-            Pick(Localized.lblRace, "[item] Braunvieh");
-            Pick(Localized.lblRaceColor, "[item] Braunvieh braun");
-            Pick(Localized.lblGender, "[item] Male");
-            _app.On("type", _app.Row(Localized.lblEarTagNumberFather) + 2, "120.0009.0001.2");
+            Calf();
 
             Send(Localized.btnSendNotification, Localized.titleDeathBirthNotification, "OK");
         }
