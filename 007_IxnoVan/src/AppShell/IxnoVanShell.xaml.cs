@@ -283,9 +283,10 @@ namespace IxnoVan.AppShell
 			{
 				await this.ProcessTaskHandlerAsync(taskHandlerAsync, pageName);
 				// Its task done (e.g. an item picked), the page closes, as TabbedMainPage closes the
-				// page it waited for.
+				// page it waited for, unless the back button has closed it already.
 				PageAnalyticsLog(pageName);
-				await Shell.Current.Navigation.PopAsync(true);
+				if (Shell.Current.Navigation.NavigationStack.LastOrDefault() == targetPage)
+					await Shell.Current.Navigation.PopAsync(true);
 				return;
 			}
 
