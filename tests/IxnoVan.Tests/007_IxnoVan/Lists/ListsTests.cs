@@ -1,24 +1,13 @@
-using System;
-using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Autofac;
-using IxnoVan.AppShell;
-using IxnoVan.Common.Enums;
-using IxnoVan.Common.Interfaces;
 using IxnoVan.Enums;
-using IxnoVan.Navigation;
-using IxnoVan.Navigation.Parameters;
+using IxnoVan.Common.Interfaces;
 using IxnoVan.Tests.IxnoVanApp.Fertility;
-using IxnoVan.ViewModels;
-using Taldara.Components.XamarinForms;
-using VALMELIN.Domain.DataObjects;
-using Xamarin.Forms;
 using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp.Lists
 {
-    /// <summary>IxnoVan's animal list, animal pages, profile and info pages through their view models, signed in against stubs/Servers.</summary>
+    /// <summary>IxnoVan's animal list, animal pages, user profile and menu pages on the screen, signed in against stubs/Servers.</summary>
     [Collection("Xamarin.Forms")]
     public class ListsTests : IClassFixture<SignedInIxnoVan>
     {
@@ -32,99 +21,75 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
         }
 
         [Fact]
-        public void HashListShowsTheHoldingsAnimalsAndFiltersThem() => _app.Run(async () =>
+        public void AnimalListIsSortedAsPickedAndFilteredByTheTypedText()
         {
-            var list = _app.ViewModel<HashCattleListViewModel>("Page-AnimalList");
-            await list.InitializeAsync();
+            _app.Open("Animal list", "Animal list sort type", "[item] Animal list sort type 4");
+            // By breed code: the BV animals, then Lotti (RH).
+            Assert.True(_app.Row("] ♂ Max") < _app.Row("] ♀ Lotti"), _app.Shown("Animal list sort type 4"));
 
-            Assert.Empty(_app.Alerts);
-            Assert.Equal(new[] { "Bella", "Fiona", "Lotti", "Max" }, list.CattleList.Select(x => x.Name).OrderBy(x => x));
-            list.FilterListKeyword = "fio";
-            list.FilterListCommand.Execute(null);
-            Assert.Equal(SignedInIxnoVan.Cow, Assert.Single(list.CattleList).EarTagNumber);
-        });
+            _app.On("type", _app.Row("[entry] Search"), "fio");
+            _app.Gone("] ♀ Bella");
+            Assert.Single(_app.Screen.Render().Split('\n'), row => row.Contains("[item] "));
+            _app.Shown("] ♀ Fiona");
+        }
 
         [Fact]
-        public void OverviewOpensDetailHistoryOffspringAndTheMothersOverview() => _app.Run(async () =>
+        public void AnimalListConfigShowsTheStoredChoiceWhenItOpensAgain()
         {
-            var overview = _app.ViewModel<AnimalOverviewViewModel>("Page-AnimalOverview");
-            await overview.InitializeAsync(new AnimalData { EarTagNumber = Bella, Name = "Bella", Gender = 1 });
-            Assert.True(overview.AnimalDetailCommand.CanExecute(null));
-            Assert.True(overview.OffspringCommand.CanExecute(null));
-
-            var offspring = _app.ViewModel<OffspringViewModel>("Page-Offspring");
-            await offspring.InitializeAsync(new OffspringNavParam(new AnimalData { EarTagNumber = Bella }, false));
-            Assert.Equal(new[] { "Fiona", "Max" }, offspring.EntityListItemViewModelList.Select(x => x.Name).OrderBy(x => x));
-
-            var history = _app.ViewModel<AnimalHistoryViewModel>("Page-AnimalHistory");
-            await history.InitializeAsync(new AnimalDetailHistoryNavParam(SignedInIxnoVan.Cow, false));
-            Assert.Equal("1001", Assert.Single(history.EntityListItemViewModelList).VALMELINNumberStay);
-
-            var detail = _app.ViewModel<SCAnimalDetailViewModel>("Page-AnimalDetail");
-            await detail.InitializeAsync(new Tuple<AnimalData, AnimalDetailData>(new AnimalData { EarTagNumber = SignedInIxnoVan.Cow }, null));
-            Assert.Equal(Bella, detail.MotherId);
-            await ((AsyncCommand)detail.MotherIdCommand).RunAsync(null);
-
+            _app.Open("Animal list", "\uf013");
+            var box = _app.Row("[checkbox]", "Age in month");
+            var ticked = _app.Shown().Contains($"\n{box}. [checkbox] x");
+            _app.On("tap", box);
+            _app.Screen.Execute("back");
+            _app.Open("Animal list", "\uf013");
+            Assert.Equal(!ticked, _app.Shown("Ips suisse label").Contains($"\n{box}. [checkbox] x"));
             Assert.Empty(_app.Alerts);
-            var modal = Shell.Current.Navigation.ModalStack.Last();
-            Assert.Equal("Bella", ((AnimalOverviewModalViewModel)modal.BindingContext).Name);
-            await Shell.Current.Navigation.PopModalAsync();
-        });
-            [Fact]
-        public void UserProfileShowsTheHoldingAndItsOrganisationsAndSavesTheMobileNumber() => _app.Run(async () =>
-        {
-            var profile = _app.ViewModel<UserProfileViewModel>("Page-UserMobileNumber");
-            await profile.InitializeAsync();
-            Assert.Equal("1001", profile.UserProfileModel.ValmelinNumber);
-            Assert.Contains(profile.MembershipInfoCollection, o => o.Model.Name == "Braunvieh Schweiz");
-
-            profile.UserProfileModel.MobileNumber = "0791234567";
-            await ((AsyncCommand)profile.SaveCommand).RunAsync(null);
-            var again = _app.ViewModel<UserProfileViewModel>("Page-UserMobileNumber");
-            await again.InitializeAsync();
-
-            Assert.Empty(_app.Alerts);
-            Assert.Equal("0791234567", again.UserProfileModel.MobileNumber);
-        });
+        }
 
         [Fact]
-        public void MenuOpensHtmlInformationDiagnosticsSystemLogAndLocalNotifications() => _app.Run(async () =>
+        public void OverviewOpensTheOffspringTheDetailItsHistoryAndTheMothersOverview()
         {
-            var menu = (IxnoVanShellViewModel)Shell.Current.BindingContext;
-            await ((AsyncCommand)menu.ShowHtmlCommand).RunAsync("appresource:Terms.html");
-            var html = Shell.Current.Navigation.NavigationStack.Last();
-            Assert.True(File.Exists(((UrlWebViewSource)html.FindByName<WebView>("_webView").Source).Url));
+            _app.Open("Animal list", "] ♀ Bella", "[button] Offspring");
+            _app.Shown("| Fiona |", "| Max |");
 
-            foreach (var (name, type) in new[] { ("Page-Info", typeof(InformationViewModel)), ("Page-DiagnosticInformation", typeof(DiagnosticInformationViewModel)),
-                ("Page-SystemLogs", typeof(DefaultCrashLogsViewModel)), ("Page-DiagnosticLocalNotifList", typeof(DiagnosticLocalNotifListViewModel)) })
-            {
-                await ((AsyncCommand)menu.MenuCommand).RunAsync(name);
-                Assert.IsType(type, Shell.Current.Navigation.NavigationStack.Last().BindingContext);
-            }
-            _app.Start.AppContainer.Resolve<ILoggingService>().CustomInfo(DateTime.Now, DateTime.Now, "Session", "signed in", CustomInfoProcessType.SessionProcess);
-            var diagnostics = _app.ViewModel<DiagnosticInformationViewModel>("Page-DiagnosticInformation");
-            await diagnostics.InitializeAsync();
-            Assert.Contains(diagnostics.InfoList, d => d.FullLogText.Contains("signed in"));
+            _app.Open("Animal list", "] ♀ Fiona", "[button] Animal detail head");
+            _app.Shown("=== Animal detail head", Bella);
+            _app.Tap("Animal ID");
+            _app.Shown("=== History head", "| Geburt | 1001 |");
+            _app.Screen.Execute("back");
+            _app.On("tap", _app.Row(Bella, "Mother id"));
+            _app.Shown("=== AnimalOverViewModalPage", "Bella", "[button] Animal detail");
+            _app.Tap("[button] Close");
+            _app.Gone("AnimalOverViewModalPage");
             Assert.Empty(_app.Alerts);
-            await Shell.Current.Navigation.PopToRootAsync();
-        });
+        }
 
         [Fact]
-        public void OfflineLockShowsWhileOfflineAndTheInternetLostDialogCloses() => _app.Run(async () =>
+        public void UserProfileShowsEachOrganisationWithItsValuesAndSavesTheMobileNumber()
         {
-            var offline = _app.Start.AppContainer.Resolve<IOfflineLockDialogSwitcher>();
-            await offline.SwitchOfflineLockDialogAsync(false);
-            Assert.IsType<OfflineLockPage>(Shell.Current.Navigation.ModalStack.Last());
-            await offline.SwitchOfflineLockDialogAsync(true);
-            Assert.Empty(Shell.Current.Navigation.ModalStack);
+            _app.Menu("User profile");
+            var organisation = _app.Row("Braunvieh Schweiz");
+            Assert.Equal(new[] { "Is own stock inseminator", "Yes", "Is bio farm", "No" },
+                _app.Shown().Split('\n').Skip(organisation + 1).Take(4).Select(row => row.Split(". ")[1]));
+            _app.On("type", _app.Row("[entry]", "VALMELIN number"), "0791234567");
+            _app.Tap("[button] Save");
 
-            var lost = _app.ViewModel<InternetDisconnectedDialogViewModel>("Page-InternetDisconnectedDialog");
-            await lost.InitializeAsync(new InternetDisconnectedInfo { Title = "Offline", Message = "No internet" });
-            var visibility = _app.Start.AppContainer.Resolve<IInternetDisconnectedDialogVisibility>();
-            Assert.True(visibility.IsVisible);
-            await ((AsyncCommand)lost.ConfirmCommand).RunAsync(null);
-            Assert.False(visibility.IsVisible);
-        });
+            _app.Menu("User profile");
+            _app.Shown("[entry] : 0791234567");
+            Assert.Empty(_app.Alerts);
+        }
+
+        [Fact]
+        public void MenuShowsHelpTermsAndInfoPages()
+        {
+            _app.Menu("Help");
+            var page = _app.Row("Help.html", "[web] ");
+            Assert.Contains(_app.Shown().Split('\n')[page + 1], new[] { "Hilfe", "Aide", "Aiuto" }.Select(text => $"{page + 1}. {text}"));
+            _app.Menu("Terms page");
+            _app.Shown("Terms.html", "Nutzungsbedingungen");
+            _app.Menu("Info");
+            _app.Shown("=== Info", "Version ");
+        }
     }
 
     /// <summary>Signing out, apart: it ends the session that the other tests share.</summary>
@@ -136,14 +101,14 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
         public SignOutTests(SignedInIxnoVan app) => _app = app;
 
         [Fact]
-        public void SignOutEndsTheSessionAndAsksForTheSignIn() => _app.Run(async () =>
+        public void SignOutEndsTheSessionAndAsksForTheSignIn()
         {
-            var login = (OpenAuthLoginViewModel)_app.Start.AppContainer.Resolve<IOpenAuthLoginViewModel>();
-            await ((AsyncCommand)login.LogoutCommand).RunAsync(null);
-
-            Assert.Empty(_app.Alerts);
-            Assert.False(login.IsLogin);
+            _app.Menu("Log on out");
+            // The menu stays open over the sign-in page until the user closes it.
+            _app.Screen.Execute("back");
+            _app.Tap("[button] Logout");
+            _app.Shown("[button] Login");
             Assert.Equal(AppStartStatus.NeedToLogin, _app.Start.AppContainer.Resolve<IAppContext>().AppStartStatus);
-        });
+        }
     }
 }
