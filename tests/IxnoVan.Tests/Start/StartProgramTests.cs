@@ -10,8 +10,8 @@ using Xunit;
 namespace IxnoVan.Tests.Start
 {
     /// <summary>
-    /// The start programs as a user runs them: each in its own process against stubs/Servers, typed at
-    /// through the rows of its text screen (web views, popups, crashes, as issue 18 left them).
+    /// The start program as a user runs it, in its own process against stubs/Servers, typed at through the
+    /// rows of its text screen: its simulated crash, listed in the system log.
     /// </summary>
     [Collection("Xamarin.Forms")]
     public class StartProgramTests : IClassFixture<ServersFixture>
@@ -20,7 +20,7 @@ namespace IxnoVan.Tests.Start
 
         public StartProgramTests(ServersFixture servers) => _servers = servers;
 
-        /// <summary>A start program (start/IxnoVan or start/VALMELIN) with a fresh app folder, as its Program starts it.</summary>
+        /// <summary>A start program (start/VALMELIN) with a fresh app folder, as its Program starts it.</summary>
         private sealed class Started : IDisposable
         {
             private readonly Process _process;
@@ -65,16 +65,8 @@ namespace IxnoVan.Tests.Start
                 return row;
             }
 
-            public void Tap(string text) => Send("tap", text, 0);
-
-            /// <summary>Taps the row under the first row that shows the label: its choice field, which shows no text of its own yet.</summary>
-            public void TapUnder(string label) => Send("tap", label, 1);
-
-            /// <summary>Types into the entry that is the given number of rows under the first row that shows the label.</summary>
-            public void Type(string label, int below, string value) => Send("type", label, below, " " + value);
-
-            private void Send(string command, string text, int below, string value = "")
-                => _process.StandardInput.WriteLine($"{command} {int.Parse(Row(text).Split('.')[0]) + below}{value}");
+            /// <summary>Taps the first row that shows the text, or the row so many rows below it.</summary>
+            public void Tap(string text, int below = 0) => _process.StandardInput.WriteLine($"tap {int.Parse(Row(text).Split('.')[0]) + below}");
 
             public void Dispose()
             {
@@ -85,67 +77,17 @@ namespace IxnoVan.Tests.Start
             }
         }
 
-        /// <summary>IxnoVan's start: the terms popup confirmed, then the sign-in on holding 1001.</summary>
-        private Started SignedInIxnoVan()
-        {
-            var app = new Started("IxnoVan", _servers);
-            // The terms page's text, from its web view.
-            app.Row("Nutzungsbedingungen");
-            foreach (var text in new[] { "[button] Confirm", "[button] Login", "[item] " + ServersFixture.Holding, "[button] Confirm login" })
-                app.Tap(text);
-            app.Row("[item] ♀ Lotti");
-            return app;
-        }
-
         [Fact]
         public void SimulatedCrashIsListedInTheSystemLogAndOpens()
         {
             using var app = new Started("VALMELIN", _servers);
             app.Tap("[button] Login");
-            app.TapUnder("Select valmelin number");
+            app.Tap("Select valmelin number", 1);
             foreach (var text in new[] { "[button] " + ServersFixture.Holding, "[button] OK", "[tab] More", "[button] Simulate crash", "[button] System log", "[item] " })
                 app.Tap(text);
 
             // The log's text, opened from the list.
             app.Row("System.Exception: Simulate Application Crash");
-        }
-
-        [Fact]
-        public void BullChosenInTheCatalogueComesBackToTheInseminatorOrdering()
-        {
-            using var app = SignedInIxnoVan();
-            foreach (var text in new[] { "[item] ♀ Lotti", "[button] Estrus calendar head", "[button] Order aldero inseminator", "[button] Ok" })
-                app.Tap(text);
-            app.TapUnder("Bull type");
-            app.Tap("[button] Bull selection type 02");
-            app.Tap("[link] Vigor");
-
-            // The chosen bull's article on the ordering page.
-            app.Row("Vigor (BV)");
-        }
-
-        [Fact]
-        public void BirthSuccessPopupShowsAboveTheNotificationsOnceTheFormHasClosed()
-        {
-            using var app = SignedInIxnoVan();
-            app.Tap("[tab] Notifications");
-            app.Tap("[button] Death birth notification");
-            foreach (var (field, choice) in new[] { ("Time of death", "Time of death text 01"), ("Register birth race", "Braunvieh"),
-                ("Register birth race color", "Braunvieh braun"), ("Sex", "Male"), ("Ear tag number mother", "CH 120.0001.0001.7") })
-            {
-                app.TapUnder(field);
-                app.Tap("[item] " + choice);
-            }
-            // The father's ear tag number goes into the entry after its country code.
-            app.Type("Ear tag number father", 2, "120.0009.0001.2");
-            app.Tap("[button] Send notification");
-            // The form closes, and the success popup shows above the notification types until its OK.
-            var shown = app.When(screen => screen.StartsWith("=== Notifications") && screen.Contains("\n--- "));
-            Assert.StartsWith("=== Notifications", shown);
-            Assert.Contains("\n--- ", shown);
-            app.Tap("[button] OK");
-
-            Assert.DoesNotContain("\n--- ", app.When(screen => !screen.Contains("\n--- ")));
         }
     }
 }

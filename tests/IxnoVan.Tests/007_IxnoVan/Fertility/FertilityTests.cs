@@ -6,7 +6,6 @@ using Autofac;
 using IxnoVan.Navigation;
 using IxnoVan.ViewModels;
 using Taldara.Components.XamarinForms.Navigation;
-using VALMELIN.Domain.DataObjects;
 using Xamarin.Forms;
 using Xunit;
 
@@ -67,9 +66,9 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             RegisterEstrus("Fiona", "Display estrus status", DateTime.Today.AddDays(-2));
             Assert.Equal(_app.Row("Last estrus date") + 1, _app.Row(_twoDaysAgo, "Last estrus date"));
 
-            // The estrus history, by its name.
-            _app.Run(() => _app.Start.AppContainer.Resolve<INamedNavigation>().GoToAsync("Page-EstrusHistory", new AnimalData { EarTagNumber = SignedInIxnoVan.Cow }));
-            _app.Shown($"Brunst | {DateTime.Today.AddDays(-2):dd.MM.yy} | 1");
+            _app.Screen.Execute("back");
+            _app.Tap("[button] Estrus history");
+            _app.Shown($"[item] Brunst | {_twoDaysAgo}");
             Assert.Empty(_app.Alerts);
         }
 
@@ -77,7 +76,6 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         public void CombinedHistoryShowsTheLatestFirstAndItsIconDeletesIt()
         {
             RegisterEstrus("Fiona", "Ixno van heat insemination", DateTime.Today);
-            _app.Tap("[tab] Animal list");
             _app.Screen.Execute("back");
             _app.Tap("[button] Estrus history");
             var latest = _app.Row("[item] ");
