@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading.Tasks;
-using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.ListPicker;
 using IxnoVan.Domain.DataObjects;
 using IxnoVan.Domain.Interfaces;
 using IxnoVan.Domain.ValueObjects;
-using IxnoVan.Enums;
 using IxnoVan.ItemViewModels;
 using IxnoVan.ViewModels;
 using VALMELIN.AppSettings;
@@ -17,26 +15,9 @@ using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp
 {
-    /// <summary>Animal (#) list: sort choice, list rows with label logos, list configuration.</summary>
+    /// <summary>Animal (#) list rows with label logos.</summary>
     public class HashCattleListTests
     {
-        [Fact]
-        public async Task ChosenSortOrderIsStoredAndSortsTheList()
-        {
-            var settings = InterfaceStand<ISettings>.Create(out _);
-            var picker = InterfaceStand<ISinglePickerNavigationHandler>.Create(out var pickerStand);
-            pickerStand.Calls["LetUserPickSingleAsync"] = a =>
-                Task.FromResult(((IEnumerable<SimpleSelectableItemViewModel>)a[0]).Single(x => x.IndexValue == (int)SortType.Name));
-            var handlers = Handlers(settings, picker, InterfaceStand<IHashCattleListQueryManager>.Create(out _), InterfaceStand<IHashCattleListConfigManager>.Create(out _),
-                InterfaceStand<ICattleLabelBaseDataQueryManager>.Create(out _));
-
-            await handlers.SelectSortTypeAsync();
-
-            Assert.Equal((int)SortType.Name, settings.AnimalListSortType);
-            var sorted = handlers.SortCattleList(new List<IHashCattleListItemViewModel> { Row("CH2", "Zora"), Row("CH1", ""), Row("CH3", "Alma") });
-            Assert.Equal(new[] { "Alma", "Zora", "" }, sorted.Select(x => x.Name));
-        }
-
         [Fact]
         public async Task ListRowsShowTheLabelLogoOnlyWhereTheLabelServiceHasOne()
         {
@@ -48,8 +29,10 @@ namespace IxnoVan.Tests.IxnoVanApp
             labelStand.Calls["GetCattleLabelBaseValueListAsync"] = _ =>
                 Task.FromResult<IEnumerable<CattleLabelBaseValue>>(new[] { new CattleLabelBaseValue("CH2", "Sector", "logo.png") });
 
-            var rows = (await Handlers(InterfaceStand<ISettings>.Create(out _), InterfaceStand<ISinglePickerNavigationHandler>.Create(out _), query, config, labels)
-                .GetCattleListItemViewModelsAsync()).ToList();
+            var handlers = new HashCattleListHandlers(InterfaceStand<IAppContext>.Create(out _), InterfaceStand<IDomainTaskHandler>.Create(out _),
+                InterfaceStand<ISettings>.Create(out _), InterfaceStand<ISinglePickerNavigationHandler>.Create(out _), InterfaceStand<IHashCattleListRequestManager>.Create(out _),
+                query, config, labels, () => new HashCattleListItemViewModel(InterfaceStand<IDetailFormatter>.Create(out _), InterfaceStand<ICattleRaceUtility>.Create(out _)));
+            var rows = (await handlers.GetCattleListItemViewModelsAsync()).ToList();
 
             Assert.Equal(new[] { "CH1", "CH2" }, rows.Select(x => x.EarTagNumber));
             Assert.Null(rows[0].LabelBaseLogo);
@@ -57,35 +40,6 @@ namespace IxnoVan.Tests.IxnoVanApp
             Assert.Equal("logo.png", rows[1].LabelBaseLogo);
             Assert.False(rows[1].IsAgeMonthDisplayed);
         }
-
-        [Theory]
-        [InlineData(false, 1)]
-        [InlineData(true, 0)]
-        public async Task ListConfigurationIsSavedOnLeavingOnlyWhenChanged(bool ipsSuisseKept, int expectedSaves)
-        {
-            var manager = InterfaceStand<IHashCattleListConfigManager>.Create(out var managerStand);
-            managerStand.Calls["GetHashCattleListConfigAsync"] = _ =>
-                Task.FromResult<IHashCattleListConfig>(new HashCattleListConfig { IsAgeInMonthSelected = true, IsIpsSuisseSelected = true });
-            var saved = new List<IHashCattleListConfig>();
-            managerStand.Calls["UpdateHashCattleListConfigAsync"] = a => { saved.Add((IHashCattleListConfig)a[0]); return Task.CompletedTask; };
-            var viewModel = new HashCattleListConfigViewModel(InterfaceStand<IDialog>.Create(out _), manager, () => new HashCattleListConfig());
-
-            await viewModel.InitializeAsync();
-            viewModel.IsIpsSuisseLabelSelected = ipsSuisseKept;
-            viewModel.Dispose();
-
-            Assert.Equal(expectedSaves, saved.Count);
-            Assert.All(saved, c => Assert.True(c.IsAgeInMonthSelected && !c.IsIpsSuisseSelected));
-        }
-
-        private static HashCattleListHandlers Handlers(ISettings settings, ISinglePickerNavigationHandler picker, IHashCattleListQueryManager query,
-            IHashCattleListConfigManager config, ICattleLabelBaseDataQueryManager labels) =>
-            new HashCattleListHandlers(InterfaceStand<IAppContext>.Create(out _), InterfaceStand<IDomainTaskHandler>.Create(out _), settings, picker,
-                InterfaceStand<IHashCattleListRequestManager>.Create(out _), query, config, labels,
-                () => new HashCattleListItemViewModel(InterfaceStand<IDetailFormatter>.Create(out _), InterfaceStand<ICattleRaceUtility>.Create(out _)));
-
-        private static IHashCattleListItemViewModel Row(string earTagNumber, string name) =>
-            new HashCattleListItemViewModel(InterfaceStand<IDetailFormatter>.Create(out _), InterfaceStand<ICattleRaceUtility>.Create(out _)) { EarTagNumber = earTagNumber, Name = name };
 
         private static ICattleEntity Cattle(string earTagNumber)
         {

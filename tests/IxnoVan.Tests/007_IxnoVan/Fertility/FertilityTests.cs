@@ -3,9 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Autofac;
-using IxnoVan.Navigation;
-using IxnoVan.ViewModels;
-using Taldara.Components.XamarinForms.Navigation;
 using Xamarin.Forms;
 using Xunit;
 
@@ -201,9 +198,16 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         [Fact]
         public void AccompanyingDocumentWizardCreatesThePdf()
         {
-            // The wizard as the leaving notification opens it, by its name.
-            var cow = new AccompanyingDocumentCattleListItemViewModel { EarTagNumber = SignedInIxnoVan.Cow, Name = "Fiona" };
-            _app.Run(() => _app.Start.AppContainer.Resolve<INamedNavigation>().GoToAsync("Page-AccompanyingDocument", new AccompanyingDocumentNavParam(new[] { cow }, DateTime.Today)));
+            // The wizard as the leaving notification opens it: the document only, for Fiona.
+            _app.Open("Notifications", "[button] Notification type 30");
+            _app.On("tap", _app.Row("Leave reason") + 1);
+            _app.Tap("[item] Abgang zu anderem betrieb");
+            _app.On("tap", _app.Row("Accompanying document") + 1);
+            _app.Tap("[item] Only accompanying document");
+            _app.Tap("[button] Show animal list");
+            _app.Tap("| Fiona");
+            _app.Tap("[button] OK");
+            _app.Tap("[button] Send notification");
             _app.On("tap", _app.Row("[image]", "Acc doc indented use"));
             _app.Tap("Acc doc intended use selection sale");
             _app.On("tap", _app.Row("[image]", "Acc doc possible father"));
