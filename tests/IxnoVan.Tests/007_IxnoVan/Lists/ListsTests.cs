@@ -37,12 +37,15 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
         public void AnimalListConfigShowsTheStoredChoiceWhenItOpensAgain()
         {
             _app.Open("Animal list", "\uf013");
-            var box = _app.Row("[checkbox]", "Age in month");
-            var ticked = _app.Shown().Contains($"\n{box}. [checkbox] x");
-            _app.On("tap", box);
+            int age = _app.Row("Age in month") - 1, ipsSuisse = _app.Row("Ips suisse label") - 1;
+            _app.Shown($"\n{age}. [checkbox] x", $"\n{ipsSuisse}. [checkbox] x");
+            _app.On("tap", age);
             _app.Screen.Execute("back");
+            _app.Gone("=== Cattle list config");
+
+            // Both boxes are unticked until the page has loaded the stored choice.
             _app.Open("Animal list", "\uf013");
-            Assert.Equal(!ticked, _app.Shown("Ips suisse label").Contains($"\n{box}. [checkbox] x"));
+            Assert.DoesNotContain($"\n{age}. [checkbox] x", _app.Shown($"\n{ipsSuisse}. [checkbox] x"));
             Assert.Empty(_app.Alerts);
         }
 
