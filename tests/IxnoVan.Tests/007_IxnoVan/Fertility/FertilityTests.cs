@@ -36,7 +36,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
     [Collection("Xamarin.Forms")]
     public class FertilityTests : IClassFixture<SignedInIxnoVan>
     {
-        private const string Bella = "CH 120.0001.0001.7", Lotti = "CH 120.0001.0003.1";
+        private const string Bella = "CH 120.0001.0001.7";
         private readonly SignedInIxnoVan _app;
         private readonly string _today = DateTime.Today.ToString("dd.MM.yyyy"), _twoDaysAgo = DateTime.Today.AddDays(-2).ToString("dd.MM.yyyy");
 
