@@ -1,145 +1,272 @@
-using System.Linq;
-using IxnoVan.Navigation;
-using VALMELIN.ItemViewModels;
-using IxnoVan.ViewModels;
-using Rg.Plugins.Popup.Extensions;
-using Rg.Plugins.Popup.Pages;
-using Rg.Plugins.Popup.Services;
-using Xamarin.Forms;
-using Taldara.Components.XamarinForms;
+using System;
+using System.Collections.Generic;
+using Autofac;
+using IxnoVan.Domain.Interfaces;
 using IxnoVan.Tests.IxnoVanApp.Fertility;
+using VALMELIN.Domain.DataObjects;
+using Xamarin.Forms;
 using Xunit;
-using ValmelinLocalized = VALMELIN.Localizations.Localized;
 
 namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
-    /// <summary>The notifications of the menu, each through its page's view model as the user fills it in.</summary>
-    [Collection("Xamarin.Forms")]
-    public class NotificationsTests : IClassFixture<SignedInIxnoVan>
+    /// <summary>
+    /// The notification jobs and the ear tag query as a user runs them on the screen: the tab, its buttons, the fields
+    /// tapped, typed and picked, the send. A job that takes an animal out of the herd takes one no other job needs:
+    /// the herd has two such, so the leaving and what needs no more than the herd of the seed are in a class of its own.
+    /// </summary>
+    public abstract class NotificationJobs
     {
-        private readonly SignedInIxnoVan _app;
+        protected const string Sent = "Notification result title: Notification result success message";
+        protected readonly SignedInIxnoVan _app;
 
-        public NotificationsTests(SignedInIxnoVan app)
+        protected NotificationJobs(SignedInIxnoVan app)
         {
             _app = app;
             _app.Alerts.Clear();
         }
 
+        /// <summary>The tab's first page, as a tap on the tab that is shown brings it back on the phone, then the rows tapped.</summary>
+        protected void Open(string tab, params string[] taps)
+        {
+            _app.Tap("[tab] " + tab);
+            _app.Run(() => Shell.Current.Navigation.PopToRootAsync(false));
+            foreach (var text in taps)
+                _app.Tap(text);
+        }
+
+        /// <summary>The field under each caption tapped (it shows no text until something is picked), then its item.</summary>
+        protected void Pick(params (string Caption, string Item)[] fields)
+        {
+            foreach (var (caption, item) in fields)
+            {
+                ScreenRows.Tap(_app.Screen, caption, 1);
+                _app.Tap(item);
+            }
+        }
+
+        protected void Type(string caption, int below, string text) => ScreenRows.Type(_app.Screen, caption, below, text);
+
+        /// <summary>The alerts kept, once there are so many and the form has closed.</summary>
+        protected List<string> Alerts(int count = 1)
+        {
+            ScreenRows.WhenIdle(_app.Screen, () => _app.Alerts.Count >= count && _app.Screen.Render().StartsWith("=== Notifications\n"), () => "No alert, or the form stays");
+            return _app.Alerts;
+        }
+
+        protected void PopupCloses() => ScreenRows.WhenIdle(_app.Screen, () => !_app.Screen.Render().Contains("\n--- "), () => "The popup stays");
+
+        /// <summary>Once sent, the form closes and the success popup shows above the notification types until its OK.</summary>
+        protected void SuccessPopupShowsUntilItsOk()
+        {
+            _app.Shown("=== Notifications\n", "\n--- ");
+            _app.Tap("[button] OK");
+            PopupCloses();
+        }
+
+        /// <summary>A birth of the calf with one of the holding's ear tags, its father given on the screen, sent: the calf's father, as the server has it.</summary>
+        protected string FatherOfTheCalfBorn(string calf, Action father)
+        {
+            Open("Notifications", "[button] Notification type 40");
+            Pick(("Ear tag number barcode", "[item] " + calf), ("Ear tag number mother", "Fiona"), ("Race", "[item] Braunvieh"),
+                ("Race color", "[item] Braunvieh braun"), ("Gender", "[item] Female"));
+            father();
+            _app.Tap("[button] Send notification");
+            SuccessPopupShowsUntilItsOk();
+
+            Assert.Empty(_app.Alerts);
+            AnimalDetailData detail = null;
+            _app.Run(async () => detail = await _app.Start.AppContainer.Resolve<ISCAnimalDetailManager>().GetAnimalDetailAsync(calf));
+            return detail.FatherId;
+        }
+    }
+
+    [Collection("Xamarin.Forms")]
+    public class NotificationsTests : NotificationJobs, IClassFixture<SignedInIxnoVan>
+    {
+        public NotificationsTests(SignedInIxnoVan app) : base(app) { }
+
+        [Fact]
+        public void BirthWithATypedFatherIsSentWithThatFather()
+            => Assert.Equal("CH 120.0009.0001.2", FatherOfTheCalfBorn("CH 120.0010.0101.4", () => Type("Ear tag number father", 2, "120.0009.0001.2")));
+
+        [Fact]
+        public void DeathBirthWithTheNaturalSirePickedByItsNameIsSent()
+        {
+            Open("Notifications", "[button] Death birth notification");
+            Pick(("Time of death", "[item] Time of death text 01"), ("Register birth race", "[item] Braunvieh"), ("Register birth race color", "[item] Braunvieh braun"),
+                ("Sex", "[item] Male"), ("Ear tag number mother", "Fiona"), ("Father", "[item] Father method natural sire"), ("Ear tag number father", "Vigor"));
+            // The father's field shows his ear tag number and name.
+            Assert.Equal(_app.Row("Ear tag number father") + 1, _app.Row("CH 120.0009.0001.2 Vigor"));
+            _app.Tap("[button] Send notification");
+
+            SuccessPopupShowsUntilItsOk();
+            Assert.Empty(_app.Alerts);
+        }
+
         [Fact]
         public void DeceasedIsNotified()
         {
-            var viewModel = _app.ViewModel<DeceasedNotificationViewModel>(global::VALMELIN.Navigation.PageNames.DeceasedNotification);
-            _app.Run(viewModel.InitializeAsync);
-            _app.Run(() => ((AsyncCommand<object>)viewModel.SelectEarTagCommand).RunAsync(null), "CH 120.0001.0001.7");
-            _app.Run(() => ((AsyncCommand<object>)viewModel.SendNotificationCommand).RunAsync(null));
+            Open("Notifications", "[button] Deceased notification");
+            Pick(("Ear tag number barcode", "Lotti"));
+            _app.Tap("[button] Send notification");
 
-            Assert.Equal(new[] { $"{ValmelinLocalized.msgNotificationResultTitle}: {ValmelinLocalized.msgNotificationResultSuccessMessage}" }, _app.Alerts);
+            Assert.Equal(new[] { Sent }, Alerts());
         }
 
         [Fact]
-        public void EarTagsAreOrdered()
+        public void YardSlaughterPickerClosesWithThePickAndTheSlaughterIsSent()
         {
-            var viewModel = _app.ViewModel<OrderCattleEarTagsViewModel>("Page-OrderCattleEarTags");
-            _app.Run(viewModel.InitializeAsync);
-            _app.Run(() => ((AsyncCommand)viewModel.SelectEarTagTypeCommand).RunAsync(null), "[item]");
-            viewModel.EarTagTypeAmount = 5;
-            _app.Run(() => ((AsyncCommand)viewModel.SaveCommand).RunAsync(null));
+            Open("Notifications", "[button] Yard slaughter notification");
+            Pick(("Select slaughter ear tag number", "Max"));
+            _app.Tap("[button] Submit yard slaughter notification");
 
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleOrderCattleEarTags}: {IxnoVan.Localizations.Localized.msgSaveOrderNewCattleEarTagsSuccess}" }, _app.Alerts);
+            Assert.Equal(new[] { "Yard slaughter notification: Notification result success message" }, Alerts());
         }
 
         [Fact]
-        public void TransponderIsCreated()
+        public void EarTagLossOfBothEarsOfTwoAnimalsIsSentWithTheTogglesOfTheirItems()
         {
-            // As the animal detail opens it: a popup for the animal and its current number.
-            Page page = null;
-            _app.Run(async () => page = await Autofac.ResolutionExtensions.Resolve<IPageFactoryExt>(_app.Start.AppContainer).GetAsync("Page-TransponderNumberCreation", "CH 120.0001.0002.4", ""));
-            _app.Run(() => Application.Current.MainPage.Navigation.PushPopupAsync((PopupPage)page, false));
-            var viewModel = (TransponderCreationViewModel)page.BindingContext;
-            viewModel.TransponderCode = "123456";
-            _app.Run(() => ((AsyncCommand)viewModel.SaveCommand).RunAsync(null));
+            Open("Notifications", "[button] Notification type 20");
+            foreach (var cow in new[] { "CH 120.0001.0001.7", "CH 120.0001.0002.4" })
+                foreach (var ear in new[] { "Left", "Right" })
+                    _app.Tap($"{cow}-{ear}EarSwitchControl: off");
+            _app.Tap("[button] OK");
 
-            Assert.Empty(_app.Alerts);
-            Assert.DoesNotContain(page, PopupNavigation.Instance.PopupStack);
-        }
-
-        [Fact]
-        public void EarTagLossIsNotified()
-        {
-            var viewModel = _app.ViewModel<EarTagLossNotificationViewModel>("Page-EarTagLossNotification");
-            _app.Run(viewModel.InitializeAsync);
-            var cow = viewModel.ItemList.OfType<EarTagLossItemViewModel>().Single(item => item.EarTagNumber == "CH 120.0001.0002.4");
-            cow.LeftEar = true;
-            cow.IsSelected = true;
-            _app.Run(() => viewModel.ConfirmCommand.RunAsync(null));
-
-            Assert.Equal($"{ValmelinLocalized.msgNotificationResultTitle}: CH 120.0001.0002.4: OK", Assert.Single(_app.Alerts).TrimEnd());
-        }
-
-        [Fact]
-        public void YardSlaughterIsNotified()
-        {
-            var viewModel = _app.ViewModel<YardSlaughterViewModel>("Page-YardSlaughterNotification");
-            _app.Run(() => ((AsyncCommand<object>)viewModel.SelectEarTagNumberCommand).RunAsync(null), "CH 120.0001.0004.8");
-            _app.Run(() => ((AsyncCommand<object>)viewModel.SubmitNotificationCommand).RunAsync(null));
-
-            Assert.Equal(new[] { $"{ValmelinLocalized.titleYardSlaughterNotification}: {ValmelinLocalized.msgNotificationResultSuccessMessage}" }, _app.Alerts);
+            Assert.Contains("CH 120.0001.0001.7: OK\nCH 120.0001.0002.4: OK", Assert.Single(Alerts()));
         }
 
         [Fact]
         public void ArrivalIsNotified()
         {
-            var viewModel = _app.ViewModel<ArrivalNotificationViewModel>("Page-ArrivalNotification");
-            _app.Run(viewModel.InitializeAsync);
-            viewModel.EarTagNumber = "CH 120.0002.0002.0";
-            viewModel.Husbandry = "1002";
-            _app.Run(() => ((AsyncCommand)viewModel.SelectBreedOrganisationCommand).RunAsync(null), "Braunvieh Schweiz");
-            _app.Run(() => ((AsyncCommand<object>)viewModel.SendArrivalNotification).RunAsync(null));
+            Open("Notifications", "[button] Cattle arrival notification");
+            Type("Ear tag number barcode", 2, "120.0002.0003.7");
+            Type("Origin animal husbandry barcode", 1, "123456.5");
+            Pick(("Register birth breeding organisation", "Braunvieh Schweiz"));
+            _app.Tap("[button] Send notification");
 
-            Assert.Equal(new[] { $"{ValmelinLocalized.msgNotificationResultTitle}: {ValmelinLocalized.msgNotificationResultSuccessMessage}" }, _app.Alerts);
+            Assert.Equal(new[] { Sent }, Alerts());
         }
 
         [Fact]
-        public void LeavingIsNotified()
+        public void TwoAnimalsThatLeftTheValidHoldingAWeekAgoArriveInABatch()
         {
-            var viewModel = _app.ViewModel<ScLeavingNotificationViewModel>("Page-LeavingNotification");
-            _app.Run(() => ((AsyncCommand)viewModel.SelectAnimalCommand).RunAsync(null), "Lotti");
+            Open("Notifications", "[button] Cattle batch arrival notification");
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
+            _app.Tap("[button] Cattle batch arrival show cattle list");
+            _app.Tap("Rosi");
+            _app.Tap("Heidi");
+            _app.Tap("[button] Multi selection confirm");
+            Pick(("Register birth breeding organisation", "Braunvieh Schweiz"));
+            _app.Tap("[button] Submit cattle batch arrival notification");
+            // Each animal's result, until the OK that closes the form.
+            _app.Shown("CH 120.0002.0001.3: OK\nCH 120.0002.0002.0: OK\n");
             _app.Tap("[button] OK");
-            _app.Run(() => ((AsyncCommand)viewModel.SelectLeavingReasonCommand).RunAsync(null), "zu anderem betrieb");
-            _app.Run(() => ((AsyncCommand)viewModel.SelectAccompanyingDocumentMethodCommand).RunAsync(null), "Without accompanying document");
-            _app.Run(() => ((AsyncCommand)viewModel.SendLeavingNotificationCommand).RunAsync(null));
 
-            Assert.Equal(new[] { $"{ValmelinLocalized.msgNotificationResultTitle}: {ValmelinLocalized.msgNotificationResultSuccessMessage}" }, _app.Alerts);
+            _app.Shown("=== Notifications\n");
+            Assert.Empty(_app.Alerts);
         }
 
         [Fact]
-        public void SwineArrivalIsNotified()
+        public void SwineArrivalIsNotifiedAndRegisteredWithTheLabelService()
         {
-            var viewModel = _app.ViewModel<SwineArrivalNotificationViewModel>("Page-SwineArrivalNotification");
-            _app.Run(viewModel.InitializeAsync);
-            _app.Run(() => ((AsyncCommand)viewModel.SelectSwineCategoryCommand).RunAsync(null), "[item]");
-            viewModel.Quantity = 12;
-            viewModel.OriginHusbandry = "1002";
-            _app.Run(() => ((AsyncCommand)viewModel.SubmitSwineArrivalNotificationCommand).RunAsync(null));
+            Open("Notifications", "[button] Swine arrival notification");
+            Type("Swine quantity", 1, "12");
+            Type("Origin husbandry", 1, "123456.5");
+            Pick(("Swine category", "[item]"));
+            _app.Tap("[button] Submit swine arrival notification");
 
-            // The holding's label membership registers the arrival with the label service too.
-            Assert.Equal(new[]
-            {
-                $"{IxnoVan.Localizations.Localized.titleSwineArrivalNotification}: {IxnoVan.Localizations.Localized.msgSubmiitedArrivalNotification}",
-                $"{IxnoVan.Localizations.Localized.titleSwineArrivalNotification}: {IxnoVan.Localizations.Localized.msgSwineArrivalLabelBaseRegistrySucceeded}"
-            }, _app.Alerts);
+            Assert.Equal(new[] { "Swine arrival notification: Submiited arrival notification",
+                "Swine arrival notification: Swine arrival label base registry succeeded" }, Alerts(2));
         }
 
         [Fact]
-        public void LabelEarTagsAreOrdered()
+        public void EarTagsAreOrdered()
         {
-            var viewModel = _app.ViewModel<SeldaDexNewLabelEarTagOrderViewModel>("Page-NewLabelEarTagOrderNotification");
-            _app.Run(viewModel.InitializeAsync);
-            _app.Run(() => ((AsyncCommand)viewModel.SelectLabelEarTagTypeCommand).RunAsync(null), "[item]");
-            viewModel.LabelEarTagTypeAmount = 4;
-            _app.Run(() => ((AsyncCommand)viewModel.SaveNewLabelEarTagOrderCommand).RunAsync(null));
+            Open("Notifications", "[button] Order new cattle ear tags");
+            Pick(("Ear tag type", "[item]"));
+            Type("Ear tag amount", 1, "5");
+            _app.Tap("[button] Save");
 
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleSeldaDexNewLabelEarTagOrder}: {IxnoVan.Localizations.Localized.msgNewLabelEartagOrdersSuccess}" }, _app.Alerts);
+            Assert.Equal(new[] { "Order cattle ear tags: Save order new cattle ear tags success" }, Alerts());
+        }
+
+        [Fact]
+        public void LabelEarTagsAreOrderedOnceTheUserProfileIsSaved()
+        {
+            Open("Notifications");
+            _app.Screen.Execute("menu");
+            _app.Tap("[menu] User profile");
+            _app.Tap("[button] Save");
+            Open("Notifications", "[button] New label ear tag order");
+            Pick(("Ear tag type", "[item]"));
+            Type("Ear tag amount", 1, "4");
+            _app.Tap("[button] Order");
+
+            Assert.Equal(new[] { "Selda dex new label ear tag order: New label eartag orders success" }, Alerts());
+        }
+
+        [Fact]
+        public void EarTagQueryShowsTheStatusAndAForeignAnimalsOverviewAndHistory()
+        {
+            Open("Ear tag search");
+            Type("[entry] : CH", 1, "120.0001.0002.4");
+            _app.Tap("[button] Cattle status request");
+            _app.Shown("=== Animal status head", "Fiona");
+            _app.Screen.Execute("back");
+            Type("[entry] : CH", 1, "120.0002.0004.4");
+            _app.Tap("[button] Animal detail");
+            _app.Shown("=== Animal overview", "Zora");
+            _app.Screen.Execute("back");
+            _app.Tap("[button] Animal history request");
+            _app.Shown("=== History head", "[item] 21.03.2023 | Geburt | 1234565");
+
+            Assert.Empty(_app.Alerts);
+        }
+    }
+
+    [Collection("Xamarin.Forms")]
+    public class LeavingNotificationTests : NotificationJobs, IClassFixture<SignedInIxnoVan>
+    {
+        public LeavingNotificationTests(SignedInIxnoVan app) : base(app) { }
+
+        [Fact]
+        public void LeavingAskesTheDepartureReasonOnlyForSlaughterAndOffersTheDocumentsOfItsDate()
+        {
+            Open("Notifications", "[button] Notification type 30");
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-3):yyyy-MM-dd}");
+            _app.Tap("[button] Show animal list");
+            _app.Tap("Lotti");
+            _app.Tap("[button] OK");
+            Pick(("Leave reason", "[item] Abgang zum schlachtbetrieb"));
+            _app.Shown("[button] Departure reason");
+            Pick(("Leave reason", "[item] Abgang zu anderem betrieb"));
+            Assert.DoesNotContain("Departure reason", _app.Shown("=== Notification type 30", "Abgang zu anderem betrieb"));
+            // Three days ago, a leaving goes only without accompanying document (the picker's Back leaves none chosen).
+            ScreenRows.Tap(_app.Screen, "Accompanying document", 1);
+            Assert.DoesNotContain("With accompanying document", _app.Shown("[item] Without accompanying document"));
+            _app.Tap("Back");
+            Pick(("Accompanying document", "[item] Without accompanying document"));
+            _app.Tap("[button] Leaving confirm");
+
+            Assert.Equal(new[] { Sent }, Alerts());
+        }
+
+        [Fact]
+        public void BirthWithTheFatherPickedFromTheBreedingBullListIsSentWithThatFather()
+            => Assert.Equal("CH 120.0009.0001.2", FatherOfTheCalfBorn("CH 120.0010.0103.8",
+                () => Pick(("Select father entry method", "[item] Father method from breeding bull list bvch"), ("Ear tag number father", "[item] CH 120.0009.0001.2"))));
+
+        [Fact]
+        public void TransponderIsCreatedFromTheAnimalDetail()
+        {
+            Open("Animal list", "Fiona", "[button] Animal detail head", "Transponder");
+            Type("Prompt transponder code", 1, "12345");
+            _app.Tap("[button] Save");
+            PopupCloses();
+
+            Assert.True(_app.Row("12345", "Transponder") > 0);
+            Assert.Empty(_app.Alerts);
         }
     }
 }
