@@ -11,8 +11,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
 {
     /// <summary>
     /// The notification jobs and the ear tag query as a user runs them on the screen: the tab, its buttons, the fields
-    /// tapped, typed and picked, the send. A job that takes an animal out of the herd takes one no other job needs:
-    /// the herd has two such, so the leaving and what needs no more than the herd of the seed are in a class of its own.
+    /// tapped, typed and picked, the send. Three jobs take an animal out of the herd, and the seed's herd has two that
+    /// no other job needs: the leaving runs in a class of its own (its own app and servers), with jobs that take none out.
     /// </summary>
     public abstract class NotificationJobs
     {
@@ -124,12 +124,11 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         }
 
         [Fact]
-        public void EarTagLossOfBothEarsOfTwoAnimalsIsSentWithTheTogglesOfTheirItems()
+        public void EarTagLossOfTheLeftEarOfOneAnimalAndTheRightOfAnotherIsSent()
         {
             Open("Notifications", "[button] Notification type 20");
-            foreach (var cow in new[] { "CH 120.0001.0001.7", "CH 120.0001.0002.4" })
-                foreach (var ear in new[] { "Left", "Right" })
-                    _app.Tap($"{cow}-{ear}EarSwitchControl: off");
+            _app.Tap("CH 120.0001.0001.7-LeftEarSwitchControl: off");
+            _app.Tap("CH 120.0001.0002.4-RightEarSwitchControl: off");
             _app.Tap("[button] OK");
 
             Assert.Contains("CH 120.0001.0001.7: OK\nCH 120.0001.0002.4: OK", Assert.Single(Alerts()));
@@ -231,7 +230,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         public LeavingNotificationTests(SignedInIxnoVan app) : base(app) { }
 
         [Fact]
-        public void LeavingAskesTheDepartureReasonOnlyForSlaughterAndOffersTheDocumentsOfItsDate()
+        public void LeavingAsksTheDepartureReasonOnlyForSlaughterAndOffersTheDocumentsOfItsDate()
         {
             Open("Notifications", "[button] Notification type 30");
             _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-3):yyyy-MM-dd}");
