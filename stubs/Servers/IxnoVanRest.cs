@@ -191,15 +191,16 @@ public static class IxnoVanRest
         Api("GET", "api/estrusdata/{holding:int}/herdfertility", (c, x) =>
         {
             var holding = x.Holding(int.Parse((string)c.Request.RouteValues["holding"]));
-            // Share of inseminations that led to a pregnancy, by days after calving.
+            // Share of inseminations that led to a pregnancy, by the insemination's day offset from today (the app
+            // labels each point with today moved by it).
             var points = store.Animals.Where(a => a.CurrentHolding == holding).SelectMany(a => a.Events.Where(e => Kind(e) == Insemination).Select(e =>
             {
                 var date = Date(e["date"]);
-                var calving = store.Animals.Where(o => o.Mother == a.EarTagNumber && o.BirthDate <= date).Select(o => (DateTime?)o.BirthDate).Max() ?? a.BirthDate;
                 var pregnant = a.Events.Any(p => Kind(p) == PregnancyControl && Date(p["date"]) > date && (int?)p["pregnancy_state"] == 2);
-                return (day: (float)(date - calving).TotalDays, hit: pregnant ? 1f : 0f);
+                return (day: (float)(date - DateTime.Today).TotalDays, hit: pregnant ? 1f : 0f);
             })).OrderBy(p => p.day).ToList();
-            var cusum = points.Select((p, i) => new { DayOffset = p.day, Value = points.Take(i + 1).Sum(q => q.hit) / (i + 1) }).ToArray();
+            // One point a day offset, as the app lays its grid between distinct offsets.
+            var cusum = points.Select(p => p.day).Distinct().Select(day => new { DayOffset = day, Value = points.Where(q => q.day <= day).Average(q => q.hit) }).ToArray();
             float mx = cusum.Length == 0 ? 0 : cusum.Average(p => p.DayOffset), my = cusum.Length == 0 ? 0 : cusum.Average(p => p.Value);
             var sxx = cusum.Sum(p => (p.DayOffset - mx) * (p.DayOffset - mx));
             var slope = sxx == 0 ? 0 : cusum.Sum(p => (p.DayOffset - mx) * (p.Value - my)) / sxx;
