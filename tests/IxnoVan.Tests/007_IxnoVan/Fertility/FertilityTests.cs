@@ -124,11 +124,11 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         [Fact]
         public void HerdFertilityChartShowsTheHerdsInsemination()
         {
-            RegisterEstrus("Lotti", "Ixno van heat insemination", DateTime.Today);
+            RegisterEstrus("Lotti", "Ixno van heat insemination", DateTime.Today.AddDays(-3));
             _app.Open("Menu herd fertility", "[button] Herd calculate");
 
-            // Days from Lotti's birth (20.09.2020) to the insemination, without a pregnancy since.
-            _app.Shown($"{{\"x\":{(DateTime.Today - new DateTime(2020, 9, 20)).TotalDays:0}.0,\"y\":");
+            // The insemination's point, three days before today, labelled with its date.
+            _app.Shown($"{{\"x\":-3.0,\"y\":", $"\"{DateTime.Today.AddDays(-3):dd.MM.yyyy}\"");
             Assert.Empty(_app.Alerts);
         }
 
