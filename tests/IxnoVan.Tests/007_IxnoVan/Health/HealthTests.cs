@@ -1,239 +1,123 @@
-using System;
 using System.IO;
 using System.Linq;
-using System.Threading.Tasks;
 using Autofac;
-using IxnoVan.Domain.Enums;
-using IxnoVan.ItemViewModels;
-using IxnoVan.Navigation;
 using IxnoVan.Tests.IxnoVanApp.Fertility;
-using IxnoVan.ViewModels;
-using Taldara.Components.XamarinForms;
-using VALMELIN.Domain.DataObjects;
 using Xamarin.Forms;
 using Xunit;
 
 namespace IxnoVan.Tests.IxnoVanApp.Health
 {
-    /// <summary>Health and breeding jobs of IxnoVan through their view models, signed in against stubs/Servers.</summary>
+    /// <summary>IxnoVan's health jobs on the screen, from the animal list or the menu, against stubs/Servers.</summary>
     [Collection("Xamarin.Forms")]
     public class HealthTests : IClassFixture<SignedInIxnoVan>
     {
         private readonly SignedInIxnoVan _app;
-        private readonly AnimalData _cow = new AnimalData { EarTagNumber = SignedInIxnoVan.Cow, Name = "Bella" };
 
         public HealthTests(SignedInIxnoVan app)
         {
             _app = app;
-            _app.Alerts.Clear();
+            Home(_app);
+        }
+
+        /// <summary>
+        /// Dialogs and action sheets show on the screen, as start/IxnoVan shows them, and the shell's back leads
+        /// to the tab's first page, where each job starts (the pages left are disposed, as on the phone).
+        /// </summary>
+        internal static void Home(SignedInIxnoVan app)
+        {
+            Acr.UserDialogs.UserDialogs.Ask = app.Screen.AskAsync;
+            for (int depth; (depth = Shell.Current.Navigation.NavigationStack.Count) > 1;)
+            {
+                app.On("back", 0);
+                ScreenRows.WhenIdle(app.Screen, () => Shell.Current.Navigation.NavigationStack.Count < depth, () => "The back stays");
+            }
+        }
+
+        /// <summary>The animal's health data list, from the animal list.</summary>
+        private void HealthData(string animal)
+        {
+            _app.Tap("[tab] Animal list");
+            _app.Tap(animal);
+            _app.Tap("[button] Health data list");
+        }
+
+        /// <summary>A new diagnosis of the animal's organ system, from its health data list.</summary>
+        private void NewDiagnosis(string animal, string organSystem)
+        {
+            HealthData(animal);
+            _app.Tap("New diagnosis");
+            _app.On("tap", _app.Row("[image]", "Organ system"));
+            _app.Tap("[button] " + organSystem);
         }
 
         [Fact]
-        public void LabReportIsListedAndOpensAsPdf() => _app.Run(async () =>
+        public void DiagnosisWithSimpleFindingLocationsAndExtendedFindingIsSavedAndShownAgain()
         {
-            var list = _app.ViewModel<LabReportListViewModel>("Page-LabReport");
-            await list.InitializeAsync();
-            await Assert.Single(list.EntityListItemViewModelList).OpenPdfAsync();
+            NewDiagnosis("Fiona", "Udder");
+            _app.Tap("Finding location");
+            _app.On("tap", _app.Row("Front left") - 1);
+            _app.On("tap", _app.Row("Rear right") - 1);
+            _app.Tap("Ok finding location selection");
+            _app.On("tap", _app.Row("[image]", "Simple finding"));
+            _app.Tap("[button] Mastitis");
+            _app.Tap("Extended finding");
+            _app.On("tap", _app.Row("Flakes") + 1);
+            _app.Tap("Ok extended finding selection");
+            _app.Tap("[button] Save diagnosis");
+            _app.Tap("[button] Ok");
+            _app.Shown("Delete diagnosis");
+            _app.On("back", 0);
+            _app.Tap("Udder");
 
-            Assert.Empty(_app.Alerts);
-            var pdf = Directory.GetFiles(_app.Start.AppContainer.Resolve<Xamarin.Essentials.Interfaces.IFileSystem>().CacheDirectory, "LabReport*").Single();
-            Assert.StartsWith("%PDF", File.ReadAllText(pdf));
-        });
-
+            _app.Shown("Delete diagnosis", "Udder", "Mastitis", "Finding location: Front left, Rear right", "Extended finding: 1 Milk appearance (Flakes)");
+        }
 
         [Fact]
-        public void DiagnosisIsRegisteredFromTheHealthDataAndListedThere() => _app.Run(async () =>
+        public void StockMedicineSearchedAndOtherMedicineFromTheCompendiumAreInTheMedicationList()
         {
-            var health = _app.ViewModel<HealthDataListViewModel>("Page-HealthData");
-            await health.InitializeAsync(_cow);
-            Assert.True(health.IsNoHealthDataMessageShown);
-            var registry = _app.ViewModel<TreatmentRegistryViewModel>("Page-TreatmentRegistry");
-            await registry.InitializeAsync(_cow);
-            await ((AsyncCommand)registry.SelectOrganSystemCommand).RunAsync(null);
-            await Task.Delay(50);
-            Assert.NotNull(registry.SelectedOrganSystemText);
-            registry.Remarks = "lahm";
-            _app.Alerts.Clear();
-            await ((AsyncCommand)registry.SaveDiagnosisCommand).RunAsync(null);
+            NewDiagnosis("Lotti", "Udder");
+            _app.On("type", _app.Row("[entry]", "Veterinary name"), "Dr. Huber");
+            _app.Tap("[button] Save diagnosis");
+            _app.Tap("[button] Ok");
+            // Once saved, the diagnosis can be deleted, and the medication follows.
+            _app.Row("[button] Delete diagnosis");
+            _app.Tap("[button] Proceed to medication");
+            // Each medicine searched by name in its empty name field, with its amount.
+            foreach (var (select, search, medicine, amount) in new[] { ("stock", "penic", "Penicillin 300", "3"), ("other", "calcium", "Calcium forte", "250") })
+            {
+                _app.Tap($"Select {select} medicine");
+                _app.On("tap", _app.Row("[field]", "Medicine name"));
+                _app.On("type", _app.Row("[entry] Search by medicine name"), search);
+                _app.Tap(medicine);
+                _app.On("type", _app.Row("[entry]", "Amount of medicine"), amount);
+                _app.Tap("[button] Save");
+            }
 
-            // Each health data list still open tells of it.
-            Assert.All(_app.Alerts, alert => Assert.Equal($"{IxnoVan.Localizations.Localized.titleTreatmentRegistry}: {IxnoVan.Localizations.Localized.msgDiagnosisSuccessfullySent}", alert));
-            await health.InitializeAsync(_cow);
-            Assert.Equal(registry.SelectedOrganSystemText, Assert.Single(health.EntityListItemViewModelList).OrganSystem);
-            Assert.True(registry.ProceedToMedicationCommand.CanExecute(null));
-        });
+            _app.Shown("[item] Penicillin 300", "[item] Calcium forte");
+        }
 
         [Fact]
-        public void TreatmentFromAFavouriteIsSavedAsDiagnosisWithItsMedicine() => _app.Run(async () =>
+        public void TreatmentFromAFavouriteIsListedWithItsMedicineInTheHealthData()
         {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0001.7" };
-            var favourites = _app.ViewModel<TreatmentFromFavoritesViewModel>("Page-TreatmentFromFavorites");
-            await favourites.InitializeAsync(cow);
-            var pick = ((AsyncCommand)favourites.SelectFavoriteTreatmentCommand).RunAsync(null);
+            HealthData("Bella");
+            _app.Tap("Enter treatment favorites");
+            _app.On("tap", _app.Row("[image]", "Favorite treatment name"));
             _app.Tap("Milchfieber");
-            await pick;
-            await ((AsyncCommand)favourites.SaveTreatmentFromFavoritesCommand).RunAsync(null);
+            _app.Tap("[button] Save");
 
-            Assert.Empty(_app.Alerts);
-            var health = _app.ViewModel<HealthDataListViewModel>("Page-HealthData");
-            await health.InitializeAsync(cow);
-            Assert.Contains("Calcium forte", Assert.Single(health.EntityListItemViewModelList).Medicines);
-        });
-
-        /// <summary>The view model of the page shown on top, as navigation opened it.</summary>
-        private static T Shown<T>()
-        {
-            var navigation = (Shell.Current ?? Application.Current.MainPage).Navigation;
-            return navigation.ModalStack.Concat(navigation.NavigationStack).Select(page => page?.BindingContext).OfType<T>().Last();
-        }
-
-        /// <summary>Saves an organ-system diagnosis for the cow from its health data and goes on to its medication list.</summary>
-        private async Task<MedicationListViewModel> DiagnosisToMedicationListAsync(AnimalData cow)
-        {
-            var health = _app.ViewModel<HealthDataListViewModel>("Page-HealthData");
-            await health.InitializeAsync(cow);
-            var registry = _app.ViewModel<TreatmentRegistryViewModel>("Page-TreatmentRegistry");
-            await registry.InitializeAsync(cow);
-            await ((AsyncCommand)registry.SelectOrganSystemCommand).RunAsync(null);
-            await Task.Delay(50);
-            await ((AsyncCommand)registry.SaveDiagnosisCommand).RunAsync(null);
-            await ((AsyncCommand)registry.ProceedToMedicationCommand).RunAsync(null);
-            return Shown<MedicationListViewModel>();
+            _app.Shown("| Metabolism |", "| Calcium forte |");
         }
 
         [Fact]
-        public void StockMedicineSearchedAndSavedIsInTheMedicationList() => _app.Run(async () =>
+        public void LabReportOpensAsPdf()
         {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0003.1" };
-            var medications = await DiagnosisToMedicationListAsync(cow);
-            await ((AsyncCommand)medications.SelectStockMedicineCommand).RunAsync(null);
-            var stock = Shown<StockMedicationViewModel>();
-            await ((AsyncCommand)stock.SelectMedicineCommand).RunAsync(null);
-            var search = Shown<SearchMedicineListViewModel>();
-            await search.FilterSearchAsync("penic");
-            await search.SelectMedicineAsync(Assert.Single(search.FilteredMedications));
-            stock.MedicineQty = "2";
-            _app.Alerts.Clear();
-            await ((AsyncCommand)stock.SaveMedicineCommand).RunAsync(null);
+            _app.On("menu", 0);
+            _app.Tap("[menu] Lab report");
+            _app.Tap("[item] Milchprobe Januar");
 
-            Assert.Empty(_app.Alerts);
-            Assert.Contains(medications.EntityListItemViewModelList, medication => medication.MedicineName == "Penicillin 300");
-        });
-
-        [Fact]
-        public void InseminationIsRegisteredListedAndModified() => _app.Run(async () =>
-        {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0001.7", Name = "Alma" };
-            var registry = _app.ViewModel<ZoInseminationRegistryViewModel>("Page-ZoInseminationRegistry");
-            await registry.InitializeAsync(new ZoInseminationRegistryNavParam(cow, BreedingStatusEnum.Cyclic));
-            registry.BullType = BullType.FromSeedStock;
-            await ((AsyncCommand)registry.SelectBullCommand).RunAsync(null);
-            var bulls = Shown<BullEarTagNumberListViewModel>();
-            await ((AsyncCommand)bulls.SelectIdentityCommand).RunAsync(Assert.Single(bulls.BullList));
-            await ((AsyncCommand)registry.RegisterZoInseminationCommand).RunAsync(null);
-
-            Assert.Empty(_app.Alerts);
-            var list = _app.ViewModel<InseminationListViewModel>("Page-InseminationList");
-            await list.InitializeAsync(new InseminationListNavParam(cow, false));
-            var insemination = Assert.Single(list.EntityListItemViewModelList);
-            Assert.Equal("Huray", insemination.BullName);
-
-            await ((AsyncCommand<InseminationListItemViewModel>)list.ModifyInseminationCommand).RunAsync(insemination);
-            var modification = Shown<ZoInseminationModificationViewModel>();
-            modification.InseminationDate = DateTime.Today.AddDays(-1);
-            await ((AsyncCommand)modification.UpdateZoInseminationCommand).RunAsync(null);
-
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleZoInseminationRegistry}: {IxnoVan.Localizations.Localized.msgZoInseminationUpdateSuccessful}" }, _app.Alerts);
-            Assert.Equal(DateTime.Today.AddDays(-1), Assert.Single(list.EntityListItemViewModelList).Entity.InseminationDate.Date);
-        });
-
-        [Fact]
-        public void InseminatorIsOrderedByVoiceMessageWithTheBullArticleSearched() => _app.Run(async () =>
-        {
-            await _app.Start.AppContainer.Resolve<IxnoVan.Domain.Interfaces.IMobileContactManager>().SaveMobileContactAsync("079 555 00 00");
-            var calendar = _app.ViewModel<EstrusInfoCalendarViewModel>("Page-EstrusInfoCalendar");
-            await calendar.InitializeAsync(new AnimalData { EarTagNumber = SignedInIxnoVan.Cow, Name = "Fiona" });
-            await ((AsyncCommand)calendar.OrderAlderoInseminatorCommand).RunAsync(null);
-            var ordering = Shown<SytanexInseminatorOrderingViewModel>();
-            ordering.InseminatorServiceRegion = ordering.InseminatorServiceRegionValues.First(region => region.Region == "Emmental");
-            var search = _app.ViewModel<SearchBullArticleViewModel>("Page-SearchBullArticle");
-            await search.InitializeAsync(new SearchBullArticleNavParam(0));
-            await search.SetSelectedBullArticleAsync("{\"bullEartagNumber\":\"CH 120.0009.0001.2\",\"bullName\":\"Vigor\",\"bullRaceCode\":\"BV\",\"articleName\":\"Vigor konv.\",\"articleId\":\"4711\"}");
-            Assert.Equal("4711", ordering.BullArticleId);
-            await ((AsyncCommand)ordering.RecordMessageCommand).RunAsync(null);
-            await Task.Delay(300);
-            await ((AsyncCommand)ordering.StopRecordPlayMessageCommand).RunAsync(null);
-            _app.Alerts.Clear();
-            await ((AsyncCommand)ordering.OrderAlderoInseminatorCommand).RunAsync(null);
-
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleSytanexInseminatorOrdering}: {IxnoVan.Localizations.Localized.msgInseminationOrderingSuccessful}" }, _app.Alerts);
-        });
-
-        [Fact]
-        public void MatingIsRegisteredFromTheInfoCalendarAndModifiedFromTheList() => _app.Run(async () =>
-        {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0002.4", Name = "Fiona" };
-            var calendar = _app.ViewModel<EstrusInfoCalendarViewModel>("Page-EstrusInfoCalendar");
-            await calendar.InitializeAsync(cow);
-            await ((AsyncCommand)calendar.RegisterZoMatingCommand).RunAsync(null);
-            var mating = Shown<ZoMatingRegistrationViewModel>();
-            var selectBull = ((AsyncCommand)mating.SelectBullCommand).RunAsync(null);
-            _app.Tap("Vigor");
-            await selectBull;
-            await ((AsyncCommand)mating.RegisterZoMatingCommand).RunAsync(null);
-
-            var list = _app.ViewModel<InseminationListViewModel>("Page-InseminationList");
-            await list.InitializeAsync(new InseminationListNavParam(cow, false));
-            var registered = Assert.Single(list.EntityListItemViewModelList);
-            Assert.Equal("Vigor", registered.BullName);
-            await ((AsyncCommand<InseminationListItemViewModel>)list.ModifyInseminationCommand).RunAsync(registered);
-            var modification = Shown<ZoMatingModificationViewModel>();
-            modification.InseminationDate = DateTime.Today.AddDays(-2);
-            await ((AsyncCommand)modification.RegisterZoMatingCommand).RunAsync(null);
-
-            Assert.Empty(_app.Alerts);
-            Assert.Equal(DateTime.Today.AddDays(-2), Assert.Single(list.EntityListItemViewModelList).Entity.InseminationDate.Date);
-        });
-
-        [Fact]
-        public void OtherMedicineFromTheCompendiumIsInTheMedicationList() => _app.Run(async () =>
-        {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0001.0004.8" };
-            var medications = await DiagnosisToMedicationListAsync(cow);
-            await ((AsyncCommand)medications.SelectOtherMedicineCommand).RunAsync(null);
-            var other = Shown<OtherMedicineViewModel>();
-            await ((AsyncCommand)other.SearchMedicineCommand).RunAsync(null);
-            var search = Shown<SearchMedicineListViewModel>();
-            await search.FilterSearchAsync("calcium");
-            await search.SelectMedicineAsync(Assert.Single(search.FilteredMedications));
-            other.MedQty = "250";
-            other.IntervalOfAdministration = "24";
-            other.MedicineSource = "Tierarzt";
-            _app.Alerts.Clear();
-            Assert.True(other.SaveMedicineCommand.CanExecute(null));
-            await ((AsyncCommand)other.SaveMedicineCommand).RunAsync(null);
-
-            Assert.Empty(_app.Alerts);
-            Assert.Contains(medications.EntityListItemViewModelList, medication => medication.MedicineName == "Calcium forte");
-        });
-
-        [Fact]
-        public void MatingOfAForeignAnimalIsRegistered() => _app.Run(async () =>
-        {
-            var cow = new AnimalData { EarTagNumber = "CH 120.0002.0001.3", Name = "Rosi" };
-            var calendar = _app.ViewModel<EstrusInfoCalendarForeignAnimalViewModel>("Page-EstrusInfoCalendarForeignAnimal");
-            await calendar.InitializeAsync(new EstrusCalendarNavParam(cow, true));
-            await ((AsyncCommand)calendar.RegisterZoMatingCommand).RunAsync(null);
-            var mating = Shown<ForeignAnimalMatingRegistrationViewModel>();
-            var selectBull = ((AsyncCommand)mating.SelectBullCommand).RunAsync(null);
-            _app.Tap("Vigor");
-            await selectBull;
-            await ((AsyncCommand)mating.RegisterZoMatingCommand).RunAsync(null);
-
-            Assert.Equal(new[] { $"{IxnoVan.Localizations.Localized.titleForeignAnimalMatingRegistration}: {IxnoVan.Localizations.Localized.msgForeignAnimalMatingRegistrationSuccessful}" }, _app.Alerts);
-            var list = _app.ViewModel<InseminationListViewModel>("Page-InseminationList");
-            await list.InitializeAsync(new InseminationListNavParam(cow, true));
-            Assert.Equal("Vigor", Assert.Single(list.EntityListItemViewModelList).BullName);
-        });
+            var cache = _app.Start.AppContainer.Resolve<Xamarin.Essentials.Interfaces.IFileSystem>().CacheDirectory;
+            ScreenRows.WhenIdle(_app.Screen, () => Directory.GetFiles(cache, "LabReport*").Any(), () => "No lab report in " + cache);
+            Assert.StartsWith("%PDF", File.ReadAllText(Directory.GetFiles(cache, "LabReport*").Single()));
+        }
     }
 }

@@ -1,0 +1,141 @@
+using System;
+using System.Linq;
+using IxnoVan.Tests.IxnoVanApp.Fertility;
+using IxnoVan.Tests.IxnoVanApp.Health;
+using Xunit;
+
+namespace IxnoVan.Tests.IxnoVanApp.Breeding
+{
+    /// <summary>IxnoVan's breeding jobs on the screen, from the animal's estrus calendar, against stubs/Servers.</summary>
+    [Collection("Xamarin.Forms")]
+    public class BreedingTests : IClassFixture<SignedInIxnoVan>
+    {
+        private readonly SignedInIxnoVan _app;
+
+        public BreedingTests(SignedInIxnoVan app)
+        {
+            _app = app;
+            HealthTests.Home(_app);
+        }
+
+        /// <summary>The animal's estrus calendar from the animal list, then the button tapped there.</summary>
+        private void Calendar(string animal, string button)
+        {
+            _app.Tap("[tab] Animal list");
+            _app.Tap(animal);
+            _app.Tap("[button] Estrus calendar head");
+            _app.Tap("[button] " + button);
+        }
+
+        /// <summary>
+        /// The registration, shown on the calendar on its date two days ago, modified to three days ago from the edit
+        /// icon of its row in the estrus history: the history shows it once, with the new date, still as the first.
+        /// </summary>
+        private void ModifiedKeepsItsRowAndNumber(string dateLabel, params string[] taps)
+        {
+            _app.Row($"{DateTime.Today.AddDays(-2):dd.MM.yyyy}", "Latest insemination date");
+            _app.On("back", 0);
+            _app.Tap("[button] Estrus history");
+            // The edit icon: the tappable element after the bull's in the row's item.
+            _app.On("tap", _app.Row("[tap]", "Insemination number:") + 1);
+            _app.On("pick", _app.Row("[date]", dateLabel), $"{DateTime.Today.AddDays(-3):yyyy-MM-dd}");
+            foreach (var text in taps)
+                _app.Tap(text);
+            _app.Row($"{DateTime.Today.AddDays(-3):dd.MM.yyyy}", "Insemination number:");
+
+            var inseminations = _app.Shown().Split('\n').Where(row => row.Contains("Insemination number:"));
+            Assert.Contains("Insemination number: | 1 |", Assert.Single(inseminations));
+        }
+
+        [Fact]
+        public void InseminatorIsOrderedByVoiceMessageWithTheBullChosenInTheCatalogue()
+        {
+            _app.On("menu", 0);
+            _app.Tap("[menu] User profile");
+            _app.On("type", _app.Row("[entry]"), "0795550000");
+            _app.Tap("[button] Save");
+            Calendar("Lotti", "Order aldero inseminator");
+            _app.On("tap", _app.Row("[image]", "Bull type"));
+            _app.Tap("[button] Bull selection type 02");
+            _app.Tap("[link] Vigor");
+            _app.Shown("Vigor (BV)");
+            _app.On("tap", _app.Row("[image]", "Insemination service region selection"));
+            _app.Tap("Emmental");
+            var record = _app.Row("[button]", "Recording message");
+            _app.On("tap", record);
+            _app.On("tap", record + 2);
+            _app.Tap("[button] Order aldero inseminator");
+
+            _app.Shown("Insemination ordering successful");
+            _app.Tap("[button] Ok");
+        }
+
+        [Fact]
+        public void TypedBullIsRegisteredAndItsBullTypeRemembered()
+        {
+            Calendar("Lotti", "Register insemination");
+            // The picker unticks the type already chosen, which may be the remembered manual entry.
+            foreach (var bullType in new[] { "From the bull list", "Manual entry" })
+            {
+                _app.On("tap", _app.Row("Bull type *") + 1);
+                _app.Tap("[item] " + bullType);
+            }
+            _app.On("type", _app.Row("[entry] : CH") + 1, "120.0009.0002.9");
+            _app.Tap("[button] Submit zo insemination");
+            _app.Tap("[button] Register insemination");
+
+            Assert.Equal(_app.Row("Bull type *") + 1, _app.Row("Manual entry", "Bull type *"));
+            Assert.Equal(_app.Row("Bull identity *") + 1, _app.Row("[entry] : CH", "Bull identity *"));
+        }
+
+        [Fact]
+        public void InseminationFromTheBullListOnADatePickedKeepsItsRowAndNumberWhenModified()
+        {
+            Calendar("Bella", "Register insemination");
+            foreach (var bullType in new[] { "Manual entry", "From the bull list" })
+            {
+                _app.On("tap", _app.Row("Bull type *") + 1);
+                _app.Tap("[item] " + bullType);
+            }
+            _app.On("pick", _app.Row("[date]", "Zo insemination date"), $"{DateTime.Today.AddDays(-2):yyyy-MM-dd}");
+            _app.On("tap", _app.Row("[imagebutton]", "Bull identity"));
+            _app.Tap("[item] CH 120.0009.0002.9 Huray");
+            _app.Tap("[button] Submit zo insemination");
+
+            ModifiedKeepsItsRowAndNumber("Zo insemination date", "[button] Submit zo insemination", "[button] Ok");
+        }
+
+        [Fact]
+        public void MatingOnADatePickedIsRegisteredAndModified()
+        {
+            Calendar("Fiona", "Register zo mating");
+            _app.On("pick", _app.Row("[date]", "Zo mating date"), $"{DateTime.Today.AddDays(-2):yyyy-MM-dd}");
+            _app.On("tap", _app.Row("[image]", "Bull identity"));
+            _app.Tap("[button] CH 120.0009.0001.2");
+            _app.Tap("[button] Submit zo mating registration");
+
+            ModifiedKeepsItsRowAndNumber("Zo mating date", "[button] Submit zo mating registration");
+        }
+
+        [Fact]
+        public void MatingOfAForeignAnimalIsRegistered()
+        {
+            _app.Tap("[tab] Ear tag search");
+            _app.On("type", _app.Row("[entry] : CH") + 1, "120.0002.0001.3");
+            _app.Tap("[button] Animal detail");
+            _app.Tap("[button] Estrus calendar head");
+            _app.Tap("[button] Register zo mating");
+            _app.On("pick", _app.Row("[date]", "Zo mating date"), $"{DateTime.Today.AddDays(-1):yyyy-MM-dd}");
+            _app.On("tap", _app.Row("[image]", "Bull identity"));
+            _app.Tap("Vigor");
+            _app.Tap("[button] Submit zo mating registration");
+            _app.Shown("Foreign animal mating registration successful");
+            _app.Tap("[button] Ok");
+            _app.Row("Register zo mating");
+            _app.On("back", 0);
+            _app.Tap("[button] Estrus history");
+
+            _app.Shown("=== Insemination list", "| Vigor |", $"| {DateTime.Today.AddDays(-1):dd.MM.yy} |");
+        }
+    }
+}
