@@ -28,6 +28,20 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
         }
 
         /// <summary>
+        /// The animal's insemination registry with the bull type picked: the other type first, as the picker unticks
+        /// the type already chosen, which may be the one remembered from the last registration.
+        /// </summary>
+        private void InseminationRegistry(string animal, string bullType)
+        {
+            Calendar(animal, "Register insemination");
+            foreach (var type in new[] { "From the bull list", "Manual entry" }.OrderBy(type => type == bullType))
+            {
+                _app.On("tap", _app.Row("Bull type *") + 1);
+                _app.Tap("[item] " + type);
+            }
+        }
+
+        /// <summary>
         /// The registration, shown on the calendar on its date two days ago, modified to three days ago from the edit
         /// icon of its row in the estrus history: the history shows it once, with the new date, still as the first.
         /// </summary>
@@ -73,13 +87,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
         [Fact]
         public void TypedBullIsRegisteredAndItsBullTypeRemembered()
         {
-            Calendar("Lotti", "Register insemination");
-            // The picker unticks the type already chosen, which may be the remembered manual entry.
-            foreach (var bullType in new[] { "From the bull list", "Manual entry" })
-            {
-                _app.On("tap", _app.Row("Bull type *") + 1);
-                _app.Tap("[item] " + bullType);
-            }
+            InseminationRegistry("Lotti", "Manual entry");
             _app.On("type", _app.Row("[entry] : CH") + 1, "120.0009.0002.9");
             _app.Tap("[button] Submit zo insemination");
             _app.Tap("[button] Register insemination");
@@ -91,12 +99,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
         [Fact]
         public void InseminationFromTheBullListOnADatePickedKeepsItsRowAndNumberWhenModified()
         {
-            Calendar("Bella", "Register insemination");
-            foreach (var bullType in new[] { "Manual entry", "From the bull list" })
-            {
-                _app.On("tap", _app.Row("Bull type *") + 1);
-                _app.Tap("[item] " + bullType);
-            }
+            InseminationRegistry("Bella", "From the bull list");
             _app.On("pick", _app.Row("[date]", "Zo insemination date"), $"{DateTime.Today.AddDays(-2):yyyy-MM-dd}");
             _app.On("tap", _app.Row("[imagebutton]", "Bull identity"));
             _app.Tap("[item] CH 120.0009.0002.9 Huray");
