@@ -64,10 +64,14 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
         [Fact]
         public void InseminatorIsOrderedByVoiceMessageWithTheBullChosenInTheCatalogue()
         {
+            _app.Tap("[tab] Animal list");
             _app.On("menu", 0);
             _app.Tap("[menu] User profile");
-            _app.On("type", _app.Row("[entry]"), "0795550000");
+            // Typed once the profile has loaded (its holding's street shows), else the loaded profile replaces it.
+            _app.On("type", _app.Row("[entry]", "Dorfstrasse 1"), "0795550000");
             _app.Tap("[button] Save");
+            // Saved, the profile closes.
+            _app.Row("[entry] Search:");
             Calendar("Lotti", "Order aldero inseminator");
             _app.On("tap", _app.Row("[image]", "Bull type"));
             _app.Tap("[button] Bull selection type 02");
