@@ -25,15 +25,6 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
             _app.Alerts.Clear();
         }
 
-        /// <summary>The tab's first page, as a tap on the tab that is shown brings it back on the phone, then the rows tapped.</summary>
-        protected void Open(string tab, params string[] taps)
-        {
-            _app.Tap("[tab] " + tab);
-            _app.Run(() => Shell.Current.Navigation.PopToRootAsync(false));
-            foreach (var text in taps)
-                _app.Tap(text);
-        }
-
         /// <summary>The field under each caption tapped (it shows no text until something is picked), then its item.</summary>
         protected void Pick(params (string Caption, string Item)[] fields)
         {
@@ -66,7 +57,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         /// <summary>A birth of the calf with one of the holding's ear tags, its father given on the screen, sent: the calf's father, as the server has it.</summary>
         protected string FatherOfTheCalfBorn(string calf, Action father)
         {
-            Open("Notifications", "[button] Notification type 40");
+            _app.Open("Notifications", "[button] Notification type 40");
             Pick(("Ear tag number barcode", "[item] " + calf), ("Ear tag number mother", "Fiona"), ("Race", "[item] Braunvieh"),
                 ("Race color", "[item] Braunvieh braun"), ("Gender", "[item] Female"));
             father();
@@ -92,7 +83,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void DeathBirthWithTheNaturalSirePickedByItsNameIsSent()
         {
-            Open("Notifications", "[button] Death birth notification");
+            _app.Open("Notifications", "[button] Death birth notification");
             Pick(("Time of death", "[item] Time of death text 01"), ("Register birth race", "[item] Braunvieh"), ("Register birth race color", "[item] Braunvieh braun"),
                 ("Sex", "[item] Male"), ("Ear tag number mother", "Fiona"), ("Father", "[item] Father method natural sire"), ("Ear tag number father", "Vigor"));
             // The father's field shows his ear tag number and name.
@@ -106,7 +97,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void DeceasedIsNotified()
         {
-            Open("Notifications", "[button] Deceased notification");
+            _app.Open("Notifications", "[button] Deceased notification");
             Pick(("Ear tag number barcode", "Lotti"));
             _app.Tap("[button] Send notification");
 
@@ -116,7 +107,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void YardSlaughterPickerClosesWithThePickAndTheSlaughterIsSent()
         {
-            Open("Notifications", "[button] Yard slaughter notification");
+            _app.Open("Notifications", "[button] Yard slaughter notification");
             Pick(("Select slaughter ear tag number", "Max"));
             _app.Tap("[button] Submit yard slaughter notification");
 
@@ -126,7 +117,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void EarTagLossOfTheLeftEarOfOneAnimalAndTheRightOfAnotherIsSent()
         {
-            Open("Notifications", "[button] Notification type 20");
+            _app.Open("Notifications", "[button] Notification type 20");
             _app.Tap("CH 120.0001.0001.7-LeftEarSwitchControl: off");
             _app.Tap("CH 120.0001.0002.4-RightEarSwitchControl: off");
             _app.Tap("[button] OK");
@@ -137,7 +128,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void ArrivalIsNotified()
         {
-            Open("Notifications", "[button] Cattle arrival notification");
+            _app.Open("Notifications", "[button] Cattle arrival notification");
             Type("Ear tag number barcode", 2, "120.0002.0003.7");
             Type("Origin animal husbandry barcode", 1, "123456.5");
             Pick(("Register birth breeding organisation", "Braunvieh Schweiz"));
@@ -149,7 +140,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void TwoAnimalsThatLeftTheValidHoldingAWeekAgoArriveInABatch()
         {
-            Open("Notifications", "[button] Cattle batch arrival notification");
+            _app.Open("Notifications", "[button] Cattle batch arrival notification");
             _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
             Type("Cattle batch arrival origin husbandry", 1, "123456.5");
             _app.Tap("[button] Cattle batch arrival show cattle list");
@@ -169,7 +160,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void SwineArrivalIsNotifiedAndRegisteredWithTheLabelService()
         {
-            Open("Notifications", "[button] Swine arrival notification");
+            _app.Open("Notifications", "[button] Swine arrival notification");
             Type("Swine quantity", 1, "12");
             Type("Origin husbandry", 1, "123456.5");
             Pick(("Swine category", "[item]"));
@@ -182,7 +173,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void EarTagsAreOrdered()
         {
-            Open("Notifications", "[button] Order new cattle ear tags");
+            _app.Open("Notifications", "[button] Order new cattle ear tags");
             Pick(("Ear tag type", "[item]"));
             Type("Ear tag amount", 1, "5");
             _app.Tap("[button] Save");
@@ -193,11 +184,11 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void LabelEarTagsAreOrderedOnceTheUserProfileIsSaved()
         {
-            Open("Notifications");
+            _app.Open("Notifications");
             _app.Screen.Execute("menu");
             _app.Tap("[menu] User profile");
             _app.Tap("[button] Save");
-            Open("Notifications", "[button] New label ear tag order");
+            _app.Open("Notifications", "[button] New label ear tag order");
             Pick(("Ear tag type", "[item]"));
             Type("Ear tag amount", 1, "4");
             _app.Tap("[button] Order");
@@ -208,7 +199,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void EarTagQueryShowsTheStatusAndAForeignAnimalsOverviewAndHistory()
         {
-            Open("Ear tag search");
+            _app.Open("Ear tag search");
             Type("[entry] : CH", 1, "120.0001.0002.4");
             _app.Tap("[button] Cattle status request");
             _app.Shown("=== Animal status head", "Fiona");
@@ -232,7 +223,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void LeavingAsksTheDepartureReasonOnlyForSlaughterAndOffersTheDocumentsOfItsDate()
         {
-            Open("Notifications", "[button] Notification type 30");
+            _app.Open("Notifications", "[button] Notification type 30");
             _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-3):yyyy-MM-dd}");
             _app.Tap("[button] Show animal list");
             _app.Tap("Lotti");
@@ -259,7 +250,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void TransponderIsCreatedFromTheAnimalDetail()
         {
-            Open("Animal list", "Fiona", "[button] Animal detail head", "Transponder");
+            _app.Open("Animal list", "Fiona", "[button] Animal detail head", "Transponder");
             Type("Prompt transponder code", 1, "12345");
             _app.Tap("[button] Save");
             PopupCloses();
