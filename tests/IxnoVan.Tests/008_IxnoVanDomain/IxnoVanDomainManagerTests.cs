@@ -151,7 +151,7 @@ namespace IxnoVan.Tests.IxnoVanDomain
                 EarTagNumberMother = "CH 120.0001.0002.4", EarTagNumberFather = "CH 120.0009.0001.2"
             }, new CattleBreedingAttributesWriteRequest
             {
-                EarTagNumber = "CH 120.0010.0102.1", BreedingOrganization = 20, IsBreedingOrganizationSet = true, ValmelinNumber = ServersFixture.Holding
+                EarTagNumber = "CH 120.0010.0102.1", BreedingOrganization = 39, IsBreedingOrganizationSet = true, ValmelinNumber = ServersFixture.Holding
             });
 
             var livestock = await _container.Resolve<IAnimalTracing>().GetCattleLivestockAsync(

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
+using VALMELIN.AnimalTracing;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
 using VALMELIN.Utilities;
@@ -82,13 +83,15 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Shown("[tab] " + Localized.titleScan, "[tab] " + Localized.titleAnimalList, "[tab] " + Localized.titleNotifications, "[tab] " + Localized.titleMore);
         }
 
-        /// <summary>The list's animal opens its detail, whose header opens its history, whose stay opens the stay.</summary>
+        /// <summary>The list's animal opens its detail (with its breeding organisation), whose header opens its history, whose stay opens the stay.</summary>
         [Fact]
         public void AnimalListOpensTheDetailItsHistoryAndAStay()
         {
             _app.Tap("[tab] " + Localized.titleAnimalList);
             _app.Tap("Fiona");
             _app.Shown(Localized.titleAnimalDetailHead, "Vigor", "Braunvieh braun");
+            Assert.Equal(_app.Row(Localized.lblBreedingOrganisation) + 1,
+                _app.Row(LocalizationUtil.GetBreedOrganisation(CattleBreedingOrganisation.BraunviehSchweiz), Localized.lblBreedingOrganisation));
             _app.Tap(Localized.lblOverallStatus, 2);
             _app.Tap("[item] 02.05.2019");
 
