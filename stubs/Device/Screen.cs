@@ -2,7 +2,8 @@
 // with the popups (Rg.Plugins.Popup) above it, and reads commands from a line reader: tap N,
 // type N text, pick N item, menu, back, offline, online (the network, Xamarin.Essentials'
 // Connectivity), quit. Alerts, prompts, action sheets and dialogs of the user-dialog stand-in are
-// shown and answered here.
+// shown and answered here. A list that the user can pull down to refresh has a [refresh] row; a web
+// view's page, once loaded, raises Navigated and answers the few scripts the apps send (WalkWeb).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -11,6 +12,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Threading;
@@ -18,6 +20,7 @@ using System.Threading.Tasks;
 using System.Windows.Input;
 using Rg.Plugins.Popup.Pages;
 using Rg.Plugins.Popup.Services;
+using Taldara.Components.XamarinForms.Extensions;
 using Xamarin.Essentials;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -43,11 +46,19 @@ namespace Device
             public TaskCompletionSource<(int, string)> Answer = new TaskCompletionSource<(int, string)>();
         }
 
+        class WebPage
+        {
+            public (WebViewSource, string, string) Loaded;
+            public string Html;
+        }
+
         readonly Application _App;
         readonly TextWriter _Out;
         readonly Queue<Dialog> _Dialogs = new Queue<Dialog>();
         // The pages that web views load from an address, by address (null while loading).
         readonly Dictionary<string, string> _Loaded = new Dictionary<string, string>();
+        // The page that each web view shows, as the scripts run on it have changed it.
+        readonly ConditionalWeakTable<WebView, WebPage> _Pages = new ConditionalWeakTable<WebView, WebPage>();
         List<Row> _Rows = new List<Row>();
         string _Shown;
         Page _ShownPage;
@@ -227,7 +238,7 @@ namespace Device
                 case Label label:
                     var text = label.FormattedText?.ToString() ?? label.Text;
                     if (!string.IsNullOrWhiteSpace(text))
-                        Add(sb, text, TapOf(label));
+                        Add(sb, text + ColorOf(label), TapOf(label));
                     return;
                 case Button button:
                     Add(sb, "[button] " + button.Text, () => { if (button.IsEnabled) button.SendClicked(); });
@@ -271,6 +282,10 @@ namespace Device
                 case Image image when TapOf(image) is Action tapImage:
                     Add(sb, "[image]", tapImage);
                     return;
+                // A pull on the view runs its command, unless the command can't execute now.
+                case RefreshView refresh when refresh.Command != null:
+                    Add(sb, "[refresh]", () => refresh.SetValueFromRenderer(RefreshView.IsRefreshingProperty, true));
+                    break;
                 case ListView list:
                     WalkItems(list, sb);
                     return;
@@ -298,12 +313,13 @@ namespace Device
         void WalkWeb(WebView web, StringBuilder sb)
         {
             var html = (web.Source as HtmlWebViewSource)?.Html;
-            if (web.Source is UrlWebViewSource { Url: { Length: > 0 } url })
+            var url = (web.Source as HtmlWebViewSource)?.BaseUrl;
+            if (web.Source is UrlWebViewSource { Url: { Length: > 0 } address })
             {
-                Add(sb, "[web] " + url);
-                html = Load(url);
+                Add(sb, "[web] " + address);
+                html = Load(url = address);
             }
-            html = _Hidden.Replace(html ?? "", "");
+            html = _Hidden.Replace(Navigate(web, html, url) ?? "", "");
             var invoke = web.GetType().GetMethod("InvokeAction", new[] { typeof(string) });
             int at = 0;
             foreach (Match choice in _Choice.Matches(html))
@@ -314,6 +330,43 @@ namespace Device
                 at = choice.Index + choice.Length;
             }
             AddText(sb, html.Substring(at));
+        }
+
+        /// <summary>
+        /// The page that a web view shows, as its scripts have changed it. A page newly loaded gets the view's
+        /// script evaluator (WebViewExtensions), and the view's Navigated is raised, as the renderer does once
+        /// the page has loaded.
+        /// </summary>
+        string Navigate(WebView web, string html, string url)
+        {
+            if (html == null)
+                return null;
+            if (_Pages.TryGetValue(web, out var page) && page.Loaded == (web.Source, url, html))
+                return page.Html;
+            _Pages.AddOrUpdate(web, page = new WebPage { Loaded = (web.Source, url, html), Html = html });
+            web.SetJavascriptEvaluator(script => Task.FromResult(Evaluate(page, script)));
+            var navigated = new WebNavigatedEventArgs(WebNavigationEvent.NewPage, web.Source, url, WebNavigationResult.Success);
+            DeviceHost.Post(() => ((IWebViewController)web).SendNavigated(navigated));
+            return html;
+        }
+
+        static readonly Regex _Title = new Regex(@"<title[^>]*>(.*?)</title>", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+        static readonly Regex _SetInnerHtml = new Regex(@"^\s*document\.getElementById\((['""])(.*?)\1\)\.innerHTML\s*=\s*(['""])(.*)\3\s*;?\s*$", RegexOptions.Singleline);
+
+        /// <summary>
+        /// The scripts that the apps send to a page: document.title (the text of its title) and an element's
+        /// innerHTML set by its id (its text on the page). Nothing more of JavaScript: any other script gives null.
+        /// </summary>
+        static string Evaluate(WebPage page, string script)
+        {
+            if (script.Trim() == "document.title")
+                return TextOf(_Title.Match(page.Html).Groups[1].Value);
+            var set = _SetInnerHtml.Match(script);
+            if (!set.Success)
+                return null;
+            var element = new Regex(@"(<(\w+)[^>]*\bid=[""']" + Regex.Escape(set.Groups[2].Value) + @"[""'][^>]*>).*?(</\2>)", RegexOptions.Singleline | RegexOptions.IgnoreCase);
+            page.Html = element.Replace(page.Html, m => m.Groups[1].Value + set.Groups[4].Value + m.Groups[3].Value, 1);
+            return set.Groups[4].Value;
         }
 
         void AddText(StringBuilder sb, string html)
@@ -346,6 +399,9 @@ namespace Device
 
         void WalkItems(ListView list, StringBuilder sb)
         {
+            // A pull on the list runs its refresh command, unless the command can't execute now.
+            if (list.IsPullToRefreshEnabled && list.RefreshCommand != null)
+                Add(sb, "[refresh]", () => ((IListViewController)list).SendRefreshing());
             int index = 0;
             foreach (var item in Flatten(list.ItemsSource, list.IsGroupingEnabled))
             {
@@ -431,6 +487,18 @@ namespace Device
             }
             Collect(content as Element);
             return texts.Count > 0 ? string.Join(" | ", texts) : item?.ToString();
+        }
+
+        /// <summary>
+        /// The colour of an icon label that is a dot (the icon font's circle glyph), by its name (e.g. Red), else as
+        /// hex, after the dot: the apps show a result so (e.g. the inbreeding degree).
+        /// </summary>
+        static string ColorOf(Label label)
+        {
+            if (label.Text != "\uf111" || label.TextColor == Color.Default)
+                return "";
+            var named = typeof(Color).GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(field => field.FieldType == typeof(Color) && (Color)field.GetValue(null) == label.TextColor);
+            return " " + (named?.Name ?? label.TextColor.ToHex());
         }
 
         /// <summary>The tap of the nearest element, from the element up, that has a tap gesture recognizer.</summary>
