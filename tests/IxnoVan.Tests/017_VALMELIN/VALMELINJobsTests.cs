@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Autofac;
+using Taldara.Components.ApplicationDeployment;
 using VALMELIN.Domain.Managers;
 using VALMELIN.Localizations;
 using VALMELIN.Utilities;
@@ -153,6 +154,7 @@ namespace IxnoVan.Tests.VALMELIN
             Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, Localized.msgNotificationResultSuccessMessage);
         }
 
+        /// <summary>The animal list, reloaded from the server only by a pull, then lists the two that arrived.</summary>
         [Fact]
         public void CattleBatchArrivalFromAnotherHoldingIsSent()
         {
@@ -165,6 +167,10 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Tap("[button] " + Localized.btnOK);
 
             Send(Localized.btnSubmitCattleBatchArrivalNotification, Localized.titleCattleBatchArrivalNotification, "OK");
+            _app.Tap("[tab] " + Localized.titleAnimalList);
+            _app.Tap("[refresh]");
+
+            _app.Shown("Rosi", "Heidi");
         }
 
         /// <summary>The animal that left today is then offered for a batch arrival from this holding.</summary>
@@ -200,15 +206,20 @@ namespace IxnoVan.Tests.VALMELIN
             Send(Localized.btnSubmitYardSlaughterNotification, Localized.titleYardSlaughterNotification, Localized.msgNotificationResultSuccessMessage);
         }
 
-        /// <summary>The More tab's Help, Terms and About show the app's own pages (Assets/de/) and their text.</summary>
+        /// <summary>
+        /// The More tab's Help, Terms and About show the app's own pages (Assets/de/), titled with their document's title,
+        /// and their text; About writes the app's name and version into its page.
+        /// </summary>
         [Fact]
         public void HelpTermsAndAboutShowTheirPages()
         {
+            var details = _app.Start.AppContainer.Resolve<IApplicationDetails>();
+            var version = $"{details.GetApplicationName()} {details.GetVersionNumber()} ({details.GetBuildNumber()})";
             _app.Tap("[tab] " + Localized.titleMore);
-            foreach (var (button, page, text) in new[] { (Localized.titleHelp, "Help", "Hilfe"), (Localized.titleTerms, "Terms", "Nutzungsbedingungen"), (Localized.titleAbout, "Info", "Info") })
+            foreach (var (button, page, title, text) in new[] { (Localized.titleHelp, "Help", "Hilfe", "Hilfe"), (Localized.titleTerms, "Terms", "Nutzungsbedingungen", "Nutzungsbedingungen"), (Localized.titleAbout, "Info", "Info", version) })
             {
                 _app.Tap("[button] " + button);
-                _app.Shown($"/de/{page}.html", text);
+                _app.Shown($"/de/{page}.html", "=== " + title + "\n", text);
                 _app.Screen.Execute("back");
             }
         }

@@ -172,12 +172,9 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             _app.Open("Animal list", "] ♀ Fiona", "[button] Inbreeding degree");
             _app.On("type", _app.Row("[entry]", "Bull identity") + 1, "120.0009.0001.2");
             _app.Tap("[button] Request inbreeding info");
-            _app.Shown("Hereditary defect");
 
-            // The colours of the two dots after their captions.
-            static IEnumerable<Element> All(Element e) => ((IElementController)e).LogicalChildren.SelectMany(All).Prepend(e);
-            var dots = All(_app.Top).OfType<Label>().Where(label => label.Text == "\uf111" && label.Parent is Grid { IsVisible: true }).Select(label => label.TextColor);
-            Assert.Equal(new[] { Color.Red, Color.Green }, dots.Take(2));
+            // The colour of each dot, after its caption.
+            Assert.Matches(@"\. Inbreeding degree\n\d+\. \uf111 Red\n\d+\. Hereditary defect\n\d+\. \uf111 Green\n", _app.Shown("Hereditary defect"));
             Assert.Empty(_app.Alerts);
         }
 
