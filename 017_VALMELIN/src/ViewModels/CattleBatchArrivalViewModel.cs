@@ -19,7 +19,7 @@ namespace VALMELIN.ViewModels
     /// Reports the arrival of cattle from one origin holding: the animals that left it on the
     /// arrival date are offered for selection, and the chosen ones are sent in one batch.
     /// </summary>
-    public class CattleBatchArrivalViewModel : ViewModelBase, ICattleBatchArrivalViewModel, IDisposable
+    public class CattleBatchArrivalViewModel : ViewModelBase, ICattleBatchArrivalViewModel
     {
         private readonly INamedNavigation _navigator;
         private readonly IDialog _dialog;
@@ -47,6 +47,8 @@ namespace VALMELIN.ViewModels
 
             SelectCattleCommand = new VALMELINAsyncCommand(OnSelectCattleAsync, () => IsValidHusbandry, _dialog);
             _submitCommand = new VALMELINAsyncCommand(OnSubmitAsync, () => IsValidHusbandry && SelectedCattleList.Any(), _dialog);
+            // One view model a lifetime scope (its registration) serves every opening of the page, so it stays
+            // subscribed: the shell disposes a popped page's IDisposable view model.
             _messageHub.Subscribe<SubmitCattleBatchArrivalNotificationResultMessage>(OnSubmitResultAsync);
         }
 
@@ -146,11 +148,6 @@ namespace VALMELIN.ViewModels
                 SelectedCattleList.Clear();
                 await _navigator.GoBackAsync();
             }
-        }
-
-        public virtual void Dispose()
-        {
-            _messageHub.Unsubscribe<SubmitCattleBatchArrivalNotificationResultMessage>(this);
         }
     }
 }

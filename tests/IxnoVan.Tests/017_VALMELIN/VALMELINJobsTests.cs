@@ -157,23 +157,29 @@ namespace IxnoVan.Tests.VALMELIN
             Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, Localized.msgNotificationResultSuccessMessage);
         }
 
-        /// <summary>The animal list, reloaded from the server only by a pull, then lists the two that arrived.</summary>
+        /// <summary>
+        /// The animal list, reloaded from the server only by a pull, then lists the two that arrived; the page opened
+        /// again sends another batch.
+        /// </summary>
         [Fact]
         public void CattleBatchArrivalFromAnotherHoldingIsSent()
         {
-            Open(Localized.titleCattleBatchArrivalNotification);
-            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
-            _app.On("type", _app.Row(Localized.lblCattleBatchArrivalOriginHusbandry) + 1, "123456.5");
-            _app.Tap("[button] " + Localized.lblCattleBatchArrivalShowCattleList);
-            _app.Tap("Rosi");
-            _app.Tap("Heidi");
-            _app.Tap("[button] " + Localized.btnOK);
+            foreach (var cows in new[] { new[] { "Rosi", "Heidi" }, new[] { "Susi" } })
+            {
+                Open(Localized.titleCattleBatchArrivalNotification);
+                _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+                _app.On("type", _app.Row(Localized.lblCattleBatchArrivalOriginHusbandry) + 1, "123456.5");
+                _app.Tap("[button] " + Localized.lblCattleBatchArrivalShowCattleList);
+                foreach (var cow in cows)
+                    _app.Tap(cow);
+                _app.Tap("[button] " + Localized.btnOK);
 
-            Send(Localized.btnSubmitCattleBatchArrivalNotification, Localized.titleCattleBatchArrivalNotification, "OK");
+                Send(Localized.btnSubmitCattleBatchArrivalNotification, Localized.titleCattleBatchArrivalNotification, "OK");
+            }
             _app.Tap("[tab] " + Localized.titleAnimalList);
             _app.Tap("[refresh]");
 
-            _app.Shown("Rosi", "Heidi");
+            _app.Shown("Rosi", "Heidi", "Susi");
         }
 
         /// <summary>The animal that left today is then offered for a batch arrival from this holding.</summary>
