@@ -290,6 +290,7 @@ namespace IxnoVan.Utilities
             switch (sexingMethod)
             {
                 case (SexingMethod)0:
+                case SexingMethod.UnknownSexingMethod:
                     return Localized.SexingMethod0;
                 case SexingMethod.Sexcel:
                     return Localized.SexingMethod1;
