@@ -881,7 +881,8 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// This handler only opens and closes a wait dialog; it updates no state.
+        /// The ordered bulls (this view model is the ISelectedBullArticle) are cached under a wait
+        /// dialog, for the last bull articles of "Bull selection type 01".
         /// </summary>
         protected virtual async Task OnInseminationOrderingSuccessfulAsync(InseminatorOrderingSuccessful arg)
         {
@@ -891,6 +892,7 @@ namespace IxnoVan.ViewModels
             {
                 _dialog.HideWaitDialog();
                 _dialog.ShowWaitDialog(Localized.waitMsgCachingSelectedBullArticle);
+                await _manager.CacheSelectedBullArticleAsync(this);
 
                 _dialog.HideWaitDialog();
             }
