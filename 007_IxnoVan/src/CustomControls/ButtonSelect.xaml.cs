@@ -14,10 +14,11 @@ namespace IxnoVan.CustomControls
         /// <summary>
         /// The XAML binds its Label, Image and tap gesture to these properties by name through
         /// x:Reference, so renaming a property here silently breaks the matching binding path.
+        /// Text is written by its binding only: a value set back from code (a change callback, as the
+        /// others have, or a two-way Label) drops the page's one-way binding after the first text.
         /// </summary>
         public static readonly BindableProperty TextProperty =
-            BindableProperty.Create("Text", typeof(string), typeof(ButtonSelect), string.Empty,
-            propertyChanged: TextPropertyChanged);
+            BindableProperty.Create("Text", typeof(string), typeof(ButtonSelect), string.Empty);
         /// <summary>
         /// With the default null command, a tap does nothing.
         /// </summary>
@@ -45,14 +46,6 @@ namespace IxnoVan.CustomControls
 
         #region Properties Changed
 
-        /// <summary>
-        /// This writes back the value that was just stored. SetValue with an equal value raises no
-        /// further change, so this callback does not recurse.
-        /// </summary>
-        static void TextPropertyChanged(BindableObject bindable, object oldValue, object newValue)
-        {
-            ((ButtonSelect)bindable).Text = newValue as String;
-        }
         public String Text
         {
             get { return ((String)base.GetValue(TextProperty)); }
