@@ -61,9 +61,9 @@ namespace IxnoVan.ViewModels
             RequestParam.DestinationAnimalHusbandryStreet = step2.Street;
             RequestParam.DestinationAnimalHusbandryCity = step2.City;
             RequestParam.DestinationAnimalHusbandryZipcode = step2.ZipCode;
-            // A blank or non-numeric entry becomes null instead of failing; for example "12a"
-            // gives null.
-            RequestParam.DestinationVALMELINNumber = int.TryParse(step2.ValmelinNumber, out var valmelinNumber) ? valmelinNumber : default(int?);
+            // Only the digits count, as the husbandry control writes the number with its dot:
+            // "123456.5" gives 1234565. An entry without digits becomes null instead of failing.
+            RequestParam.DestinationVALMELINNumber = int.TryParse(new string(step2.ValmelinNumber?.Where(char.IsNumber).ToArray()), out var valmelinNumber) ? valmelinNumber : default(int?);
         }
 
         public virtual void Gather(IAccompanyingDocument3ViewModel step3)
