@@ -41,17 +41,23 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             }
         }
 
+        /// <summary>The field under the label shows the text.</summary>
+        private void Shows(string label, string text) => Assert.Equal(_app.Row(label) + 1, _app.Row(text, label));
+
         /// <summary>
         /// The registration, shown on the calendar on its date two days ago, modified to three days ago from the edit
-        /// icon of its row in the estrus history: the history shows it once, with the new date, still as the first.
+        /// icon of its row in the estrus history, which shows what the server kept (the fields under their labels):
+        /// the history shows it once, with the new date, still as the first.
         /// </summary>
-        private void ModifiedKeepsItsRowAndNumber(string dateLabel, params string[] taps)
+        private void ModifiedKeepsItsRowAndNumber(string dateLabel, (string Label, string Text)[] kept, params string[] taps)
         {
             _app.Row($"{DateTime.Today.AddDays(-2):dd.MM.yyyy}", "Latest insemination date");
             _app.On("back", 0);
             _app.Tap("[button] Estrus history");
             // The edit icon: the tappable element after the bull's in the row's item.
             _app.On("tap", _app.Row("[tap]", "Insemination number:") + 1);
+            foreach (var field in kept)
+                Shows(field.Label, field.Text);
             _app.On("pick", _app.Row("[date]", dateLabel), $"{DateTime.Today.AddDays(-3):yyyy-MM-dd}");
             foreach (var text in taps)
                 _app.Tap(text);
@@ -73,6 +79,9 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             // Saved, the profile closes.
             _app.Row("[entry] Search:");
             Calendar("Lotti", "Order aldero inseminator");
+            _app.On("tap", _app.Row("[image]", "Estrus category"));
+            _app.Tap("[item] Weak");
+            Shows("Estrus category", "Weak");
             _app.On("tap", _app.Row("[image]", "Bull type"));
             _app.Tap("[button] Bull selection type 02");
             _app.Tap("[link] Vigor");
@@ -86,6 +95,13 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
 
             _app.Shown("Insemination ordering successful");
             _app.Tap("[button] Ok");
+            // The ordered bull is then among the last ordered.
+            _app.Tap("[button] Order aldero inseminator");
+            _app.On("tap", _app.Row("[image]", "Bull type"));
+            _app.Tap("[button] Bull selection type 01");
+            _app.Tap("[item] Vigor, Vigor (BV)");
+            Shows("Bull type", "Bull selection type 01");
+            _app.Row("Vigor (BV)", "Bull selection type 01");
         }
 
         [Fact]
@@ -107,9 +123,13 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             _app.On("pick", _app.Row("[date]", "Zo insemination date"), $"{DateTime.Today.AddDays(-2):yyyy-MM-dd}");
             _app.On("tap", _app.Row("[imagebutton]", "Bull identity"));
             _app.Tap("[item] CH 120.0009.0002.9 Huray");
+            _app.On("tap", _app.Row("[imagebutton]", "Sexing method"));
+            _app.Tap("[item] Sexcel");
+            _app.On("tap", _app.Row("[imagebutton]", "Gender"));
+            _app.Tap("[item] Female");
             _app.Tap("[button] Submit zo insemination");
 
-            ModifiedKeepsItsRowAndNumber("Zo insemination date", "[button] Submit zo insemination", "[button] Ok");
+            ModifiedKeepsItsRowAndNumber("Zo insemination date", new[] { ("Sexing method", "Sexcel"), ("Gender", "Female") }, "[button] Submit zo insemination", "[button] Ok");
         }
 
         [Fact]
@@ -121,7 +141,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             _app.Tap("[button] CH 120.0009.0001.2");
             _app.Tap("[button] Submit zo mating registration");
 
-            ModifiedKeepsItsRowAndNumber("Zo mating date", "[button] Submit zo mating registration");
+            ModifiedKeepsItsRowAndNumber("Zo mating date", new (string, string)[0], "[button] Submit zo mating registration");
         }
 
         [Fact]

@@ -211,6 +211,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             _app.Tap("Acc doc possible father selection false");
             _app.Tap("\uf0a9");
             _app.On("type", _app.Row("[entry]", "App doc destination name"), "Hof Berg");
+            // The husbandry control writes the number with its dot, as the user types it.
+            _app.On("type", _app.Row("[entry]", "App doc destination VALMELIN number"), "123456.5");
             _app.Tap("\uf0a9");
             _app.Tap("\uf0a9");
             _app.Shown("(4/4)");
@@ -221,6 +223,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             var cache = _app.Start.AppContainer.Resolve<Xamarin.Essentials.Interfaces.IFileSystem>().CacheDirectory;
             ScreenRows.WhenIdle(_app.Screen, () => Directory.GetFiles(cache, "*.pdf").Length > 0, () => "No PDF");
             Assert.Empty(_app.Alerts);
+            Assert.Contains("(Destination Hof Berg 1234565)", File.ReadAllText(Directory.GetFiles(cache, "*.pdf").Single()));
         }
     }
 }
