@@ -311,7 +311,10 @@ public static class AnimalTracingSoap
                 var h = HoldingOf(store, Int(rq, "ValmelinNumberOrigin"));
                 var cattle = rq.Descendants().Where(e => e.Name.LocalName == "Identification").Select(e => AnimalOf(store, e.Value)).ToList();
                 if (cattle.Count == 0) throw Missing("Cattle");
-                cattle.ForEach(a => OnHolding(a, h.Number));
+                // The document goes with animals that leave the holding: on it on the transport date, their leaving
+                // may be notified before.
+                var transport = Date(rq, "TransportDate") ?? DateTime.Today;
+                cattle.ForEach(a => { if (a.DeathDate != null || !a.IsOn(h.Number, transport, transport)) throw new Fail(29, $"{a.EarTagNumber} is not on holding {h.Number}"); });
                 var lines = new[] { $"Accompanying document of holding {h.Number} {h.Name}", $"Transport date {Date(rq, "TransportDate"):yyyy-MM-dd}",
                     $"Destination {Str(rq, "AnimalHusbandryName")} {Str(rq, "VALMELINNumber")}" }.Concat(cattle.Select(a => $"{a.EarTagNumber} {a.Name}"));
                 return Response(op, Ok(), F("DocumentId", new Guid(Order(store, h.Number, "AccompanyingDocument", rq), 0, 0, new byte[8])), F("PdfDocumentData", Convert.ToBase64String(Pdf.Text(lines))));

@@ -195,14 +195,14 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         [Fact]
         public void AccompanyingDocumentWizardCreatesThePdf()
         {
-            // The wizard as the leaving notification opens it: the document only, for Fiona.
+            // The wizard as the leaving notification opens it once Max has left.
             _app.Open("Notifications", "[button] Notification type 30");
             _app.On("tap", _app.Row("Leave reason") + 1);
             _app.Tap("[item] Abgang zu anderem betrieb");
             _app.On("tap", _app.Row("Accompanying document") + 1);
-            _app.Tap("[item] Only accompanying document");
+            _app.Tap("[item] With accompanying document");
             _app.Tap("[button] Show animal list");
-            _app.Tap("| Fiona");
+            _app.Tap("| Max");
             _app.Tap("[button] OK");
             _app.Tap("[button] Send notification");
             _app.On("tap", _app.Row("[image]", "Acc doc indented use"));
@@ -222,7 +222,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
 
             var cache = _app.Start.AppContainer.Resolve<Xamarin.Essentials.Interfaces.IFileSystem>().CacheDirectory;
             ScreenRows.WhenIdle(_app.Screen, () => Directory.GetFiles(cache, "*.pdf").Length > 0, () => "No PDF");
-            Assert.Empty(_app.Alerts);
+            Assert.Equal(new[] { "Notification result title: Notification result success message" }, _app.Alerts);
             Assert.Contains("(Destination Hof Berg 1234565)", File.ReadAllText(Directory.GetFiles(cache, "*.pdf").Single()));
         }
     }
