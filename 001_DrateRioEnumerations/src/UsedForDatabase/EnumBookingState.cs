@@ -13,7 +13,7 @@ public enum EnumBookingState
     /// <summary>
     /// Default
     /// </summary>
-    [Display(Name = nameof(LocalizationForEnumerations.Empty))]
+    [Display(Name = nameof(LocalizationForEnumerations.Empty), ResourceType = typeof(LocalizationForEnumerations))]
     [EnumMember]
     Default = 1,
 
