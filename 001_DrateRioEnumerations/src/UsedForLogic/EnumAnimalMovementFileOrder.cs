@@ -10,13 +10,16 @@ namespace DrateRio.Enumerations.UsedForLogic
     public enum EnumAnimalMovementFileOrder : int
     {
         /// <summary>
-        /// These members lack EnumMember while the type has a DataContract, so they are not among
+        /// These members carry EnumMember while the type has a DataContract, so they are among
         /// the members the contract serializer lists for this type.
         /// </summary>
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileOrder_Undefined")]
         Undefined = 0,
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileOrder_MovementData")]
         MovementData = 1,
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileOrder_SlaughterData")]
         SlaughterData = 2,
     }
