@@ -10,13 +10,16 @@ namespace DrateRio.Enumerations.UsedForLogic
     public enum EnumAnimalMovementFileType : int
     {
         /// <summary>
-        /// Like the file order, these members have no EnumMember although the type is a
-        /// DataContract, so contract serialization of these values must be checked before use.
+        /// These members carry EnumMember because the type is a
+        /// DataContract, so these values can be used in contract serialization.
         /// </summary>
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileType_Undefined")]
         Undefined = 0,
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileType_Fix")]
         Fix = 1,
+        [EnumMember]
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = "EnumAnimalMovementFileType_Csv")]
         Csv = 2,
     }
