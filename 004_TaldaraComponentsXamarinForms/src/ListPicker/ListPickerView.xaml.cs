@@ -22,6 +22,8 @@ namespace Taldara.Components.XamarinForms.ListPicker
                 var item = (e.SelectedItem as ISelectable);
 
                 item.IsSelected = !item.IsSelected;
+
+                ((ListView)sender).SelectedItem = null;
             }
         }
     }
