@@ -61,9 +61,12 @@ namespace Taldara.Components.XamarinForms.ListPicker
         }
       }
 
-      // SetResult throws if the task has already completed. The null-conditional only covers the
-      // case where no run was started.
-      _taskCompletionSource?.SetResult(null);
+      // An already completed task is left as it is and the hook is not run again. The
+      // null-conditional covers the case where no run was started.
+      if (_taskCompletionSource?.TrySetResult(null) == false)
+      {
+        return;
+      }
       // The hook runs only after the result is set, so awaiting code may resume before or while it
       // executes.
       await OnConfirmAsync();
