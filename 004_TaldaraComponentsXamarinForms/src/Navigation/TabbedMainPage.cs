@@ -29,7 +29,7 @@ namespace Taldara.Components.XamarinForms.Navigation
             // Keeps the cached navigation page in step with the selected tab.
             CurrentPageChanged += (e, o) =>
             {
-                OnCurrentPageChanged();
+                _currentNavigationPage = CurrentPage as NavigationPage;
             };
         }
 
@@ -91,6 +91,8 @@ namespace Taldara.Components.XamarinForms.Navigation
             // Null when the selected tab is not a NavigationPage, in which case pushes and back
             // navigation do nothing.
             _currentNavigationPage = CurrentPage as NavigationPage;
+
+            base.OnCurrentPageChanged();
         }
 
         public virtual async Task ResetRootAsync(string pageName)
