@@ -58,7 +58,7 @@ namespace Taldara.Components.XamarinForms.VisualDesign
 
             // Add resources for each resource dictionary in collection
             foreach (ResourceDictionary src in collection)
-                dst.Add(src);
+                ResourceDictionaryExtensions.Add(dst, src);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Taldara.Components.XamarinForms.VisualDesign
             if (visualElement.Resources == null) throw new ArgumentException("Resource property of VisualElement is null.", nameof(visualElement));
 
             // Add resources
-            dst.Add(visualElement.Resources);
+            ResourceDictionaryExtensions.Add(dst, visualElement.Resources);
         }
     }
 }
