@@ -60,7 +60,7 @@ namespace IxnoVan
         {
             // OnStart cannot await, so the start routine is queued on the main thread and not
             // awaited here.
-            MainThread.InvokeOnMainThreadAsync(async () =>
+            MainThread.BeginInvokeOnMainThread(async () =>
             {
                 try
                 {
