@@ -78,8 +78,8 @@ namespace IxnoVan.AppShell
         }
 
         /// <summary>
-        /// Declared async void because the action sheet takes a callback, so exceptions raised here
-        /// never reach RunSafeAsync.
+        /// Declared async void because the action sheet takes a callback, so the work is passed to
+        /// RunSafeAsync here.
         /// </summary>
         protected virtual async void OnValmelinNumberSelectedAsync(IEnumerable<WorkingFocusSelection> workingFocusSelections,
             int selectedIndex)
@@ -92,6 +92,18 @@ namespace IxnoVan.AppShell
 
             _dialog.HideWaitDialog();
             _dialog.ShowWaitDialog(Localized.msgWait);
+            try
+            {
+                await _domainTaskHandler.RunSafeAsync(SwitchValmelinNumberAsync(selected), Localized.applicationName);
+            }
+            finally
+            {
+                _dialog.HideWaitDialog();
+            }
+        }
+
+        private async Task SwitchValmelinNumberAsync(WorkingFocusSelection selected)
+        {
             // Settings are loaded for the new number before ResetValmelinNumberAsync switches the
             // active holding, so the later address lookup runs with the new settings already in
             // place.
@@ -99,8 +111,6 @@ namespace IxnoVan.AppShell
             await _valmelinNumberManager.ResetValmelinNumberAsync(selected);
             var animalHusbandry = await _animalHusbandryAddressManager.GetAnimalHusbandryAddressAsync();
             _appContext.SetAnimalHusbandryCode(animalHusbandry.AnimalHusbandryCode);
-
-            _dialog.HideWaitDialog();
         }
 
     }
