@@ -44,7 +44,7 @@ namespace IxnoVan.ItemViewModels
             !string.IsNullOrEmpty(Entity.BullName);
 
         /// <summary>Gets the value of estrus category.</summary>
-        public string EstrusCategoryText => Entity.EstrusCategory.ItemText;
+        public string EstrusCategoryText => Entity.EstrusCategory?.ItemText;
 
         /// <summary>Gets a value indicating whether the estrus category text is visible.</summary>
         public bool IsEstrusCategoryTextVisible =>
@@ -52,7 +52,7 @@ namespace IxnoVan.ItemViewModels
             Entity.EstrusCategory.ItemValue != 0;
 
         /// <summary>Gets the value of the last pregnancy check.</summary>
-        public string PregnancyCheckText => Entity.PregnancyState.ItemText;
+        public string PregnancyCheckText => Entity.PregnancyState?.ItemText;
 
         /// <summary>Gets a value indicating whether the pregnancy check text is visible.</summary>
         public bool IsPregnancyCheckTextVisible =>
