@@ -60,7 +60,11 @@ namespace IxnoVan.ViewModels
                     Localized.msgWaitVerifyingPotentialPregancyList);
             // AnyPregnantCow follows from the list size: any entry at all shows that a possibly
             // pregnant cow is leaving.
-            CattlePregnancyList = new ObservableCollection<ICattlePregnancyListItemViewModel>(cattlePreganncyList);
+            CattlePregnancyList.Clear();
+            foreach (var item in cattlePreganncyList)
+            {
+                CattlePregnancyList.Add(item);
+            }
             AnyPregnantCow = CattlePregnancyList.Any();
         }
     }
