@@ -377,11 +377,12 @@ namespace IxnoVan.ViewModels
                 var vms = await _itemViewModelsHandler.CreateFilteredItemViewModelsAsync(_actionCalendarList);
 
                 EntityListItemViewModelList = new System.Collections.ObjectModel.ObservableCollection<IActionCalendarListItemViewModel>(vms);
-                // Only reached on success. If an exception is thrown, IsBusy stays true.
+                // Only reached on success. If an exception is thrown, the catch block resets IsBusy.
                 IsBusy = false;
             }
             catch (Exception) //NOSONAR
             {
+                IsBusy = false;
                 System.Diagnostics.Debugger.Break();
                 await _dialog.ShowAlertDialogAsync(Localized.msgUnknownError, Localized.titleActionCalendar);
             }
