@@ -84,18 +84,24 @@ namespace IxnoVan.ViewModels
             _dialog.HideWaitDialog();
             _dialog.ShowWaitDialog(IxnoVan.Localizations.Localized.msgWait);
 
-            AnimalDetailHistoryEntity cattleDetailHistory = await _requestAnimalHistoryManager.GetCattleDetailHistoryAsync(earTagNumber, isAnimalForeign);
-            AnimalHistoryEarTagNumber = cattleDetailHistory.EarTagNumber;
+            try
+            {
+                AnimalDetailHistoryEntity cattleDetailHistory = await _requestAnimalHistoryManager.GetCattleDetailHistoryAsync(earTagNumber, isAnimalForeign);
+                AnimalHistoryEarTagNumber = cattleDetailHistory.EarTagNumber;
 
-            // The raw history state is cast to the enum without a range check.
-            CattleHistoryState animalHistoryState = (CattleHistoryState)cattleDetailHistory.HistoryState;
-            AnimalHistoryState = LocalizationUtil.GetCattleHistoryTranslation(animalHistoryState);
-            CattleHistoryState = animalHistoryState;
+                // The raw history state is cast to the enum without a range check.
+                CattleHistoryState animalHistoryState = (CattleHistoryState)cattleDetailHistory.HistoryState;
+                AnimalHistoryState = LocalizationUtil.GetCattleHistoryTranslation(animalHistoryState);
+                CattleHistoryState = animalHistoryState;
 
-            // Every stay gets its own new item view model from the factory.
-            EntityListItemViewModelList = AnimalHistoryListItemViewModels(cattleDetailHistory, () => new AnimalHistoryListItemViewModel(_navigator, _dialog, _detailFormatter));
-            // If the request throws, this hide is skipped and the wait dialog stays open.
-            _dialog.HideWaitDialog();
+                // Every stay gets its own new item view model from the factory.
+                EntityListItemViewModelList = AnimalHistoryListItemViewModels(cattleDetailHistory, () => new AnimalHistoryListItemViewModel(_navigator, _dialog, _detailFormatter));
+            }
+            finally
+            {
+                // The wait dialog is hidden whether or not the request succeeds.
+                _dialog.HideWaitDialog();
+            }
         }
 
         internal static ObservableCollection<AnimalHistoryListItemViewModel> AnimalHistoryListItemViewModels(AnimalDetailHistoryEntity detailHistoryEntity, Func<AnimalHistoryListItemViewModel> itemViewModelFactory)
