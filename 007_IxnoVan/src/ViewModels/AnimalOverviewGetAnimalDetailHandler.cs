@@ -26,10 +26,15 @@ namespace IxnoVan.ViewModels
             // Any open dialog is closed first, so the new wait notice is the only one showing.
             _dialog.HideWaitDialog();
             _dialog.ShowWaitDialog(Localized.lblWait);
-            var result = await _getAnimalDetailHandler.GetAnimalDetailAsync(earTagNumber);
-            // Not reached if the fetch throws, so the wait dialog would stay open.
-            _dialog.HideWaitDialog();
-            return result;
+            try
+            {
+                return await _getAnimalDetailHandler.GetAnimalDetailAsync(earTagNumber);
+            }
+            finally
+            {
+                // Runs even if the fetch throws, so the wait dialog is always closed.
+                _dialog.HideWaitDialog();
+            }
         }
     }
 }
