@@ -63,7 +63,7 @@ namespace IxnoVan.ViewModels {
         public virtual Task InitializeAsync(params CattleStatusData[] param) {
             // With no argument, StatusData becomes an empty object, so the computed properties
             // below still read a non-null instance.
-            if (param?[0] == null) {
+            if (param == null || param.Length == 0 || param[0] == null) {
                 StatusData = new CattleStatusData();
                 return Task.CompletedTask;
             }
