@@ -85,17 +85,22 @@ namespace IxnoVan.ViewModels
         }
 
         /// <summary>
-        /// func is invoked at once, not after the reset succeeds, so its work runs alongside the
-        /// reset; it is skipped if no reset was requested first.
+        /// func is invoked only after the reset succeeds; it is skipped if no reset was requested first.
         /// </summary>
         public virtual IAnimalTracingConfigurationHandler WhenSuccessful(Func<Task> func)
         {
             if (ResetConfigTask != null)
             {
-                WhenSuccessfulTask = func.Invoke();
+                WhenSuccessfulTask = RunAfterResetAsync(ResetConfigTask, func);
             }
 
             return this;
+        }
+
+        private static async Task RunAfterResetAsync(Task resetTask, Func<Task> func)
+        {
+            await resetTask;
+            await func.Invoke();
         }
 
         /// <summary>
