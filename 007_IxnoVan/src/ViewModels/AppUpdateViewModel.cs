@@ -43,7 +43,6 @@ namespace IxnoVan.ViewModels {
                 _dialog.HideWaitDialog();
                 await _dialog.ShowAlertDialogAsync(Localized.msgUnknownError, Localized.titleAppUpdate);
             } finally {
-                throw new Exception();
             }
         }
 
