@@ -91,6 +91,7 @@ namespace IxnoVan.ViewModels
             _singlePickerNavigationHandler = singlePickerNavigationHandler;
 
             _birthDate = DateTime.Today;
+            _isValidBirthDate = true;
             _inseminationDate = null;
 
             _isValidEarTagNumber = false;
