@@ -83,9 +83,10 @@ namespace IxnoVan.ViewModels
                     LocalNotifList.Add(new LocalNotifModel(_detailFormatter, notif.NotifyDate, $"{notif.Title}: {notif.Message} (#{++i})"));
                 }
 
-                // SummaryModel has a private setter and raises no change notification here, so
-                // bindings only see the new summary when they re-read it.
+                // SummaryModel has a private setter, so the change notification is raised here
+                // for bindings to pick up the new summary.
                 SummaryModel = new LocalNotifSummaryModel(_manager.TotalNumOfNotif);
+                RaisePropertyChanged(nameof(SummaryModel));
 
                 _dialog.HideWaitDialog();
 
