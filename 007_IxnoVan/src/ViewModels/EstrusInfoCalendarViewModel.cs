@@ -198,7 +198,10 @@ namespace IxnoVan.ViewModels
         {
             if (param[0] == null) return;
             _cattleData = param[0];
-            RaisePropertyChanged(nameof(InitializeAsync));
+            RaisePropertyChanged(nameof(CattleData));
+            RaisePropertyChanged(nameof(CattleName));
+            RaisePropertyChanged(nameof(EarTagNumber));
+            RaisePropertyChanged(nameof(CattleHistoryStateEnum));
             await InitEstrusDataAsync();
         }
 
@@ -211,12 +214,16 @@ namespace IxnoVan.ViewModels
         {
             if (param[0] == null) return;
             _cattleData = param[0].AnimalData;
-            RaisePropertyChanged(nameof(InitializeAsync));
+            RaisePropertyChanged(nameof(CattleData));
+            RaisePropertyChanged(nameof(CattleName));
+            RaisePropertyChanged(nameof(EarTagNumber));
+            RaisePropertyChanged(nameof(CattleHistoryStateEnum));
             await InitEstrusDataAsync();
             // The foreign flag is only read later by CanRegisterZoInsemination and by the mating
             // page parameter. Setting it after the calendar load does not change what that load
             // fetches.
             _isForeignAnimal = param[0].IsForeign;
+            _registerZoInseminationCommand?.RaiseCanExecuteChanged();
 
             try
             {
@@ -291,6 +298,7 @@ namespace IxnoVan.ViewModels
             RaisePropertyChanged(nameof(CattleHistoryState));
             RaisePropertyChanged(nameof(LatestCalvingDate));
             RaisePropertyChanged(nameof(DateOfBirth));
+            RaisePropertyChanged(nameof(IsDateOfBirthVisible));
             RaisePropertyChanged(nameof(LastEstrusDate));
             RaisePropertyChanged(nameof(NextEstrusDate));
             RaisePropertyChanged(nameof(NextBeginningOfHeatDetection));
