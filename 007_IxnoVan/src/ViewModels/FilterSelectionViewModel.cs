@@ -91,7 +91,7 @@ namespace IxnoVan.ViewModels
         {
             // A null array or a null first element keeps the empty list, the no-op callback and
             // the current title.
-            if (param?[0] == null)
+            if (param == null || param.Length == 0 || param[0] == null)
             {
                 return;
             }
