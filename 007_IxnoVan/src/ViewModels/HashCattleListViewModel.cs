@@ -280,7 +280,10 @@ namespace IxnoVan.ViewModels
         public virtual async Task OnSortCommand(object arg)
         {
             await _hashCattleListHandlers.SelectSortTypeAsync();
+            if (OriginalList != null)
+                CattleList = OriginalList;
             SetCattleListSorted();
+            await OnFilterListAsync();
         }
 
         /// <summary>
@@ -304,7 +307,7 @@ namespace IxnoVan.ViewModels
         {
             CattleList = !FilterListKeyword.IsValidString()
                 ? OriginalList
-                : OriginalList.Where(vm => vm.Entity.IsFiltered(FilterListKeyword)).ToList();
+                : OriginalList?.Where(vm => vm.Entity.IsFiltered(FilterListKeyword)).ToList();
 
             return Task.CompletedTask;
         }
