@@ -131,10 +131,10 @@ namespace IxnoVan.ViewModels
             var selectedAnimalTypePicker =
                 await _singlePickerNavigationHandler.LetUserPickSingleAsync(GetSelectionPickers(), Localized.titleHerdFertility);
 
-            // A cancelled picker returns null. The selection falls back to AllFemale, but the
-            // current chart and info text stay. Only a real pick clears them.
+            // A cancelled picker returns null. The selection, the current chart and info text
+            // stay. Only a real pick clears them.
             if (selectedAnimalTypePicker == null)
-                SelectedAnimalType = HerdFertilityAnimalSelectionType.AllFemale;
+                return;
             else
             {
                 // This cast relies on GetSelectionPickers storing (int)type in IndexValue.
