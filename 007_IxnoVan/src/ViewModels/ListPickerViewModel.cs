@@ -67,7 +67,7 @@ namespace IxnoVan.ViewModels
 
         protected bool CanExecuteConfirmCommand()
         {
-            int selectedCount = ItemList?.Count(item => item.IsSelected) ?? 0;
+            int selectedCount = (_originalList ?? ItemList)?.Count(item => item.IsSelected) ?? 0;
             return this._taskCompletionSource != null && selectedCount >= _minSelectionCount && selectedCount <= _maxSelectionCount;
         }
 
@@ -412,12 +412,13 @@ namespace IxnoVan.ViewModels
         {
             if (selectable.IsSelected)
             {
-                // Deselecting the others raises their own change events; those calls confirm
-                // again, but the completion source is only set once.
-                foreach (var item in ItemList)
+                // The others are detached before being deselected, so their change events do not
+                // confirm again.
+                foreach (var item in (_originalList ?? ItemList))
                 {
                     if (item != selectable)
                     {
+                        item.PropertyChanged -= item_PropertyChanged;
                         item.IsSelected = false;
                     }
                 }
