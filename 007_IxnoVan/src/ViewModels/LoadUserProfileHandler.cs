@@ -34,7 +34,8 @@ namespace IxnoVan.ViewModels
             // new one.
             _dialog.HideWaitDialog();
             _dialog.ShowWaitDialog(Localized.lblWait);
-
+            try
+            {
             // The profile must be built before the memberships; both read the same app context,
             // and the view model copies both only after this method returns.
             UserProfileModel = await InitializeUserProfileModelAsync();
@@ -42,7 +43,11 @@ namespace IxnoVan.ViewModels
             // Replaced with a new collection rather than edited in place, so a binding sees one
             // change per reload.
             MembershipInfoCollection = new ObservableCollection<IUserProfileOrganizationItemViewModel>(CreateUserProfileOrganizationItemViewModels());
+            }
+            finally
+            {
             _dialog.HideWaitDialog();
+            }
         }
 
         /// <summary>
