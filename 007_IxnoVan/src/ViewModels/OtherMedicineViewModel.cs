@@ -660,9 +660,9 @@ namespace IxnoVan.ViewModels
                                            ? SubjectOtherMedicine.MedicineUnit
                                            : GetMedicineUnitFromCompendium(compendiumList, SubjectOtherMedicine.MedicineCode);
 
-            // The quantity is written with invariant formatting, with a dot as the decimal
-            // separator.
-            MedQty = SubjectOtherMedicine.MedicineAmount.ToString(CultureInfo.InvariantCulture);
+            // The quantity is written with the localized culture, the same way as a suggested
+            // amount.
+            MedQty = SubjectOtherMedicine.MedicineAmount.ToString(Localized.Culture);
             // A start date that can't be parsed falls back to the diagnosis date, or to now if
             // there is no diagnosis.
             StartDateOfMedication = DateTime.TryParse(SubjectOtherMedicine.StartDateOfMedication, out var date)
