@@ -40,24 +40,21 @@ namespace IxnoVan.ViewModels
                 return;
             }
 
-            await _taskHandler
-                .RunSafeAsync(
-                    _metadataManager.SetAlertAlarmTimeAsync(alarmTime),
-                    Localized.titleEstrusCalendarMasterData)
-                .ContinueWith(async t =>
-                {
-                    _dialog.HideWaitDialog();
-                    // An empty message gives a wait dialog with no text while the master data is
-                    // stored.
-                    _dialog.ShowWaitDialog(string.Empty);
+            await _taskHandler.RunSafeAsync(
+                _metadataManager.SetAlertAlarmTimeAsync(alarmTime),
+                Localized.titleEstrusCalendarMasterData);
 
-                    await _taskHandler.RunSafeAsync(
-                        _masterDataManager.SaveEstrusMasterDataAsync(
-                            model.ToEstrusMasterData()),
-                        Localized.titleEstrusCalendarMasterData);
+            _dialog.HideWaitDialog();
+            // An empty message gives a wait dialog with no text while the master data is
+            // stored.
+            _dialog.ShowWaitDialog(string.Empty);
 
-                    _dialog.HideWaitDialog();
-                }, TaskContinuationOptions.OnlyOnRanToCompletion);
+            await _taskHandler.RunSafeAsync(
+                _masterDataManager.SaveEstrusMasterDataAsync(
+                    model.ToEstrusMasterData()),
+                Localized.titleEstrusCalendarMasterData);
+
+            _dialog.HideWaitDialog();
         }
     }
 }
