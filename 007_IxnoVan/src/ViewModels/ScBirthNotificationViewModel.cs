@@ -491,7 +491,7 @@ namespace IxnoVan.ViewModels
                 // Unlike the other list methods, an empty semen store shows no message: the empty
                 // list goes straight to the filter page.
                 case FatherEntryMethod.FromSemenStore:
-                    await PickSingleFatherItemAsync(fathers);
+                    await PickSingleFatherItemAsync(fathers ?? new List<IBirthPossibleFatherBull>());
                     break;
 
                 case FatherEntryMethod.NaturalSire:
@@ -835,8 +835,8 @@ namespace IxnoVan.ViewModels
                                            ValmelinLocalized.msgCattleStatusRequestErrorTitle,
                                            ValmelinLocalized.lblWait);
 
-            // earTagNumbers is passed on even if RunSafeAsync returned null on failure.
-            var listViewModels = ResolveEarTagNumberPickers(earTagNumbers);
+            // A null result from RunSafeAsync on failure is passed on as an empty list.
+            var listViewModels = ResolveEarTagNumberPickers(earTagNumbers ?? Enumerable.Empty<EarTagData>());
 
             await this._navigator.GoToAsync("Page-FilterSelection",
                                new FilterSelectionNavParam(listViewModels, ValmelinLocalized.titleEarTagNumberPickerHead, async selected =>
