@@ -13,8 +13,8 @@ namespace IxnoVan.ViewModels
     {
         private readonly INavigationExt _navigator;
         /// <summary>
-        /// Replaced on every call. The callback reads this field when it fires, so it completes
-        /// whichever source is current.
+        /// Replaced on every call. Each callback completes the source created by its own call,
+        /// not whichever source is current.
         /// </summary>
         private TaskCompletionSource<SimpleSelectableItemViewModel> _tcs;
 
@@ -28,16 +28,17 @@ namespace IxnoVan.ViewModels
         {
             try
             {
-                _tcs = new TaskCompletionSource<SimpleSelectableItemViewModel>();
+                var tcs = new TaskCompletionSource<SimpleSelectableItemViewModel>();
+                _tcs = tcs;
                 await _navigator.LetUserPickSingleAsync("Page-ListPicker", pickers, new DataTemplate(typeof(SingleSelectWithDetailViewCell)), title, null, model =>
                 {
                     // TrySetResult ignores repeated callbacks instead of throwing.
-                    _tcs.TrySetResult(model);
+                    tcs.TrySetResult(model);
                 });
 
                 // Waits until the picker callback supplies a model. If the callback never fires,
                 // this never completes.
-                return await _tcs.Task;
+                return await tcs.Task;
             }
             finally
             {
