@@ -750,10 +750,29 @@ namespace IxnoVan.ViewModels
             SubjectStockMedication = param[0].Item2;
             SubjectDiagnosis = param[0].Item3;
             SelectedMedicineCode = SubjectStockMedication.MedicineCode;
+            SelectedMedicineText = SubjectStockMedication.MedicineName;
+            MedicineSource = SubjectStockMedication.MedicineSource;
+            MedicineQty = SubjectStockMedication.MedicineAmount.ToString(Localized.Culture);
+            SelectedMedicineUnitText = SubjectStockMedication.MedicineUnit;
+            Remarks = SubjectStockMedication.Remarks;
+            MilkWithdrawalTime = SubjectStockMedication.MilkWithdrawalTime;
+            MeatWithdrawalTime = SubjectStockMedication.MeatWithdrawalTime;
+            OrganWithdrawalTime = SubjectStockMedication.OrganWithdrawalTime;
+            InjectionPointWithdrawalTime = SubjectStockMedication.InjectionPointWithdrawalTime;
+            IsCriticalAntibiotics = SubjectStockMedication.IsCriticalAntibiotics;
+            IsDoubleWithdrawalTime = SubjectStockMedication.IsDoubleWithdrawalTime;
+            NumberOfTreatments = SubjectStockMedication.NumberOfTreatments.ToString();
+            IntervalOfAdministration = SubjectStockMedication.TreatmentInterval == 0 ? string.Empty : SubjectStockMedication.TreatmentInterval.ToString();
+            _medicineFromStockCode = SubjectStockMedication.MedicineFromStockCode;
 
             SetAnimalInfo();
 
             InitTreatmentStartDate();
+
+            if (DateTime.TryParse(SubjectStockMedication.StartDateOfMedication, out DateTime savedStartDate))
+            {
+                StartDateOfMedication = savedStartDate;
+            }
 
             try
             {
