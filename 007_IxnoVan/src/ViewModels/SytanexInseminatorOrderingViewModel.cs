@@ -544,11 +544,11 @@ namespace IxnoVan.ViewModels
 
         protected virtual async Task OnOrderAlderoInseminatorAsync(object arg)
         {
+            // This guard keeps a second tap from submitting the order twice while the first
+            // submission is still in progress.
+            if (IsBusy) return;
             try
             {
-                // This guard keeps a second tap from submitting the order twice while the first
-                // submission is still in progress.
-                if (IsBusy) return;
                 IsBusy = true;
                 _dialog.HideWaitDialog();
                 _dialog.ShowWaitDialog(Localized.waitMsgOrderingInseminator);
@@ -610,10 +610,9 @@ namespace IxnoVan.ViewModels
 
                 _dialog.HideWaitDialog();
 
-                // The continuation runs only when the picker task completed normally. It is an
-                // async lambda, so the outer await returns as soon as the continuation starts, and
-                // exceptions thrown inside the continuation are not caught by the catch blocks
-                // here.
+                // The continuation runs only when the picker task completed normally. It runs on
+                // the UI context and its inner task is awaited, so exceptions thrown inside the
+                // continuation are caught by the catch blocks here.
                 await _singlePickerNavigationHandler.LetUserPickSingleAsync(viewModels, Localized.titleInseminationServiceRegionSelection)
                 .ContinueWith(async t =>
                 {
@@ -645,7 +644,9 @@ namespace IxnoVan.ViewModels
                     RaisePropertyChanged(nameof(InseminationServiceRegionText));
                     _orderAlderoInseminatorCommand?.RaiseCanExecuteChanged();
                 },
-                TaskContinuationOptions.OnlyOnRanToCompletion);
+                System.Threading.CancellationToken.None,
+                TaskContinuationOptions.OnlyOnRanToCompletion,
+                TaskScheduler.FromCurrentSynchronizationContext()).Unwrap();
             }
             catch (DomainException ex)
             {
@@ -936,6 +937,8 @@ namespace IxnoVan.ViewModels
                 // The current type is passed in so the sheet can show it as selected.
                 _dialog.ShowEnumActionSeet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
                 {
+                    try
+                    {
                     _selectedBullType = i;
                     SelectedBullTypeText = pairs.LastOrDefault(x => x.Value == i).Key ?? string.Empty;
 
@@ -990,6 +993,17 @@ namespace IxnoVan.ViewModels
                     // The secondary selection depends on BullArticleId, so its availability is
                     // refreshed after every change to the primary bull.
                     _selectSecondaryBullTypeCommand?.RaiseCanExecuteChanged();
+                    }
+                    catch (DomainException ex)
+                    {
+                        _dialog.HideWaitDialog();
+                        await _dialog.ShowAlertDialogAsync(ex.Message, ex.ShortDescription);
+                    }
+                    catch (Exception)
+                    {
+                        _dialog.HideWaitDialog();
+                        await _dialog.ShowAlertDialogAsync(VALMELIN.Localizations.Localized.msgUnknownError, Localized.titleSytanexInseminatorOrdering);
+                    }
                 },
                 _selectedBullType);
             }
@@ -1022,6 +1036,7 @@ namespace IxnoVan.ViewModels
                 BullName = selectedBullArticle.BullName;
                 BullRaceCode = selectedBullArticle.BullRaceCode;
                 ResetSecondaryBullTypeSelection();
+                _selectSecondaryBullTypeCommand?.RaiseCanExecuteChanged();
             }
             catch (Exception e)
             {
@@ -1057,6 +1072,8 @@ namespace IxnoVan.ViewModels
 
                 _dialog.ShowEnumActionSeet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
                 {
+                    try
+                    {
                     _selectedSecondaryBullType = i;
                     SelectedSecondaryBullTypeText = pairs.LastOrDefault(x => x.Value == i).Key ?? string.Empty;
 
@@ -1098,6 +1115,17 @@ namespace IxnoVan.ViewModels
                         default:
                             ResetSecondaryBullTypeSelection();
                             break;
+                    }
+                    }
+                    catch (DomainException ex)
+                    {
+                        _dialog.HideWaitDialog();
+                        await _dialog.ShowAlertDialogAsync(ex.Message, ex.ShortDescription);
+                    }
+                    catch (Exception)
+                    {
+                        _dialog.HideWaitDialog();
+                        await _dialog.ShowAlertDialogAsync(VALMELIN.Localizations.Localized.msgUnknownError, Localized.titleSytanexInseminatorOrdering);
                     }
                 },
                 _selectedSecondaryBullType);
