@@ -118,7 +118,15 @@ namespace IxnoVan.ViewModels
 
             IsBusy = true;
             BusyPageMessage = Localized.msgInitUserProfile;
+            var previousModel = UserProfileModel;
             await LoadDataAsync();
+            if (!ReferenceEquals(previousModel, UserProfileModel) && UserProfileModel != null)
+            {
+                UserProfileModel.OnMobileNumberValidityChanged += (sender, args) =>
+                {
+                    _saveCommand?.RaiseCanExecuteChanged();
+                };
+            }
             IsBusy = false;
         }
 
@@ -127,8 +135,8 @@ namespace IxnoVan.ViewModels
             IsBusy = true;
             BusyPageMessage = Localized.msgInitUserProfile;
             await LoadDataAsync();
-            // Attached only to the model loaded at start; a reload from a VALMELIN change replaces the
-            // model without this handler, so later number edits no longer refresh the save
+            // Attached to the model loaded at start; a reload from a VALMELIN change attaches the
+            // same handler to the model it swaps in, so number edits keep refreshing the save
             // command.
             UserProfileModel.OnMobileNumberValidityChanged += (sender, args) =>
             {
