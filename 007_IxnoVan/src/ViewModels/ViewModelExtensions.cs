@@ -102,8 +102,8 @@ namespace IxnoVan.ViewModels
                 MilkWithdrawalTime = viewModel.MilkWithdrawalTime,
                 EarTagNumber = viewModel.EarTagNumber,
                 MedicationId = viewModel.SelectedMedicationId.GetValueOrDefault(),
-                TreatmentInterval = viewModel.IntervalOfAdministration.IsValidString() ? int.Parse(viewModel.IntervalOfAdministration) : 0,
-                NumberOfTreatments = viewModel.NumberOfTreatments.IsValidString() ? int.Parse(viewModel.NumberOfTreatments) : 0
+                TreatmentInterval = viewModel.IntervalOfAdministration.IsValidString() && int.TryParse(viewModel.IntervalOfAdministration, out var interval) ? interval : 0,
+                NumberOfTreatments = viewModel.NumberOfTreatments.IsValidString() && int.TryParse(viewModel.NumberOfTreatments, out var treatments) ? treatments : 0
             };
             return medData;
         }
