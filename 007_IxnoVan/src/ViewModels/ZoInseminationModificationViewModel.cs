@@ -125,7 +125,14 @@ namespace IxnoVan.ViewModels
 
             if (IsValidBullEarTagNumber && !string.IsNullOrEmpty(BullEarTagNumberText))
             {
-                await _mainThread.InvokeOnMainThreadAsync(TrySetMatingQualityAsync);
+                try
+                {
+                    await _mainThread.InvokeOnMainThreadAsync(TrySetMatingQualityAsync);
+                }
+                catch
+                {
+                    InbreedingInfo.SetInitialInfo();
+                }
             }
         }
 
