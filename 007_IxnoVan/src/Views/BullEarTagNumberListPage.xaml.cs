@@ -14,6 +14,8 @@ namespace IxnoVan.Views
     {
         private readonly List<IDisposable> _composableDispose = new List<IDisposable>();
 
+        private string _latestFilterText;
+
         public BullEarTagNumberListPage()
         {
             InitializeComponent();
@@ -25,7 +27,7 @@ namespace IxnoVan.Views
                 .FromEventPattern<TextChangedEventArgs>(ev => FilterEntry.TextChanged += ev, ev => FilterEntry.TextChanged -= ev)
                 .Select(ev => ev.EventArgs.NewTextValue)
                 .Throttle(TimeSpan.FromMilliseconds(150))
-                .Subscribe(OnNextFilteringText);
+                .Subscribe(text => MainThread.BeginInvokeOnMainThread(() => OnNextFilteringText(text)));
 
             // Disposing the subscription also detaches the TextChanged handler.
             _composableDispose.Add(subscription);
@@ -39,13 +41,20 @@ namespace IxnoVan.Views
                 return;
             }
 
-            // Text that arrives while a search is running is dropped, not queued.
+            // Text that arrives while a search is running is kept and searched once that search ends.
+            _latestFilterText = filterText;
             if (BindingContext is IFilterSearchStatus filterSearchStatus && filterSearchStatus.IsBusyFiltering)
             {
                 return;
             }
 
-            await oBindingContext.FilterSearchAsync(filterText);
+            string searchedText;
+            do
+            {
+                searchedText = _latestFilterText;
+                await oBindingContext.FilterSearchAsync(searchedText);
+            }
+            while (searchedText != _latestFilterText);
         }
 
         void ListView_OnItemSelected(object sender, SelectedItemChangedEventArgs e)
