@@ -24,7 +24,7 @@ namespace IxnoVan.Views
                     ev => FilterEntry.TextChanged -= ev)
                 .Select(arg => arg.EventArgs.NewTextValue)
                 .Throttle(TimeSpan.FromMilliseconds(500))
-                .Subscribe(OnNextFilterSearch);
+                .Subscribe(query => Device.BeginInvokeOnMainThread(() => OnNextFilterSearch(query)));
         }
 
         private async void OnNextFilterSearch(string query)
