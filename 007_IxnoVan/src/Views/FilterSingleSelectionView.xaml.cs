@@ -26,13 +26,14 @@ namespace IxnoVan.Views
             InitializeComponent();
 
             // Only the text left after 500 ms without typing is searched, so typing "abc" quickly
-            // gives one search for "abc". Throttle emits on its own scheduler, not the UI thread.
+            // gives one search for "abc". Throttle emits on its own scheduler, so the search is sent
+            // to the UI thread.
             _disposableFilterChanged =
                 Observable.FromEventPattern<TextChangedEventArgs>( ev => FilterEntry.TextChanged += ev,
                                                                    ev => FilterEntry.TextChanged -= ev )
                    .Select( arg => arg.EventArgs.NewTextValue )
                    .Throttle( TimeSpan.FromMilliseconds( 500 ) )
-                   .Subscribe( OnNextFilterSearch );
+                   .Subscribe( query => Device.BeginInvokeOnMainThread( () => OnNextFilterSearch( query ) ) );
         }
 
         /// <inheritdoc />
