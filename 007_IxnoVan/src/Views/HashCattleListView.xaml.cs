@@ -19,15 +19,15 @@ namespace IxnoVan.Views
         {
             InitializeComponent();
 
-            // Throttle emits only the latest text once 500 ms pass without typing, and runs on the
-            // default scheduler's thread, not the UI thread. A missing or non-matching
-            // BindingContext skips filtering.
+            // Throttle emits only the latest text once 500 ms pass without typing, on the default
+            // scheduler's thread, so the filter is sent to the UI thread. A missing or
+            // non-matching BindingContext skips filtering.
             _filterSubscription = Observable
                 .FromEventPattern<TextChangedEventArgs>(h => SearchBar.TextChanged += h, h => SearchBar.TextChanged -= h)
                 .Select(ev => ev.EventArgs.NewTextValue)
                 .Throttle(TimeSpan.FromMilliseconds(500))
-                .Subscribe(text => (BindingContext as IHashCattleListViewModel)?
-                    .FilterListCommand.Execute(text));
+                .Subscribe(text => Device.BeginInvokeOnMainThread(() => (BindingContext as IHashCattleListViewModel)?
+                    .FilterListCommand.Execute(text)));
         }
 
         protected virtual void Dispose(bool disposing)
