@@ -76,7 +76,7 @@ namespace IxnoVan.Views
                 case "mailto":
                     // Only the part after "mailto:" becomes the recipient, so any query string
                     // stays in the address.
-                    _mainThread.InvokeOnMainThreadAsync(async () => await _email.ComposeAsync(new EmailMessage { To = new List<string> { subject } })).Wait();
+                    _ = _mainThread.InvokeOnMainThreadAsync(async () => await _email.ComposeAsync(new EmailMessage { To = new List<string> { subject } }));
                     e.Cancel = true;
                     return;
                 case "tel":
@@ -92,9 +92,9 @@ namespace IxnoVan.Views
                     return;
             }
 
-            // Blocks until the launcher call on the main thread has finished, and only then
-            // cancels the in-view navigation.
-            _mainThread.InvokeOnMainThreadAsync(async () => await _launcher.TryOpenAsync(url)).Wait();
+            // Starts the launcher call on the main thread without waiting for it, and cancels the
+            // in-view navigation.
+            _ = _mainThread.InvokeOnMainThreadAsync(async () => await _launcher.TryOpenAsync(url));
             e.Cancel = true;
         }
 
