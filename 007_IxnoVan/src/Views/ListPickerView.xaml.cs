@@ -18,6 +18,7 @@ namespace IxnoVan.Views
                 var data = e.SelectedItem as ISelectable;
                 // Each tap flips the entry's selection.
                 data.IsSelected = !data.IsSelected;
+                (sender as ListView).SelectedItem = null;
             }
         }
 
