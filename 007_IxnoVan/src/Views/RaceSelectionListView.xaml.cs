@@ -23,6 +23,11 @@ namespace IxnoVan.Views
 		/// </summary>
 		private void ListView_OnItemSelected(object sender, SelectedItemChangedEventArgs e)
 		{
+			if (e.SelectedItem == null)
+			{
+				return;
+			}
+
 			if (e.SelectedItem is ISelectable selectable)
 			{
 				selectable.IsSelected = !selectable.IsSelected;
@@ -31,6 +36,11 @@ namespace IxnoVan.Views
 			if (BindingContext is IRaceSelectionViewModel viewModel)
 			{
 				viewModel.SelectItemCommand.Execute(e.SelectedItem);
+			}
+
+			if (sender is ListView listView)
+			{
+				listView.SelectedItem = null;
 			}
 		}
 	}
