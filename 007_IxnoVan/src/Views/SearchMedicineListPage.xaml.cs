@@ -21,7 +21,7 @@ namespace IxnoVan.Views
                 ev => this.FilterEntry.TextChanged -= ev)
                 .Select(ev => ev.EventArgs.NewTextValue)
                 .Throttle(TimeSpan.FromMilliseconds(500))
-                .Subscribe(OnNextTextChanged);
+                .Subscribe(text => Device.BeginInvokeOnMainThread(() => OnNextTextChanged(text)));
         }
 
         protected virtual async void OnNextTextChanged(string text)
