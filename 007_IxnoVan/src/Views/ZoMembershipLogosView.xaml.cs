@@ -36,13 +36,13 @@ namespace IxnoVan.Views
             // Binary search between 10 and 40. The lower bound is kept as a size whose measured
             // height fits and the upper bound as one that overflows, until they are within 1
             // point.
-            var minFontSize = new FontCalc(OrgLabel, 10, instance.Width, instance.Height);
-            var maxFontSize = new FontCalc(OrgLabel, 40, instance.Width, instance.Height);
+            var minFontSize = new FontCalc(OrgLabel, 10, instance.Width);
+            var maxFontSize = new FontCalc(OrgLabel, 40, instance.Width);
             while (maxFontSize.FontSize - minFontSize.FontSize > 1)
             {
                 // For example, 10 and 40 give 25. If 25 overflows, the next midpoint is 17.5.
                 var fontSize = (minFontSize.FontSize + maxFontSize.FontSize) / 2;
-                var result = new FontCalc(OrgLabel, fontSize, instance.Width, instance.Height);
+                var result = new FontCalc(OrgLabel, fontSize, instance.Width);
                 if (result.TextHeight> instance.Height)
                 {
                     maxFontSize = result;
