@@ -81,9 +81,9 @@ namespace IxnoVan.Domain.DataObjects
     {
         internal static void AggregateMedicines(this HealthData healthData)
         {
-            // A null or empty array leaves any earlier AggregatedMedicines value untouched instead
-            // of clearing it.
-            if (healthData.Medicines == null || !healthData.Medicines.Any())
+            // A null array leaves any earlier AggregatedMedicines value untouched; an empty array
+            // clears it.
+            if (healthData.Medicines == null)
             {
                 return;
             }
@@ -109,7 +109,7 @@ namespace IxnoVan.Domain.DataObjects
         }
 
         /// <summary>
-        /// Throws if medicineNames is null; an empty sequence keeps the old stored text.
+        /// Throws if medicineNames is null; an empty sequence clears the stored text.
         /// </summary>
         internal static void SetMedicines(this HealthData healthData, System.Collections.Generic.IEnumerable<string> medicineNames)
         {
