@@ -23,15 +23,15 @@ namespace IxnoVan.Domain.DataObjects
         public virtual bool HasData => (Cusums?.Any()).GetValueOrDefault();
         public virtual bool HasNoData => !HasData;
         /// <summary>
-        /// Null Cusums gives 0; an empty sequence throws from Max. All-null values also give 0.
+        /// Null or empty Cusums gives 0. All-null values also give 0.
         /// </summary>
         public virtual float MaxCusumValue => Cusums?.Max(c => c.Value).GetValueOrDefault() ?? 0f;
         public virtual float MinCusumValue => Cusums?.Min(c => c.Value).GetValueOrDefault() ?? 0f;
         /// <summary>
-        /// Fallback axis bounds when Cusums is null: -367 for the maximum and -56 for the minimum,
+        /// Fallback axis bounds when Cusums is null or empty: -367 for the maximum and -56 for the minimum,
         /// so the fallback maximum lies below the fallback minimum.
         /// </summary>
-        public virtual float MaxDayOffset => Cusums?.Max(c => c.DayOffset) ?? -367f;
-        public virtual float MinDayOffset => Cusums?.Min(c => c.DayOffset) ?? -56f;
+        public virtual float MaxDayOffset => Cusums?.Max(c => (float?)c.DayOffset) ?? -367f;
+        public virtual float MinDayOffset => Cusums?.Min(c => (float?)c.DayOffset) ?? -56f;
     }
 }
