@@ -174,11 +174,11 @@ namespace IxnoVan.Domain.Managers
 
             IList<LastBullArticleDataObject> articleDataObjectList = lastBullArticleDataObjects ?? new List<LastBullArticleDataObject>();
             List<DistinctBullArticle> distinctBullArticleList = new List<DistinctBullArticle>();
-            foreach (LastBullArticleDataObject article in articleDataObjectList)
+            foreach (LastBullArticleDataObject article in articleDataObjectList.AsEnumerable().Reverse())
             {
 
-                // Bulls count as the same when both article id and ear tag match; the first
-                // occurrence fixes the position, in storage order.
+                // Bulls count as the same when both article id and ear tag match; the latest
+                // occurrence fixes the position, walking storage from newest to oldest.
                 if (!distinctBullArticleList.Any(d => string.Equals(d.BullArticleId, article.BullArticleId) && string.Equals(d.BullEartagNumber, article.BullEartagNumber)))
                 {
                     distinctBullArticleList.Add(new DistinctBullArticle
@@ -192,10 +192,10 @@ namespace IxnoVan.Domain.Managers
             List<ILastBullArticleListItem> lastArticleListItems = new List<ILastBullArticleListItem>();
             if (distinctBullArticleList.Count() > 0)
             {
-                // Reversing puts the last-stored distinct bulls first. Example: rows A,B,A,C give
-                // distinct A,B,C, shown as C,B,A. A repeat does not move a bull forward, since its
-                // position came from its first occurrence.
-                IEnumerable<DistinctBullArticle> distinctBullArticles = distinctBullArticleList.AsEnumerable().Reverse().Take(5);
+                // The distinct list already has the last-stored bulls first. Example: rows A,B,A,C give
+                // distinct C,A,B. A repeat moves a bull forward, since its
+                // position came from its latest occurrence.
+                IEnumerable<DistinctBullArticle> distinctBullArticles = distinctBullArticleList.Take(5);
                 lastArticleListItems.AddRange(distinctBullArticles
                     .Select(distinctArticle => articleDataObjectList
                         .LastOrDefault(a => string.Equals(a.BullEartagNumber, distinctArticle.BullEartagNumber) && string.Equals(a.BullArticleId, distinctArticle.BullArticleId)))
