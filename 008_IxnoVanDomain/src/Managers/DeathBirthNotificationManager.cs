@@ -109,9 +109,9 @@ namespace IxnoVan.Domain.Managers
             // also fails this check.
             if (responseWriteCattleDB?.WriteCattleDeathBirthNotificationResult?.Result?.Status != 1)
             {
-                // A null response reaches this line through the failed check above and then throws
-                // NullReferenceException here, not DomainException.
-                throw new DomainException(string.Empty, responseWriteCattleDB.WriteCattleDeathBirthNotificationResult?.Result?.Description);
+                // A null response reaches this line through the failed check above and still
+                // throws DomainException here, with no description.
+                throw new DomainException(string.Empty, responseWriteCattleDB?.WriteCattleDeathBirthNotificationResult?.Result?.Description);
             }
 
             return responseWriteCattleDB.WriteCattleDeathBirthNotificationResult?.Result?.Description;
