@@ -53,14 +53,11 @@ namespace IxnoVan.Domain.Managers
             // The local metadata copy is written only if the webservice save ran to completion and
             // the current VALMELIN number is primary. A faulted or cancelled save skips the local
             // write.
-            await _save.SaveEstrusMasterDataAsync(masterData)
-                .ContinueWith(async t =>
-                {
-                    if (_valmelinNumberSelectionStatus.IsCurrentValmelinNumberPrimary)
-                    {
-                        await _metadataManager.SaveEstrusMasterDataAsync(masterData);
-                    }
-                }, TaskContinuationOptions.OnlyOnRanToCompletion);
+            await _save.SaveEstrusMasterDataAsync(masterData);
+            if (_valmelinNumberSelectionStatus.IsCurrentValmelinNumberPrimary)
+            {
+                await _metadataManager.SaveEstrusMasterDataAsync(masterData);
+            }
         }
     }
 }
