@@ -135,10 +135,9 @@ namespace IxnoVan.Domain.Managers
             //This can not be larger than the minimum cycle of the days given to us in milk performance.
             float gap = 26.0f;
 
-            // The gap is taken between neighbours in the order given. Unsorted or duplicate
-            // offsets can give a gap of zero or less; the grid loop needs a positive gap, or it
-            // never ends.
-            CusumListItemResponse[] data = cusumList.ToArray();
+            // The gap is taken between neighbours in sorted order, and zero gaps from duplicate
+            // offsets are skipped; the grid loop needs a positive gap, or it never ends.
+            CusumListItemResponse[] data = cusumList.OrderBy(c => c.DayOffset).ToArray();
 
             for (int i = 0; i < data.Length; i++)
             {
@@ -149,7 +148,7 @@ namespace IxnoVan.Domain.Managers
                 }
 
                 // Gaps of 26 or more are ignored, so the gap never exceeds 26.
-                if (data[i + 1].DayOffset - data[i].DayOffset < gap)
+                if (data[i + 1].DayOffset - data[i].DayOffset > 0 && data[i + 1].DayOffset - data[i].DayOffset < gap)
                 {
                     gap = data[i + 1].DayOffset - data[i].DayOffset;
                 }
