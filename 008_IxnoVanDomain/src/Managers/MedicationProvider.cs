@@ -50,7 +50,7 @@ namespace IxnoVan.Domain.Managers
 
                 // Codes are matched ignoring case. If several compendium entries share a code, the
                 // first one names the item.
-                var compendium = compendiums.FirstOrDefault(c =>
+                var compendium = compendiums?.FirstOrDefault(c =>
                     c.MedicineCode.Equals(listItemData.MedicineCode, StringComparison.InvariantCultureIgnoreCase));
 
                 // Without a matching compendium entry, the medicine code is shown as the name.
