@@ -73,7 +73,8 @@ namespace IxnoVan.Domain.Managers
 
             if (AnimalDetailData == null)
             {
-                // When no detail is found, AnimalData keeps its value from the previous call.
+                // When no detail is found, AnimalData is cleared.
+                AnimalData = null;
                 return this;
             }
 
