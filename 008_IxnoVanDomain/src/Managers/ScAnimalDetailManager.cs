@@ -77,11 +77,11 @@ namespace IxnoVan.Domain.Managers
                 // by an earlier call is not reused for this lookup.
                 await _webserviceConfigurator.ResetDefaultConfigAsync(true);
 
-                var isForeign = IsForeign(earTagNumber);
                 // Local eartag numbers are passed unchanged. Any other number is normalised to the
                 // validated length first, and that normalised number is also used for the
                 // permission check.
                 var validEartagNumber = (EartagUtil.IsLocal(earTagNumber)) ? earTagNumber : EartagUtil.ToValidatedLengthEartagNumber(earTagNumber);
+                var isForeign = IsForeign(validEartagNumber);
 
                 animalDetailData = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalDetailProvider.GetAsync(validEartagNumber, isForeign));
 
