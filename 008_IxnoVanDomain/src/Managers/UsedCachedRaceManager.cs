@@ -60,10 +60,9 @@ namespace IxnoVan.Domain.Managers
 		/// </summary>
 		protected virtual async System.Threading.Tasks.Task DeleteAllPreviousEntriesAsync(IxnoVan.Domain.Enums.CattleRace cattleRace)
 		{
-			// The ContinueWith delegate is async, so the await here finishes when the delegate
-			// reaches its first await, not when every delete is done. Deletes can still be running
-			// when this method returns.
-			await _repository.GetAsync((CattleRaceDataObject _) => true).ContinueWith(async delegate(System.Threading.Tasks.Task<IxnoVan.Domain.DataObjects.CattleRaceDataObject[]> task)
+			// The ContinueWith delegate is async, so both the continuation and the task it returns
+			// are awaited; this method returns only when every delete is done.
+			await await _repository.GetAsync((CattleRaceDataObject _) => true).ContinueWith(async delegate(System.Threading.Tasks.Task<IxnoVan.Domain.DataObjects.CattleRaceDataObject[]> task)
 			{
 				CattleRaceDataObject[] result = task.Result;
 				if (result != null)
