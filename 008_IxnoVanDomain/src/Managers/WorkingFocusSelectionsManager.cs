@@ -66,7 +66,10 @@ namespace IxnoVan.Domain.Managers
                         {
                             _configurationFactory.CreateConfiguration(agateNumber, string.Empty, accessTokenAuthResult.Token, workingFocusSelection.ValmelinNumber, prefixEnvironment);
                             var generaTypes = (await _registeredGeneraManager.GetGeneraAsync())?.ToList() ?? new List<VALMELIN.Domain.Enums.GenusType>();
-                            selections.Add(new WorkingFocusSelectionGenera(workingFocusSelection, generaTypes).WorkingFocusSelection);
+                            lock (selections)
+                            {
+                                selections.Add(new WorkingFocusSelectionGenera(workingFocusSelection, generaTypes).WorkingFocusSelection);
+                            }
                         }
 
                         managerTasks.Add(task());
