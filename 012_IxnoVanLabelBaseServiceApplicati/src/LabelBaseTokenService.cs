@@ -33,8 +33,10 @@ namespace IxnoVan.LabelBaseService.Application.Services
             var restRequest = new RestRequest("/api/v1/Login/token", Method.Post)
                 .AddBody(JsonConvert.SerializeObject(tokenRequest), "application/json");
 
-            var response = await restClient.PostAsync(restRequest);
-            // A non-200 login yields an empty token response rather than throwing.
+            var response = await restClient.ExecutePostAsync(restRequest);
+            // A non-200 login yields an empty token response rather than throwing; a login that gets
+            // no answer (network, timeout) still throws.
+            if (response.StatusCode == 0) throw response.ErrorException;
             return response.StatusCode != HttpStatusCode.OK ? new TokenResponse() : JsonConvert.DeserializeObject<TokenResponse>(response.Content);
         }
     }
