@@ -9,7 +9,7 @@ namespace IxnoVan.Net.ToolKits.Application.HtmlParser
     public class HtmlTermsMetaDataExtractor : IHtmlTermsMetaDataExtractor
     {
         /// <summary>
-        /// Returns null when the page has no meta tag at all.
+        /// Returns null when the page has no terms meta tag.
         /// </summary>
         public virtual IExtractedMetaData ExtractMetaData(string htmlText)
         {
@@ -26,10 +26,9 @@ namespace IxnoVan.Net.ToolKits.Application.HtmlParser
             var doc = new HtmlDocument();
             doc.LoadHtml(text);
 
-            // Only the first meta element in document order is read; a terms tag placed after any
-            // other meta tag is missed.
+            // The first meta element in document order that carries the terms version attribute is read.
             var metaCollection = doc.DocumentNode.Descendants("meta");
-            return metaCollection.FirstOrDefault();
+            return metaCollection.FirstOrDefault(m => m.Attributes["data-termsversion"] != null);
         }
 
         private static string GetMetaVersion(HtmlNode meta)
