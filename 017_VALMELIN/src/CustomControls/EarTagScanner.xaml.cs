@@ -297,6 +297,8 @@ namespace VALMELIN.CustomControls {
 				CountryCode = Reader.CountryCode;
 				Identifier = Reader.Identifier;
 				SetEarTagNumber();
+			} else {
+				Validate();
 			}
 		}
 
