@@ -183,6 +183,8 @@ namespace VALMELIN.ViewModels
 
                 _raceColor = null;
                 RaisePropertyChanged(nameof(RaceColorText));
+
+                ValidateInputs();
             }
         }
 
