@@ -626,7 +626,7 @@ namespace VALMELIN.ViewModels
         /// <summary>
         /// Loads the mother candidates valid for the current birth date from the web service, then
         /// lets the user pick one. Cancelling the picker sets the tag to an empty string, not null,
-        /// so ValidateMotherEarTagNumber still counts it as valid.
+        /// which ValidateMotherEarTagNumber counts as missing.
         /// </summary>
         protected virtual async Task OnSelectMotherEarTagAsync(object obj)
         {
@@ -910,7 +910,7 @@ namespace VALMELIN.ViewModels
 
         private void ValidateMotherEarTagNumber()
         {
-            IsValidMotherEarTagNumber = _motherEarTagNumber != null;
+            IsValidMotherEarTagNumber = !string.IsNullOrEmpty(_motherEarTagNumber);
         }
 
         protected virtual async Task OnSelectRaceAsync(object parameter)
