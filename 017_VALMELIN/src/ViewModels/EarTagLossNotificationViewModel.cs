@@ -58,7 +58,12 @@ namespace VALMELIN.ViewModels
         {
             // The Select is deferred, so item view models are created when the picker enumerates
             // Items, not at this point.
-            var earTagLosses = (await OnAccessingWebserviceAsync(() => _animalListManager.GetAnimalListAsync(null, null, false)))
+            var animalList = await OnAccessingWebserviceAsync(() => _animalListManager.GetAnimalListAsync(null, null, false));
+            if (animalList == null)
+            {
+                return;
+            }
+            var earTagLosses = animalList
                 .ToList()
                 .GetSortedCollection(_sorter.MainNumberComparison)
                 .Select(animalData => new EarTagLossItemViewModel(animalData));
