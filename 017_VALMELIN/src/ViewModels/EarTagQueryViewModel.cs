@@ -120,10 +120,12 @@ namespace VALMELIN.ViewModels
             }
             catch (DomainException domainException)
             {
+                _dialog.HideWaitDialog();
                 await _dialog.ShowAlertDialogAsync(domainException.Message, Localized.msgNotificationResultTitle);
             }
             catch (Exception)
             {
+                _dialog.HideWaitDialog();
                 await _dialog.ShowAlertDialogAsync(Localized.msgUnknownError, Localized.msgNotificationResultTitle);
             }
             finally
