@@ -95,9 +95,14 @@ namespace VALMELIN.ViewModels
 
 		protected virtual async Task OnSelectAnimalsAsync(object arg)
 		{
-		    // When the token is invalid this yields the default value instead of a list, so ToList
-		    // can throw here after the login screen opens.
-		    var animalList = (await OnAccessingWebserviceAsync(() => _animalListManager.GetAnimalListAsync()))
+		    // When the token is invalid this yields the default value instead of a list, so the
+		    // picker is not opened after the login screen opens.
+		    var animalResult = await OnAccessingWebserviceAsync(() => _animalListManager.GetAnimalListAsync());
+		    if (animalResult == null)
+		    {
+		        return;
+		    }
+		    var animalList = animalResult
 		        .ToList()
 		        .GetSortedCollection(_sorter.MainNumberComparison); //Sorted by Ear TAG number
 
