@@ -81,8 +81,8 @@ namespace VALMELIN.AnimalTracing
             _accessToken = accessToken;
             _valmelinNumber = valmelinNumber;
             _agateNumber = agateNumber.Trim().ToLower();
-            // The password is lower-cased here but not in the version 1 constructor.
-            _agatePassword = agatePassword.Trim().ToLower();
+            // The password keeps its case, as in the version 1 constructor.
+            _agatePassword = agatePassword.Trim();
             _url = _prefixesAndURLs
                        .FirstOrDefault(pu => pu.Key.Equals(prefixEnvironment.ToLower().Trim())).Value
                          ?? _prefixesAndURLs[""];
