@@ -407,8 +407,8 @@ namespace VALMELIN.AnimalTracing {
                     return 1;
                 }
             }
-            string xs = x.Name;
-            string ys = y.Name;
+            string xs = x.Name ?? String.Empty;
+            string ys = y.Name ?? String.Empty;
             if (xs == null)
             {
                 if (ys == null)
