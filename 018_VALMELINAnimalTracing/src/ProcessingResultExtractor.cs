@@ -126,6 +126,7 @@ namespace VALMELIN.AnimalTracing
     {
         private Type _type;
         private ScanResult _scanResult;
+        private readonly HashSet<Type> _typesBeingScanned = new HashSet<Type>();
 
         public IEnumerable<ItemProcessingResult> GetProcessingResult(TData instance)
         {
@@ -264,6 +265,8 @@ namespace VALMELIN.AnimalTracing
                 throw new ArgumentNullException("scanResult");
             if (CanProcess(type) == false)
                 return;
+            if (recursive && _typesBeingScanned.Add(type) == false)
+                return;
             var tAllPublicInstanceProperties = GetPublicInstanceProperties(type);
             var tHasProcessingResult = false;
             {
@@ -296,7 +299,7 @@ namespace VALMELIN.AnimalTracing
                 if ((prop.GetIndexParameters()?.Length ?? 0) == 0)
                 {
                     var tPropertyType = prop.PropertyType;
-                    var tTypeInterfaceList = tPropertyType.GetTypeInfo().ImplementedInterfaces;
+                    var tTypeInterfaceList = tPropertyType.GetTypeInfo().ImplementedInterfaces.Concat(new[] { tPropertyType });
                     foreach (var iface in tTypeInterfaceList)
                     {
                         // Only IEnumerable<T> is recognised as a list; a non-generic collection is
@@ -346,6 +349,7 @@ namespace VALMELIN.AnimalTracing
                 scanResult.ContainerType = ContainerType.Single;
                 scanResult.PropertyPathList.Add(tAllPublicInstanceProperties.Where(prop => prop.PropertyType == _ProcessingResultType).ToArray()[0]);
             }
+            _typesBeingScanned.Remove(type);
         }
     }
 }
