@@ -59,8 +59,8 @@ namespace VALMELIN.Domain
                 // throw dedicated domain exception
                 throw new DomainException(
                     !string.IsNullOrWhiteSpace(shortDescription) ? shortDescription : Localized.msgServerError,
-                    serverException.Fault.Code?.ToString() + "-" + serverException.Fault.Code.Subcode + " : " +
-                    serverException.Fault.Reason, serverException);
+                    serverException.Fault?.Code?.ToString() + "-" + serverException.Fault?.Code?.Subcode + " : " +
+                    serverException.Fault?.Reason, serverException);
             }
             catch (ResponseException fault)
             {
@@ -118,8 +118,8 @@ namespace VALMELIN.Domain
                 // throw dedicated domain exception
                 throw new DomainException(
                     !string.IsNullOrWhiteSpace(shortDescription) ? shortDescription : Localized.msgServerError,
-                    serverException.Fault.Code?.ToString() + "-" + serverException.Fault.Code.Subcode + " : " +
-                    serverException.Fault.Reason, serverException);
+                    serverException.Fault?.Code?.ToString() + "-" + serverException.Fault?.Code?.Subcode + " : " +
+                    serverException.Fault?.Reason, serverException);
             }
             catch (ResponseException fault)
             {
