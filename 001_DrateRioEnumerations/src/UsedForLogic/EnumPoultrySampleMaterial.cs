@@ -11,11 +11,7 @@ namespace DrateRio.Enumerations.UsedForLogic
     /// </summary>
     public enum EnumPoultrySampleMaterial
     {
-        /// <summary>
-        /// This Display has no ResourceType, so the resource key name itself becomes the label
-        /// instead of a localized text.
-        /// </summary>
-        [Display(Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleMaterial_Undefined))]
+        [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleMaterial_Undefined))]
         [EnumMember]
         Undefined = 0,
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleMaterial_BootSwabs))]
