@@ -5,11 +5,7 @@ namespace DrateRio.Enumerations.UsedForLogic
 {
     public enum EnumPoultrySampleInvoiceTo
     {
-        /// <summary>
-        /// Unlike the other members, this Display has no ResourceType, so Name is used as the
-        /// literal label rather than a resource key.
-        /// </summary>
-        [Display(Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleInvoiceTo_Undefined))]
+        [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleInvoiceTo_Undefined))]
         [EnumMember]
         Undefined = 0,
         [Display(ResourceType = typeof(ResourceFiles.LocalizationForEnumerations), Name = nameof(ResourceFiles.LocalizationForEnumerations.EnumPoultrySampleInvoiceTo_Farmer))]
