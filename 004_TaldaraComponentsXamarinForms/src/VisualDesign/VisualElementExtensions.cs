@@ -133,7 +133,7 @@ namespace Taldara.Components.XamarinForms.VisualDesign
             if (src == null) throw new ArgumentNullException(nameof(src));
 
             // Add resources
-            dst.Resources.Add(src);
+            ResourceDictionaryExtensions.Add(dst.Resources, src);
         }
 
         /// <summary>
