@@ -42,6 +42,7 @@ namespace IxnoVan.Views
         private void ListView_OnItemSelected(object sender, SelectedItemChangedEventArgs e)
         {
             (BindingContext as IFilterListItemSelection)?.SelectItemAsync(e.SelectedItem);
+            ListView.SelectedItem = null;
         }
 
         public void Dispose()
