@@ -68,6 +68,7 @@ namespace IxnoVan.Views
 		{
 			if( ( this.BindingContext as IFilterListItemSelection ) is { } vm )
 				await vm.SelectItemAsync( e.SelectedItem );
+			( ( ListView )sender ).SelectedItem = null;
 		}
 	}
 }
