@@ -182,6 +182,19 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Shown("Rosi", "Heidi", "Susi");
         }
 
+        /// <summary>A second tap on an animal of the list picker unmarks it.</summary>
+        [Fact]
+        public void LeavingListUnmarksAnAnimalTappedTwice()
+        {
+            Open(Localized.NotificationType30);
+            _app.Tap("[button] " + Localized.lblShowAnimalList);
+            _app.Tap("Bella");
+            _app.Shown("IsSelectedCheckBoxControl-0: on");
+            _app.Tap("Bella");
+
+            _app.Shown("IsSelectedCheckBoxControl-0: off");
+        }
+
         /// <summary>The animal that left today is then offered for a batch arrival from this holding.</summary>
         [Fact]
         public void LeavingIsSent()

@@ -158,6 +158,21 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         }
 
         [Fact]
+        public void BatchArrivalListUnmarksAnAnimalTappedTwice()
+        {
+            _app.Open("Notifications", "[button] Cattle batch arrival notification");
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
+            _app.Tap("[button] Cattle batch arrival show cattle list");
+            int rosi = _app.Row("Rosi");
+            _app.Tap("Rosi");
+            _app.Shown($"Rosi\n{rosi + 1}.   [toggle] : on");
+            _app.Tap("Rosi");
+
+            _app.Shown($"Rosi\n{rosi + 1}.   [toggle] : off");
+        }
+
+        [Fact]
         public void SwineArrivalIsNotifiedAndRegisteredWithTheLabelService()
         {
             _app.Open("Notifications", "[button] Swine arrival notification");
