@@ -56,7 +56,8 @@ namespace IxnoVan.Tests.Servers
 
         public void Dispose()
         {
-            if (!_process.HasExited) _process.Kill(true);
+            // Ended once: a test may end the servers before its app does.
+            try { if (!_process.HasExited) _process.Kill(true); } catch (InvalidOperationException) { return; }
             _process.Dispose();
         }
 

@@ -114,4 +114,28 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
             Assert.Equal(AppStartStatus.NeedToLogin, _app.Start.AppContainer.Resolve<IAppContext>().AppStartStatus);
         }
     }
+
+    /// <summary>Another holding picked from the menu when the servers cannot be reached, apart: it ends the servers of its app.</summary>
+    [Collection("Xamarin.Forms")]
+    public class HoldingSwitchTests : IClassFixture<SignedInIxnoVan>
+    {
+        private readonly SignedInIxnoVan _app;
+
+        public HoldingSwitchTests(SignedInIxnoVan app) => _app = app;
+
+        [Fact]
+        public void HoldingPickedWhileTheServersAreGoneShowsTheError()
+        {
+            var ask = Acr.UserDialogs.UserDialogs.Ask;
+            // The action sheet is answered with holding 1002, every other dialog as before.
+            Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) => buttons.Any(b => b.StartsWith("1002"))
+                ? System.Threading.Tasks.Task.FromResult((System.Array.FindIndex(buttons, b => b.StartsWith("1002")), (string)null))
+                : ask(title, message, buttons, hasText, text);
+            _app.Servers.Dispose();
+            _app.Menu("Picker title select valmelin number");
+
+            ScreenRows.WhenIdle(_app.Screen, () => _app.Alerts.Any(), () => "No error shown");
+            Acr.UserDialogs.UserDialogs.Ask = ask;
+        }
+    }
 }
