@@ -25,7 +25,7 @@ namespace IxnoVan.Views
 					ev => this.FilterEntry.TextChanged -= ev )
 				.Select( arg => arg.EventArgs.NewTextValue )
 				.Throttle( TimeSpan.FromMilliseconds( 500 ) )
-				.Subscribe( this.OnNextFilterSearch );
+				.Subscribe( query => Device.BeginInvokeOnMainThread( () => this.OnNextFilterSearch( query ) ) );
 		}
 
 		public void Dispose()
