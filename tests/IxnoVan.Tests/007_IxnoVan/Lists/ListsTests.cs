@@ -34,6 +34,20 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
         }
 
         [Fact]
+        public void AnimalListSortedWhileFilteredShowsEveryAnimalAgainWhenTheFilterIsCleared()
+        {
+            _app.Open("Animal list");
+            _app.On("type", _app.Row("[entry] Search"), "fio");
+            _app.Gone("] ♀ Bella");
+            _app.Tap("Animal list sort type");
+            _app.Tap("[item] Animal list sort type 1");
+            _app.Shown("] ♀ Fiona");
+
+            _app.On("type", _app.Row("[entry] Search"), "");
+            _app.Shown("] ♀ Bella", "] ♀ Fiona", "] ♀ Lotti", "] ♂ Max");
+        }
+
+        [Fact]
         public void AnimalListConfigShowsTheStoredChoiceWhenItOpensAgain()
         {
             _app.Open("Animal list", "\uf013");
