@@ -133,6 +133,22 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
         }
 
         [Fact]
+        public void HerdFertilityKeepsThePickedAnimalTypeWhenThePickerIsLeftByBack()
+        {
+            _app.Open("Menu herd fertility");
+            _app.On("tap", _app.Row("Herd select animal type") + 1);
+            _app.Tap("[item] Herd heifer selection");
+            _app.On("tap", _app.Row("Herd heifer selection", "Herd select animal type"));
+            _app.Tap("Back");
+            _app.Gone("=== ListPickerView");
+            Assert.DoesNotContain("Herd all female selection", _app.Shown("=== Herd fertility", "Herd heifer selection"));
+
+            _app.On("tap", _app.Row("Herd select animal type") + 1);
+            _app.Tap("[item] Herd all female selection");
+            _app.Shown("=== Herd fertility", "Herd all female selection");
+        }
+
+        [Fact]
         public void ActionCalendarShowsTheInseminatedCowItsAlarmAndTheConfiguredEvents()
         {
             RegisterEstrus("Bella", "Ixno van heat insemination", DateTime.Today);
