@@ -104,6 +104,51 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             _app.Row("Vigor (BV)", "Bull selection type 01");
         }
 
+        /// <summary>An inseminator ordered for Lotti with the bulls chosen in the catalogue, in the region Seetal unless one is kept.</summary>
+        private void Order(params string[] bulls)
+        {
+            Calendar("Lotti", "Order aldero inseminator");
+            foreach (var bull in bulls)
+            {
+                _app.On("tap", _app.Row("[image]", bull == bulls[0] ? "Bull type" : "CH 120.0009.0001.2"));
+                _app.Tap("[button] Bull selection type 02");
+                _app.Tap("[link] " + bull);
+            }
+            if (_app.Row("[image]", "Insemination service region selection") == _app.Row("Insemination service region selection") + 1)
+            {
+                _app.On("tap", _app.Row("[image]", "Insemination service region selection"));
+                _app.Tap("[item] Seetal");
+            }
+            var record = _app.Row("[button]", "Recording message");
+            _app.On("tap", record);
+            _app.On("tap", record + 2);
+            _app.Tap("[button] Order aldero inseminator");
+            _app.Shown("Insemination ordering successful");
+            _app.Tap("[button] Ok");
+            _app.Row("[button] Order aldero inseminator");
+        }
+
+        [Fact]
+        public void LastOrderedBullsShowTheLatestFirst()
+        {
+            _app.Tap("[tab] Animal list");
+            _app.On("menu", 0);
+            _app.Tap("[menu] User profile");
+            _app.On("type", _app.Row("[entry]", "Dorfstrasse 1"), "0795550000");
+            _app.Tap("[button] Save");
+            _app.Row("[entry] Search:");
+            Order("Vigor", "Huray");
+            HealthTests.Home(_app);
+            Order("Vigor");
+
+            _app.Tap("[button] Order aldero inseminator");
+            _app.On("tap", _app.Row("[image]", "Bull type"));
+            _app.Tap("[button] Bull selection type 01");
+            var shown = _app.Shown("[item] Vigor", "[item] Huray");
+            _app.Tap("[item] Vigor");
+            Assert.True(shown.IndexOf("[item] Vigor") < shown.IndexOf("[item] Huray"), shown);
+        }
+
         [Fact]
         public void TypedBullIsRegisteredAndItsBullTypeRemembered()
         {
