@@ -1009,8 +1009,8 @@ namespace IxnoVan.ViewModels
                     MilkWithdrawalTime = _milkWithdrawalTime,
                     MedicineUnit = _selectedMedicineUnitText,
                     MedicineCode = SelectedMedicineCode,
-                    NumberOfTreatments = Extensions.IsValidString(_numberOfTreatments) ? int.Parse(_numberOfTreatments) : 0,
-                    TreatmentInterval = Extensions.IsValidString(_intervalOfAdministration) ? int.Parse(_intervalOfAdministration) : 0,
+                    NumberOfTreatments = Extensions.IsValidString(_numberOfTreatments) && int.TryParse(_numberOfTreatments, out int treatments) ? treatments : 0,
+                    TreatmentInterval = Extensions.IsValidString(_intervalOfAdministration) && int.TryParse(_intervalOfAdministration, out int interval) ? interval : 0,
                     MedicineFromStockCode = _medicineFromStockCode
                 };
 
