@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 using IxnoVan.Tests.IxnoVanApp.Fertility;
 using IxnoVan.Tests.IxnoVanApp.Health;
 using Xunit;
+using DeviceHost = Device.DeviceHost;
 
 namespace IxnoVan.Tests.IxnoVanApp.Breeding
 {
@@ -159,6 +162,37 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
 
             Assert.Equal(_app.Row("Bull type *") + 1, _app.Row("Manual entry", "Bull type *"));
             Assert.Equal(_app.Row("Bull identity *") + 1, _app.Row("[entry] : CH", "Bull identity *"));
+        }
+
+        /// <summary>
+        /// An insemination of a typed bull that the mating quality does not know, opened for modification: the
+        /// quality is asked a second after the bull shows valid and fails; the indicators stay, the app goes on.
+        /// </summary>
+        [Fact]
+        public void TypedBullUnknownToTheMatingQualityOpensForModification()
+        {
+            InseminationRegistry("Lotti", "Manual entry");
+            _app.On("type", _app.Row("[entry] : CH") + 1, "120.0009.0003.6");
+            _app.Tap("[button] Submit zo insemination");
+            _app.Row("Latest insemination date");
+            _app.On("back", 0);
+            _app.Tap("[button] Estrus history");
+            var crashes = new List<Exception>();
+            EventHandler<DeviceHost.RaiseThrowableEventArgs> crashed = (sender, e) => crashes.Add(e.Exception);
+            DeviceHost.UnhandledExceptionRaiser += crashed;
+            try
+            {
+                _app.Tap("[tap]  CH 120.0009.0003.6", 1);
+                _app.Shown("=== Zo insemination modification", "CH 120.0009.0003.6");
+                _app.Run(() => Task.Delay(3000));
+            }
+            finally
+            {
+                DeviceHost.UnhandledExceptionRaiser -= crashed;
+            }
+
+            Assert.Empty(crashes);
+            _app.Shown("=== Zo insemination modification", "Inbreeding degree");
         }
 
         [Fact]
