@@ -40,16 +40,23 @@ namespace IxnoVan.ViewModels
             if (string.IsNullOrWhiteSpace(BullEartagNumber))
                 return;
 
-            var info = await _requestInbreedingDegreeInfoManager.RequestInfoAsync(new InbreedingDegreeInfoRequestParam
+            try
             {
-                BullEarTagNumber = BullEartagNumber,
-                EarTagNumber = EarTagNumber
-            });
-            InbreedingInfo.SetInfo(new InbreedingDegreeInfo
+                var info = await _requestInbreedingDegreeInfoManager.RequestInfoAsync(new InbreedingDegreeInfoRequestParam
+                {
+                    BullEarTagNumber = BullEartagNumber,
+                    EarTagNumber = EarTagNumber
+                });
+                InbreedingInfo.SetInfo(new InbreedingDegreeInfo
+                {
+                    HereditaryDefectColor = info.HereditaryDefectColor,
+                    InbreedingDegreeColor = info.InbreedingDegreeColor
+                });
+            }
+            catch
             {
-                HereditaryDefectColor = info.HereditaryDefectColor,
-                InbreedingDegreeColor = info.InbreedingDegreeColor
-            });
+                InbreedingInfo.SetInitialInfo();
+            }
         }
 
         private class Initialization : IForeignAnimalMatingInitializationHandler
