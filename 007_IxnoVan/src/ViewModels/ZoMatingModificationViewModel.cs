@@ -351,17 +351,24 @@ namespace IxnoVan.ViewModels
         /// </summary>
         protected virtual async Task SetInbreedingInfoAsync()
         {
-            var info = await _requestInbreedingDegreeInfoManager.RequestInfoAsync(new InbreedingDegreeInfoRequestParam
-                                                                                   {
-                                                                                       BullEarTagNumber = BullEarTagNumberText,
-                                                                                       EarTagNumber = EarTagNumber
-                                                                                   });
+            try
+            {
+                var info = await _requestInbreedingDegreeInfoManager.RequestInfoAsync(new InbreedingDegreeInfoRequestParam
+                                                                                       {
+                                                                                           BullEarTagNumber = BullEarTagNumberText,
+                                                                                           EarTagNumber = EarTagNumber
+                                                                                       });
 
-            InbreedingInfo.SetInfo(new InbreedingDegreeInfo
-                                   {
-                                       HereditaryDefectColor = info.HereditaryDefectColor,
-                                       InbreedingDegreeColor = info.InbreedingDegreeColor
-                                   });
+                InbreedingInfo.SetInfo(new InbreedingDegreeInfo
+                                       {
+                                           HereditaryDefectColor = info.HereditaryDefectColor,
+                                           InbreedingDegreeColor = info.InbreedingDegreeColor
+                                       });
+            }
+            catch
+            {
+                InbreedingInfo.SetInitialInfo();
+            }
         }
         #endregion
 
