@@ -16,6 +16,19 @@ namespace IxnoVan.Tests.LabelBaseServiceApplication
         public LabelBaseServiceTests(ServersFixture servers) => _servers = servers;
 
         [Fact]
+        public async Task RefusedLoginGivesAnEmptyTokenResponse()
+        {
+            var settings = new LabelBaseServiceSettings();
+            settings.Configure(_servers.BaseUrl.TrimEnd('/'), await SignIn.AccessTokenAsync(_servers));
+
+            // 1234565 is a holding that the signed-in user does not keep, so the login is refused.
+            var token = await new LabelBaseTokenService(settings).GetTokenAsync(new TokenRequest(3, "key", 1234565));
+
+            Assert.False(token.Success);
+            Assert.True(string.IsNullOrEmpty(token.Token));
+        }
+
+        [Fact]
         public async Task RegisteredCowLabelIsListedInTheHistoryOfTheProfile()
         {
             var settings = new LabelBaseServiceSettings();
