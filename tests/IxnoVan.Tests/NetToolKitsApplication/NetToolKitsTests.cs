@@ -26,6 +26,17 @@ namespace IxnoVan.Tests.NetToolKitsApplication
         }
 
         [Fact]
+        public void TermsMetaDataIsReadFromTheTermsTagAfterACharsetTag()
+        {
+            Localized.Culture = new CultureInfo("de-CH");
+
+            var metaData = new HtmlTermsMetaDataExtractor().ExtractMetaData(
+                "<html><head><meta charset=\"utf-8\"><meta data-termsversion=\"3.2\" data-termsdate=\"2021-03-15\"></head><body>Terms</body></html>");
+
+            Assert.Equal(("3.2", new DateTime(2021, 3, 15)), (metaData.Version, metaData.TermsData));
+        }
+
+        [Fact]
         public void ScheduledNotificationsAreKeptUntilAllAreDeleted()
         {
             var service = new LocalNotificationService(new LocalNotificationResourceProvider());
