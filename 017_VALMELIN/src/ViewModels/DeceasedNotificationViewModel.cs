@@ -202,6 +202,10 @@ namespace VALMELIN.ViewModels
             try
             {
                 var earTags = await GetSortedAnimalList();
+                if (earTags == null)
+                {
+                    return;
+                }
                 // The index is captured and incremented inside Select, so it is assigned only when
                 // the sequence is enumerated, once for each pass. The item is preselected when its
                 // ear tag equals the current one exactly, without trimming.
@@ -261,7 +265,7 @@ namespace VALMELIN.ViewModels
             _dialog.ShowWaitDialog(Localized.lblWait);
 
             var remoteResult = await OnAccessingWebserviceAsync(() => _animalListManager.GetAnimalListAsync(null, null, false));
-            var animalList = remoteResult.ToList().GetSortedCollection(_sorter.MainNumberComparison);
+            var animalList = remoteResult?.ToList().GetSortedCollection(_sorter.MainNumberComparison);
             _dialog.HideWaitDialog();
 
             return animalList;
