@@ -413,10 +413,12 @@ namespace VALMELIN.ViewModels
                 var animalList = await OnAccessingWebserviceAsync(() => _animalListManager.GetMotherEarTagNumbersAsync(_birthDate));
 
                 _dialog.HideWaitDialog();
+                if (animalList == null)
+                {
+                    return;
+                }
 
-                // A null list from the service makes ToList throw. The general catch then shows
-                // the unknown-error alert. The mothers are sorted with the sorter's main-number
-                // comparison.
+                // The mothers are sorted with the sorter's main-number comparison.
                 var earTagListSorted = animalList.ToList().GetSortedCollection(_sorter.MainNumberComparison);
 
                 var ctr = 0;
