@@ -640,6 +640,10 @@ namespace VALMELIN.ViewModels
                     () => _animalListManager.GetMotherEarTagNumbersAsync(_birthDate));
 
                 HideWaitDialog();
+                if (earTagList == null)
+                {
+                    return;
+                }
 
                 var earTagListTemp = earTagList.ToList();
                 var earTagNumberList = earTagListTemp.GetSortedCollection(_sorter.MainNumberComparison);
