@@ -305,7 +305,7 @@ namespace IxnoVan.CustomControls
 
         /// <summary>
         /// Reads a tag from the configured reader. If the scan is invalid, the current code and
-        /// identifier are left untouched and only IsValid is cleared.
+        /// identifier are left untouched and revalidated.
         /// </summary>
         private async void ImgScan_OnTapped(object sender, System.EventArgs e)
         {
@@ -319,6 +319,10 @@ namespace IxnoVan.CustomControls
                 CountryCode = Reader.CountryCode;
                 Identifier = Reader.Identifier;
                 SetEarTagNumber();
+            }
+            else
+            {
+                Validate();
             }
         }
 
