@@ -112,6 +112,19 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Shown(Cow, "Fiona", "02.05.2019");
         }
 
+        /// <summary>A cancelled scan keeps the typed ear tag valid: its history still opens.</summary>
+        [Fact]
+        public void EarTagQueryOpensTheHistoryAfterACancelledScan()
+        {
+            _app.Tap("[tab] " + Localized.titleScan);
+            _app.On("type", _app.Row("[entry] : CH") + 1, "120.0001.0002.4");
+            _app.On("tap", _app.Row("[image]", "[entry] : CH"));
+            _app.Tap("[button] Cancel");
+            _app.Tap("[button] " + Localized.btnAnimalHistoryRequest);
+
+            _app.Shown(Localized.titleHistoryHead, Cow);
+        }
+
         /// <summary>The father's ear tag typed into its ear tag control is the calf's father on the server.</summary>
         [Fact]
         public void BirthIsSentWithTheFathersEarTag()
