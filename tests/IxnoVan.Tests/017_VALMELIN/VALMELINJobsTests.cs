@@ -138,6 +138,20 @@ namespace IxnoVan.Tests.VALMELIN
             Assert.Equal("CH 120.0009.0001.2", calf.FatherId);
         }
 
+        /// <summary>A race picker cancelled after a race was picked leaves the birth unsendable: send shows no error.</summary>
+        [Fact]
+        public void BirthIsNotSentOnceTheRacePickerIsCancelled()
+        {
+            Open(Localized.NotificationType40);
+            Pick(Localized.lblEarTagNumberBarcode, "CH 120.0010.0102.1");
+            Calf();
+            _app.Tap(Localized.lblRace, 1);
+            _app.Tap("[item] Braunvieh", 1);
+            _app.Tap("[button] " + Localized.btnSendNotification);
+
+            _app.Shown("[tab] " + Localized.titleNotifications, "[button] " + Localized.btnSendNotification);
+        }
+
         /// <summary>The father's ear tag typed into its field makes the death birth sendable.</summary>
         [Fact]
         public void DeathBirthWithTheFathersEarTagIsSent()
