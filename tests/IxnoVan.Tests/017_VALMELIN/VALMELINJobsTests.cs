@@ -163,6 +163,20 @@ namespace IxnoVan.Tests.VALMELIN
             Send(Localized.btnSendNotification, Localized.titleDeathBirthNotification, "OK");
         }
 
+        /// <summary>A mother picker cancelled after a mother was picked leaves the death birth unsendable until a mother is picked.</summary>
+        [Fact]
+        public void DeathBirthIsSentOnlyWithAMother()
+        {
+            Open(Localized.btnDeathBirthNotification);
+            Pick(Localized.lblTimeOfDeath, "[item]");
+            Calf();
+            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
+            _app.Tap("[button] " + Localized.btnSendNotification);
+            Pick(Localized.lblEarTagNumberMother, "[item] " + Cow);
+
+            Send(Localized.btnSendNotification, Localized.titleDeathBirthNotification, "OK");
+        }
+
         /// <summary>The page is bound once its view model is initialized: its date is today.</summary>
         [Fact]
         public void DeceasedIsSent()
