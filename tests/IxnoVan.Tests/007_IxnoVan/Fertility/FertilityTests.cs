@@ -107,8 +107,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             _app.On("type", _app.Row("[entry] : 21", "Estrus 2 estrus"), "22");
             _app.Tap("[button] Save");
 
-            // The handler sends the master data after the alarm time without waiting for it: the settings are opened
-            // again until their loaded field (the first 2x after its caption) shows it.
+            // The handler sends the master data after the alarm time: the settings are opened again until their
+            // loaded field (the first 2x after its caption) shows it.
             bool Saved() => _app.Screen.Render().Contains($"\n{_app.Row("[entry] : 2", "Estrus 2 estrus")}. [entry] : 22\n");
             var tries = 0;
             do
