@@ -1,4 +1,4 @@
-// What IxnoVan's MainActivity (009, Android) does on this machine: the same registrations in the same
+// What IxnoVan's MainActivity (IxnoVan.Droid, Android) does on this machine: the same registrations in the same
 // order, with the stand-ins of stubs/Device for the Android components, then the services pointed at
 // the services host (start/Shared). Android-only steps (notification channel, permissions, plugin
 // platform inits) have nothing to do here.

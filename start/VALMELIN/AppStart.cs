@@ -1,4 +1,4 @@
-// What VALMELIN's MainActivity (019, Android) does on this machine: the same registrations in the
+// What VALMELIN's MainActivity (VALMELIN.Base.Droid, Android) does on this machine: the same registrations in the
 // same order, with the stand-ins of stubs/Device for the Android components, then the services
 // pointed at the services host (start/Shared).
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the national animal tracing SOAP 1.2 service that 018 AnimalTracing calls: one POST
+// Stand-in for the national animal tracing SOAP 1.2 service that VALMELIN.AnimalTracing's AnimalTracing calls: one POST
 // per operation, named by the request element in the body (the SOAP action ends in the same name);
 // the answers carry the element names, namespaces and member order that the client's data contracts
 // read. Errors come back as the ProcessingResult the client checks (code 1 is success).

@@ -1,7 +1,7 @@
 // Stand-in for the embedded bull catalogue that IxnoVan's bull article search shows in its web view
-// (007 UrlDictionary, /ch_de/genetics and /ch_fr/genetics): one page listing an article of each bull
+// (IxnoVan UrlDictionary, /ch_de/genetics and /ch_fr/genetics): one page listing an article of each bull
 // of the web service's bull catalogue; a tap on one hands its data as JSON to the app's script bridge
-// (jsBridge.invokeAction), with the keys that 007 SearchedSelectedBullArticleParser reads.
+// (jsBridge.invokeAction), with the keys that IxnoVan SearchedSelectedBullArticleParser reads.
 using System.Net;
 using System.Text.Json.Nodes;
 

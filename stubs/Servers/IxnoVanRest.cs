@@ -1,4 +1,4 @@
-// Stand-in for the IxnoVan REST web service that 016 IxnoVanWS calls (paths and JSON names of 015's
+// Stand-in for the IxnoVan REST web service that IxnoVan.Webservice.Application IxnoVanWS calls (paths and JSON names of IxnoVan.Webservice's
 // requests and responses): the token for a signed-in user, the herd list, breeding and herd-book data,
 // estrus events, inseminations, diagnoses and medications, catalogues and documents. Errors come back
 // as a JSON body with "message", which the client turns into its exception.

@@ -1,4 +1,4 @@
-// Stand-in for the label REST service that 012 calls through RestSharp (paths of 011
+// Stand-in for the label REST service that IxnoVan.LabelBaseService.Application calls through RestSharp (paths of IxnoVan.LabelBaseService
 // OperationStringConstants): token for a signed-in user, profiles, production sectors, cow label
 // registrations (listed by the history) and deregistrations, pig arrival registrations.
 using System.Text.Json;

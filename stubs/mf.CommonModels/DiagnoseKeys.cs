@@ -1,4 +1,4 @@
-// Stand-in for the outside library mf.CommonModels that 013's IDiagnosisUtility imports: the
+// Stand-in for the outside library mf.CommonModels that IDiagnosisUtility (IxnoVan.Localizations) imports: the
 // catalogue of the diagnosis keys. Each organ system has its simple findings, the udder and the
 // musculoskeletal system their finding locations, and a simple finding may have extended findings
 // with their finding details. Codes and texts are the plainest that let every branch of the

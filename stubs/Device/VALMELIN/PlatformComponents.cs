@@ -1,4 +1,4 @@
-// Stand-ins for the platform components that VALMELIN's Android start (019 MainActivity) registers
+// Stand-ins for the platform components that VALMELIN's Android start (VALMELIN.Base.Droid MainActivity) registers
 // from the Android library: the style manager (the library's base styles and constants, in their
 // plainest form, with VALMELIN's Android style dictionaries) and the platform overlay (views laid
 // over the page; no caller here shows one).

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace IxnoVan.Tests.LabelBaseServiceApplication
 {
-    /// <summary>The label service clients of 012 against the label stand-in of stubs/Servers.</summary>
+    /// <summary>The label service clients of IxnoVan.LabelBaseService.Application against the label stand-in of stubs/Servers.</summary>
     public class LabelBaseServiceTests : IClassFixture<ServersFixture>
     {
         private readonly ServersFixture _servers;

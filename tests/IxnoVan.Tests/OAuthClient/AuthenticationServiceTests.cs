@@ -12,7 +12,7 @@ using Xunit;
 
 namespace IxnoVan.Tests.OAuthClient
 {
-    /// <summary>Sign-in through 002's AuthenticationService over 006's facade against the sign-in stand-in.</summary>
+    /// <summary>Sign-in through Taldara.Components.OAuthClient.Extra's AuthenticationService over DrateRio.Xamarin.OAuthClient.Platforms.Common's facade against the sign-in stand-in.</summary>
     public class AuthenticationServiceTests : IClassFixture<ServersFixture>
     {
         private readonly IAuthenticationService _service;

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace IxnoVan.Tests.Servers
 {
-    /// <summary>The animal tracing SOAP stand-in, called over HTTP with the envelopes 018 AnimalTracing writes.</summary>
+    /// <summary>The animal tracing SOAP stand-in, called over HTTP with the envelopes VALMELIN.AnimalTracing's AnimalTracing writes.</summary>
     public class AnimalTracingSoapTests : IClassFixture<ServersFixture>
     {
         private static readonly XNamespace At = "http://www.admin.ch/xmlns/Services/evd/Livestock/AnimalTracing/1";

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IxnoVan.Tests.Servers
 {
-    /// <summary>The IxnoVan REST stand-in started with a minimum app version (setting MinAppVersion), asked for a token by 016's client.</summary>
+    /// <summary>The IxnoVan REST stand-in started with a minimum app version (setting MinAppVersion), asked for a token by IxnoVan.Webservice.Application's client.</summary>
     public class MinAppVersionTests
     {
         [Fact]

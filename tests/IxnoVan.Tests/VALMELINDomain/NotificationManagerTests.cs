@@ -16,7 +16,7 @@ using Xunit;
 namespace IxnoVan.Tests.VALMELINDomain
 {
     /// <summary>
-    /// Notifications sent through the VALMELIN domain managers and 018's SOAP client to the animal
+    /// Notifications sent through the VALMELIN domain managers and VALMELIN.AnimalTracing's SOAP client to the animal
     /// tracing stand-in of stubs/Servers.
     /// </summary>
     public class NotificationManagerTests : IClassFixture<ServersFixture>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace IxnoVan.Tests.WebserviceApplication
 {
-    /// <summary>The IxnoVan web service client of 016 against the REST stand-in of stubs/Servers.</summary>
+    /// <summary>The IxnoVan web service client of IxnoVan.Webservice.Application against the REST stand-in of stubs/Servers.</summary>
     public class IxnoVanWSTests : IClassFixture<ServersFixture>
     {
         private const string Cow = "CH 120.0001.0002.4";
