@@ -6,7 +6,7 @@ namespace IxnoVan.Views
 {
     /// <summary>
     /// The entry's done button and the event it raises; the layout is built in
-    /// OtherMedicineEntryView.2.xaml.cs.
+    /// OtherMedicineEntryView.Layout.cs.
     /// </summary>
     public partial class OtherMedicineEntryView
     {
