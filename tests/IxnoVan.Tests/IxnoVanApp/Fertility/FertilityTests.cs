@@ -230,6 +230,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Fertility
             // The husbandry control writes the number with its dot, as the user types it.
             _app.On("type", _app.Row("[entry]", "App doc destination VALMELIN number"), "123456.5");
             _app.Tap("\uf0a9");
+            _app.Shown("(3/4)");
             _app.Tap("\uf0a9");
             _app.Shown("(4/4)");
             foreach (var question in new[] { "Acc doc is husbandry epidemic free", "Acc doc is husbandry animals healthy", "Acc doc are animals not medicated" })
