@@ -36,7 +36,7 @@ namespace IxnoVan.ViewModels
             // Any wait dialog still open from an earlier step is closed first, so only this step's
             // progress shows.
             _dialog.HideWaitDialog();
-            _dialog.ShowToast(Localized.waitMsgLastUsedMedicationLoading, 3);
+            _dialog.ShowToast(Localized.waitMsgLastUsedMedicationLoading, ToastDuration.Medium);
             // RunSafeAsync may yield null when loading fails; an empty sequence is used then, so
             // the result is an empty collection.
             var medications = await _taskHandler.RunSafeAsync(this._medicationListManager.GetMedicationListAsync(eartagNumber, diagnosisId), Localized.titleMedicationList) ?? Enumerable.Empty<MedicationListItemData>();

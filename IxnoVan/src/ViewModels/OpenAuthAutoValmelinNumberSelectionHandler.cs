@@ -140,7 +140,7 @@ namespace IxnoVan.ViewModels
                     viewModel.SelectedWorkingFocusType = selectedWorkingFocus.WorkingFocusType;
                     viewModel.SelectedGenusType = selectedWorkingFocus.GenusType;
                     viewModel.Genera = selectedWorkingFocus.ToDomainGenera;
-                    _dialog.ShowToast(Localized.msgAutoSelectedValmelinNumber, 3);
+                    _dialog.ShowToast(Localized.msgAutoSelectedValmelinNumber, ToastDuration.Medium);
                     break;
 
                 case ValmelinSelectionType.SelectMultipleFarmer:
@@ -149,7 +149,7 @@ namespace IxnoVan.ViewModels
 
                 case ValmelinSelectionType.SelectGuest:
                 case ValmelinSelectionType.SelectNoGuestRole:
-                    _dialog.ShowToast(Localized.msgAutoSelectedValmelinNumber, 3);
+                    _dialog.ShowToast(Localized.msgAutoSelectedValmelinNumber, ToastDuration.Medium);
                     break;
 
                 default:

@@ -84,7 +84,7 @@ namespace IxnoVan.ViewModels
             if (!viewModel.IsLogin || confirmUserInfo is null)
             {
                 _dialog.HideWaitDialog();
-                _dialog.ShowToast(ValmelinLocalized.msgWarningLoginRequired, 3);
+                _dialog.ShowToast(ValmelinLocalized.msgWarningLoginRequired, ToastDuration.Medium);
                 return;
             }
 

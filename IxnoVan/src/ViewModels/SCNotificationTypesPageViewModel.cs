@@ -278,7 +278,7 @@ namespace IxnoVan.ViewModels
             {
                 _dialog.HideWaitDialog();
                 // The toast is shown for 3 units of the dialog's duration.
-                _dialog.ShowToast(Localized.msgToastIpsSwissMembershipIsNotActivated, 3);
+                _dialog.ShowToast(Localized.msgToastIpsSwissMembershipIsNotActivated, ToastDuration.Medium);
                 return;
             }
             await base.ExecuteMenuCommandAsync(arg);

@@ -89,7 +89,7 @@ namespace IxnoVan.ViewModels
             
             // hides wait dialog and shows the error as a toast
             _dialog.HideWaitDialog();
-            _dialog.ShowToast(Localized.msgDepartureListFailedNotification, 5);
+            _dialog.ShowToast(Localized.msgDepartureListFailedNotification, ToastDuration.Long);
 
             // There is no awaited work; this line only satisfies the Task-returning handler
             // signature.

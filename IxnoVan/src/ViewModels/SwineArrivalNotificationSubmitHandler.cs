@@ -77,7 +77,7 @@ namespace IxnoVan.ViewModels
 
             // The toast is shown whenever the feature, membership or profile key is missing.
             _dialog.HideWaitDialog();
-            _dialog.ShowToast(Localized.msgToastIpsSwissMembershipIsNotActivated, 3);
+            _dialog.ShowToast(Localized.msgToastIpsSwissMembershipIsNotActivated, ToastDuration.Medium);
 
             return false;
         }
