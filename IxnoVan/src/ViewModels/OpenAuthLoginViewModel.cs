@@ -127,13 +127,13 @@ namespace IxnoVan.ViewModels
 
                 // The saved focus must be known before the manager initializes the selected VALMELIN
                 // number, which takes it as input.
-                var (selectedWorkingFocusType, selectedGenusType, generess) = await GetSettingWorkingFocusSettingsAsync(ValmelinNumber);
+                var (selectedWorkingFocusType, selectedGenusType, genera) = await GetSettingWorkingFocusSettingsAsync(ValmelinNumber);
 
                 await _manager.InitializeValmelinNumberSelectedByCurrentUserInfoAsync(this, selectedWorkingFocusType, selectedGenusType);
 
                 SelectedWorkingFocusType = selectedWorkingFocusType;
                 SelectedGenusType = selectedGenusType;
-                Genera = generess;
+                Genera = genera;
 
                 await SetLogoAsync();
 
