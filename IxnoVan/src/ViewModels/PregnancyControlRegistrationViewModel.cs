@@ -28,7 +28,7 @@ namespace IxnoVan.ViewModels
         public AsyncCommand _pregnantCommand;
         public AsyncCommand _notPregnantCommand;
         private DateTime? _pregnancyDate;
-        private PreganancyStateEnum _preganancyState;
+        private PreganancyStateEnum _pregnancyState;
         private string _curAnimStat;
         private DateTime _minDate;
         private DateTime _maxDate;
@@ -143,7 +143,7 @@ namespace IxnoVan.ViewModels
                 // method has already returned when there is no date. The state is sent as its
                 // enum's integer value.
                 var registrationTask = _pregnancyControlManager.RegisterPregnancyControlAsync(_pregnancyDate.HasValue ? _pregnancyDate.Value : DateTime.Now,
-                    (int)_preganancyState,
+                    (int)_pregnancyState,
                     EarTagNumber);
                 await OnAccessingWebserviceAsync(() => registrationTask);
                 _dialog.HideWaitDialog();
@@ -179,7 +179,7 @@ namespace IxnoVan.ViewModels
         {
             // The state must be set before RegisterPregnancyControlAsync, which reads it to build
             // the request.
-            _preganancyState = PreganancyStateEnum.Pregnant;
+            _pregnancyState = PreganancyStateEnum.Pregnant;
             await RegisterPregnancyControlAsync();
             // Goes back even when the registration failed, because the error has already been
             // shown and the exception caught.
@@ -205,7 +205,7 @@ namespace IxnoVan.ViewModels
         {
             // The state must be set before RegisterPregnancyControlAsync, which reads it to build
             // the request.
-            _preganancyState = PreganancyStateEnum.NonPregnant;
+            _pregnancyState = PreganancyStateEnum.NonPregnant;
             await RegisterPregnancyControlAsync();
             await _navigation.GoBackAsync();
         }
