@@ -55,11 +55,8 @@ namespace IxnoVan.ViewModels
                 _selectedEarTagType = null;
                 _saveCommand?.RaiseCanExecuteChanged();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-#pragma warning disable 0168
-                Exception exx = ex;
-#pragma warning restore 0168
                 Break();
                 _dialog.HideWaitDialog();
                 await _dialog.ShowAlertDialogAsync(msgUnknownError, titleOrderCattleEarTags);
