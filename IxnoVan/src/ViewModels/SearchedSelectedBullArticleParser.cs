@@ -20,7 +20,7 @@ namespace IxnoVan.ViewModels
             selectedBullArticle.BullName = (string)jcontent["bullName"];
             selectedBullArticle.BullRaceCode = (string)jcontent["bullRaceCode"];
             selectedBullArticle.BullArticleName = (string)jcontent["articleName"];
-            ((ISelectedBullArticleId)selectedBullArticle).BullArticleId = (string)jcontent["articleId"];
+            selectedBullArticle.BullArticleId = (string)jcontent["articleId"];
         }
 
         public virtual void ParseSecondarySelectedBullArticleData(ISelectedBullArticle selectedBullArticle,
@@ -32,7 +32,7 @@ namespace IxnoVan.ViewModels
             selectedBullArticle.SecondaryBullName = (string)jcontent["bullName"];
             selectedBullArticle.SecondaryBullRaceCode = (string)jcontent["bullRaceCode"];
             selectedBullArticle.SecondaryBullArticleName = (string)jcontent["articleName"];
-            ((ISelectedBullArticleId)selectedBullArticle).SecondaryBullArticleId = (string)jcontent["articleId"];
+            selectedBullArticle.SecondaryBullArticleId = (string)jcontent["articleId"];
         }
     }
 }
