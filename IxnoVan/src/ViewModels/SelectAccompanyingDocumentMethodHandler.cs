@@ -35,8 +35,7 @@ namespace IxnoVan.ViewModels
                         .LetUserPickSingleAsync(
                             NewSimpleSelectableViewModels(viewModel),
                             VALMELIN.Localizations.Localized.NotificationType30
-                        )
-                    as SimpleSelectableItemViewModel;
+                        );
 
             if (selected is not null && selected.IsSelected)
             {
