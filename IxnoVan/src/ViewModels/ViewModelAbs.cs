@@ -35,9 +35,7 @@ namespace IxnoVan.ViewModels
 
 			// A value that is not a T, including null, is stored as default(T) rather than
 			// throwing.
-			T castValue = value is T typedValue ? typedValue : default;
-
-			field = castValue;
+			field = value is T typedValue ? typedValue : default;
 
 			RaisePropertyChanged(memberName);
 		}
