@@ -183,8 +183,7 @@ namespace IxnoVan.ViewModels
 
             int alarmHour = _alarmTime?.Hour ?? 0;
             int alarmMinute = _alarmTime?.Minute ?? 0;
-            DateTime alarmDate = eventDate.ToLocalTime().Date.AddDays(-alarmDaysDifference).AddHours(alarmHour).AddMinutes(alarmMinute);
-            return alarmDate;
+            return eventDate.ToLocalTime().Date.AddDays(-alarmDaysDifference).AddHours(alarmHour).AddMinutes(alarmMinute);
         }
 
         /// <summary>
