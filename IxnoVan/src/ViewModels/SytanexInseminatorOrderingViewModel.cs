@@ -179,7 +179,7 @@ namespace IxnoVan.ViewModels
 
             _stopRecordPlayMessageCommand = new AsyncCommand(x => OnStopAsync(x), x => CanStop(x));
 
-            _selectBullTypeCommand = new AsyncCommand(x => OnSelectbullTypeAsync(x), x => CanSelectBullType(x));
+            _selectBullTypeCommand = new AsyncCommand(x => OnSelectBullTypeAsync(x), x => CanSelectBullType(x));
 
             _selectSecondaryBullTypeCommand = new AsyncCommand(x => OnSelectSecondaryBullTypeAsync(x), x => CanSelectSecondaryBullType(x));
 
@@ -918,7 +918,7 @@ namespace IxnoVan.ViewModels
             return true;
         }
 
-        protected virtual async Task OnSelectbullTypeAsync(object arg)
+        protected virtual async Task OnSelectBullTypeAsync(object arg)
         {
             try
             {
