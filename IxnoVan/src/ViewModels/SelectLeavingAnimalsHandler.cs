@@ -61,7 +61,7 @@ namespace IxnoVan.ViewModels
         {
             // Materialises the selection once, because it is counted and then enumerated again.
             var itemViewModels = selectedItems as IList<SimpleSelectableItemViewModel> ?? selectedItems.ToList();
-            var oldselectedItemViewModels = viewModel.MultiItemsSelected;
+            var oldSelectedItemViewModels = viewModel.MultiItemsSelected;
             // The list is replaced before validation, so an empty or over-limit selection leaves
             // no animals selected rather than the old ones.
             viewModel.MultiItemsSelected = new ();
@@ -76,8 +76,8 @@ namespace IxnoVan.ViewModels
                             MainText = itemViewModel.MainText,
                             IndexValue = itemViewModel.IndexValue,
                             IsSelected = itemViewModel.IsSelected,
-                            DetailText = oldselectedItemViewModels.FirstOrDefault(i => i.MainText == itemViewModel.MainText)?.DetailText ?? string.Empty,
-                            ExitReason = oldselectedItemViewModels.FirstOrDefault(i => i.MainText == itemViewModel.MainText)?.ExitReason
+                            DetailText = oldSelectedItemViewModels.FirstOrDefault(i => i.MainText == itemViewModel.MainText)?.DetailText ?? string.Empty,
+                            ExitReason = oldSelectedItemViewModels.FirstOrDefault(i => i.MainText == itemViewModel.MainText)?.ExitReason
                         }
                     );
                 }
