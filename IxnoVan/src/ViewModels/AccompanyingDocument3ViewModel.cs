@@ -54,14 +54,14 @@ namespace IxnoVan.ViewModels
         public virtual async Task InitializeAsync(params AccompanyingDocumentNavParam[] param)
         {
             var navParam = param[0];
-            var cattlePreganncyList = await _taskHandler.RunSafeAsync(
+            var cattlePregnancyList = await _taskHandler.RunSafeAsync(
                     _pregnancyListItemViewModelListFactory.CreateCattlePregnancyListItemViewModelListAsync(navParam.CattleListItems, navParam.LeavingDate),
                     string.Empty,
                     Localized.msgWaitVerifyingPotentialPregancyList);
             // AnyPregnantCow follows from the list size: any entry at all shows that a possibly
             // pregnant cow is leaving.
             CattlePregnancyList.Clear();
-            foreach (var item in cattlePreganncyList)
+            foreach (var item in cattlePregnancyList)
             {
                 CattlePregnancyList.Add(item);
             }
