@@ -534,8 +534,8 @@ namespace IxnoVan.ViewModels
 
             if (!HomeFarm.IsValidString() && !BreedingOrganisationText.IsValidString()) return null;
 
-            var manufactuerKeyDomainObject = await _manufacturerKeyProvider.ProvideAsync();
-            var manufactuerKey = manufactuerKeyDomainObject.Key;
+            var manufacturerKeyDomainObject = await _manufacturerKeyProvider.ProvideAsync();
+            var manufacturerKey = manufacturerKeyDomainObject.Key;
 
             // Reached only for members. Without a selected VALMELIN number this throws rather than
             // sending attributes without one.
@@ -551,7 +551,7 @@ namespace IxnoVan.ViewModels
                 AppVersion = _appInfo.VersionString,
                 Lcid = (ushort)Localized.Culture.LCID,
                 OperatingSystem = _deviceInfo.Platform.ToString(),
-                ManufacturerKey = manufactuerKey,
+                ManufacturerKey = manufacturerKey,
 
                 IsBreedingOrganizationSet = _breedingOrganizationSelection.SelectedBreedingOrganization != null,
                 HomeHusbandrySet = HomeFarm.IsValidString(),
