@@ -54,7 +54,7 @@ namespace IxnoVan.ViewModels
 
             // These subscriptions let the calendar reload after another page finishes a
             // registration. They are released in Dispose.
-            _messageHub.Subscribe<BreedingNotificationSent>(OnBreedingNoficationSentAsync);
+            _messageHub.Subscribe<BreedingNotificationSent>(OnBreedingNotificationSentAsync);
             _messageHub.Subscribe<ZoInseminationRegistrationSuccessful>(OnZoInseminationRegistrationAsync);
             _messageHub.Subscribe<ZoMatingRegistrySuccessfullyMessage>(OnZoMatingRegistrationAsync);
             _messageHub.Subscribe<InseminatorOrderingSuccessful>(OnInseminatorOrderingSuccessfulAsync);
@@ -81,7 +81,7 @@ namespace IxnoVan.ViewModels
 
         private AsyncCommand _registerEstrusCommand;
 
-        private AsyncCommand _regsiterDryOffCommand;
+        private AsyncCommand _registerDryOffCommand;
 
         private AsyncCommand _registerPregnancyControlCommand;
 
@@ -166,12 +166,12 @@ namespace IxnoVan.ViewModels
         public bool IsNextDryOffDateVisible => _estrusData.NextDryOffDate.HasValue;
         public string NextDryOffDate => GetLongDateString(_estrusData.NextDryOffDate);
         public string LatestDryOffDate => GetLongDateString(_estrusData.LatestDryOffDate);
-        public ICommand RegsiterDryOffCommand => _regsiterDryOffCommand ?? (_regsiterDryOffCommand = new AsyncCommand(ExecRegisterDryOffAsync, CanExecRegisterDryOff));
+        public ICommand RegsiterDryOffCommand => _registerDryOffCommand ?? (_registerDryOffCommand = new AsyncCommand(ExecRegisterDryOffAsync, CanExecRegisterDryOff));
         
 
  #endregion ICattleInfoViewModel
 
-            #region Preganncy Control
+            #region Pregnancy Control
         public virtual string EstimatedCalvingDate => GetLongDateString(_estrusData.EstimatedCalvingDate);
         public virtual bool IsEstimatedCalvingDateVisible => _estrusData.EstimatedCalvingDate.HasValue;
         public virtual bool IsLatestCalvingDateVisible => _estrusData.LatestCalvingDate.HasValue;
@@ -279,7 +279,7 @@ namespace IxnoVan.ViewModels
         #region Protected AsyncActions
 
 
-        protected async Task OnBreedingNoficationSentAsync(BreedingNotificationSent arg)
+        protected async Task OnBreedingNotificationSentAsync(BreedingNotificationSent arg)
         {
             if (arg == null) return;
             await InitEstrusDataAsync();
@@ -552,10 +552,10 @@ namespace IxnoVan.ViewModels
         /// </summary>
         protected virtual async Task<int?> GetLatestEventIdAsync()
         {
-            var singleAnumalData = await OnAccessingWebserviceAsync(() => _estrusHistoryManager.GetEstrusHistory(_cattleData.EarTagNumber));
-            if (singleAnumalData?.Events == null) return null;
+            var singleAnimalData = await OnAccessingWebserviceAsync(() => _estrusHistoryManager.GetEstrusHistory(_cattleData.EarTagNumber));
+            if (singleAnimalData?.Events == null) return null;
 
-            var sortedByEventDate = singleAnumalData.Events.OrderBy(e => e.EventDate).ToList();
+            var sortedByEventDate = singleAnimalData.Events.OrderBy(e => e.EventDate).ToList();
             return !sortedByEventDate.Any() ? (int?)null : sortedByEventDate.LastOrDefault()?.NotificationId;
         }
 
