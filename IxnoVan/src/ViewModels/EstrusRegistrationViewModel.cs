@@ -34,7 +34,7 @@ namespace IxnoVan.ViewModels
         private readonly IEstrusRegistrationManager _estrusRegistrationManager;
         private readonly INamedNavigation _navigation;
 
-        private AnimalData _cattleDataData;
+        private AnimalData _cattleData;
         private EstrusCalendarData _estrusCalendarData;
         private EstrusCategoryEnum _estrusCategoryEnum;
         private string _currentAnimalStatus;
@@ -68,16 +68,16 @@ namespace IxnoVan.ViewModels
         /// Reads the animal given to InitializeAsync, so these properties need one of the
         /// initializers to have run with a non-null animal.
         /// </summary>
-        public virtual string EarTagNumber => _cattleDataData.EarTagNumber;
+        public virtual string EarTagNumber => _cattleData.EarTagNumber;
 
-        public virtual string CattleName => _cattleDataData.Name;
+        public virtual string CattleName => _cattleData.Name;
 
         public virtual string CattleHistoryState => _currentAnimalStatus;
 
         /// <summary>
         /// Casts the animal's stored value directly to the enum, with no range check.
         /// </summary>
-        public IxnoVan.Domain.Enums.CattleHistoryState CattleHistoryStateEnum => (IxnoVan.Domain.Enums.CattleHistoryState)_cattleDataData.CattleHistoryState;
+        public IxnoVan.Domain.Enums.CattleHistoryState CattleHistoryStateEnum => (IxnoVan.Domain.Enums.CattleHistoryState)_cattleData.CattleHistoryState;
         
         public virtual bool IsOnlyEstrusAvailable
         {
@@ -298,7 +298,7 @@ namespace IxnoVan.ViewModels
             _currentAnimalStatus =
                 LocalizationUtil.GetCattleHistoryTranslation(_estrusCalendarData.BreedingStatus);
 
-            _cattleDataData = p.Item2;
+            _cattleData = p.Item2;
 
             OestrousText = string.Empty;
 
@@ -320,15 +320,15 @@ namespace IxnoVan.ViewModels
             // Clears any calendar entry from an earlier initialization, so this path depends on
             // the animal alone.
             _estrusCalendarData = null;
-            _cattleDataData = param[0];
+            _cattleData = param[0];
 
             OestrousText = string.Empty;
             _currentAnimalStatus = string.Empty;
 
             // Without a breeding status the status text stays empty.
-            if (_cattleDataData.BreedingStatus.HasValue)
+            if (_cattleData.BreedingStatus.HasValue)
                 _currentAnimalStatus = LocalizationUtil.GetCattleHistoryTranslation(
-                    (BreedingStatusEnum)_cattleDataData.BreedingStatus.Value);
+                    (BreedingStatusEnum)_cattleData.BreedingStatus.Value);
 
             MaxDate = DateTime.Now;
             MinDate = DateTime.MinValue;
