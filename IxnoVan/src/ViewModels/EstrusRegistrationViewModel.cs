@@ -177,9 +177,8 @@ namespace IxnoVan.ViewModels
         protected virtual void LoadEstrusCategoryList()
         {
             _estrusCategoryItemList = new List<IListPickerItem>();
-            var l = LocalizationUtil.GetEstrusCategoryList();
 
-            foreach (var t in l)
+            foreach (var t in LocalizationUtil.GetEstrusCategoryList())
             {
                 var item = new SingleSelectItem
                 {
