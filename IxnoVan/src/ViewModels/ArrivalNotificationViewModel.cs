@@ -263,7 +263,7 @@ namespace IxnoVan.ViewModels {
                 BreedingOrganisationText = string.Empty;
 
             } else {
-                SelectedBreedingOrganization = (int) result.IndexValue;
+                SelectedBreedingOrganization = result.IndexValue;
                 BreedingOrganisationText = result.MainText;
             }
 
