@@ -91,7 +91,7 @@ namespace IxnoVan
 
             // The injected shell must also be a Xamarin.Forms Shell, because it is assigned as
             // MainPage and the flyout is toggled later.
-            if ((_shell as Shell) is not Shell shell)
+            if (_shell is not Shell shell)
             {
                 await _dialog.ShowAlertDialogAsync("Shell does not exist.", Localized.applicationName);
                 _loggingService.Error("Shell does not exist.");
