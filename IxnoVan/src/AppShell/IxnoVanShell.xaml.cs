@@ -497,7 +497,7 @@ namespace IxnoVan.AppShell
 
 			// Leading whitespace of the texts is trimmed only when items is a list of
 			// SimpleSelectableItemViewModel. Null texts become empty strings.
-			if ((items as IList<SimpleSelectableItemViewModel>) is IList<SimpleSelectableItemViewModel> casted)
+			if (items is IList<SimpleSelectableItemViewModel> casted)
 			{
 				foreach (var item in casted)
 				{
