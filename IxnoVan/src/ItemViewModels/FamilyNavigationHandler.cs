@@ -48,9 +48,7 @@ namespace IxnoVan.ItemViewModels
 
             if (animalDetail != null)
             {
-                // The family tree navigation is cast to modal navigation, so the injected
-                // implementation must also implement IModalNavigation or this cast throws.
-                await ((Navigation.IModalNavigation)_familyTreeNavigation).PushModalAsync<AnimalDetailData>("Page-AnimalOverviewModal", animalDetail);
+                await _familyTreeNavigation.PushModalAsync<AnimalDetailData>("Page-AnimalOverviewModal", animalDetail);
             }
             else
             {
