@@ -46,8 +46,8 @@ namespace IxnoVan.ItemViewModels
                 // The wait dialog is hidden before either the toast or the confirmation is shown,
                 // so neither is covered by it.
                 _dialog.HideWaitDialog();
-                // The toast is shown with a value of 3 and no deletion happens.
-                _dialog.ShowToast(Localized.msgDialogCantDeleteEstrusHistoryItem, 3);
+                // The toast is shown and no deletion happens.
+                _dialog.ShowToast(Localized.msgDialogCantDeleteEstrusHistoryItem, ToastDuration.Medium);
             }
             else
             {
