@@ -45,12 +45,12 @@ namespace IxnoVan.Converters
     }
 
     /// <summary>
-    /// Shows an element only when a label ear tag type is picked (a type other than 0).
+    /// Shows an element only when a label ear tag type is picked (a type other than Default).
     /// </summary>
     public class LabelEarTagTypeToVisibilityConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, CultureInfo culture) =>
-            value is LabelEartagType type && (int)type != 0;
+            value is LabelEartagType type && type != LabelEartagType.Default;
 
         public object ConvertBack(object value, Type targetType, object parameter, CultureInfo culture) =>
             throw new NotSupportedException();
