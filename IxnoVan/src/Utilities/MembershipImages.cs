@@ -31,8 +31,7 @@ namespace IxnoVan.Utilities
                 var counted = memberships?.Count() ?? 0;
                 // With memberships 1 and 9 the result is "Splash_1_9.png"; if none of ids 1, 3 or
                 // 9 are present the name becomes "Splash_.png".
-                var retVal = counted > 0 ? $"{baseFilename}_{GetCombinationName(memberships)}.png" : $"{baseFilename}.png";
-                return retVal;
+                return counted > 0 ? $"{baseFilename}_{GetCombinationName(memberships)}.png" : $"{baseFilename}.png";
             }
         }
 
@@ -44,8 +43,7 @@ namespace IxnoVan.Utilities
                 var memberships = ZoMemberships;
 
                 var counted = memberships?.Count() ?? 0;
-                var retVal = counted > 0 ? $"{baseFilename}_{GetCombinationName(memberships)}.png" : $"{baseFilename}.png";
-                return retVal;
+                return counted > 0 ? $"{baseFilename}_{GetCombinationName(memberships)}.png" : $"{baseFilename}.png";
             }
         }
 
