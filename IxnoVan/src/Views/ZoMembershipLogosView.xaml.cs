@@ -60,13 +60,13 @@ namespace IxnoVan.Views
 
     struct FontCalc
     {
-        public FontCalc(Label label, double fontSize, double containerWidth, double containderHeight = double.PositiveInfinity)
+        public FontCalc(Label label, double fontSize, double containerWidth, double containerHeight = double.PositiveInfinity)
             : this()
         {
             FontSize = fontSize;
             // This changes the label's font size as a side effect of measuring.
             label.FontSize = fontSize;
-            var size = label.Measure(containerWidth, containderHeight);
+            var size = label.Measure(containerWidth, containerHeight);
             TextHeight = size.Request.Height;
         }
 
