@@ -29,7 +29,7 @@ namespace IxnoVan.Utilities
         {
             // Treatments before are mapped with false as the second argument, while treatments
             // after use that parameter's default, so the two lists are converted differently.
-            LivestockBdd temp = LivestockUtility.WeakCopyLivestock(
+            LivestockBdd livestock = LivestockUtility.WeakCopyLivestock(
                 new LivestockBdd()
                 {
                     CurrentHistoryDate = item.CurrentHistoryDate,
@@ -67,9 +67,9 @@ namespace IxnoVan.Utilities
             // Local ids are set on the copy returned by WeakCopyLivestock rather than in the
             // initializer, so they are attached after the copy step and reach the result whatever
             // that copy keeps.
-            temp.LivestockLocalIds = LivestockUtility.GetLivestockLocalIds(item.LivestockLocalIds);
+            livestock.LivestockLocalIds = LivestockUtility.GetLivestockLocalIds(item.LivestockLocalIds);
 
-            return temp;
+            return livestock;
         }
     }
 }
