@@ -26,11 +26,11 @@ namespace IxnoVan.Views
                 return;
 
             // Without an ordering view model as binding context there is no region to check.
-            var b = this.BindingContext as IInseminatorOrdering;
-            if (b == null)
+            var inseminatorOrdering = this.BindingContext as IInseminatorOrdering;
+            if (inseminatorOrdering == null)
                 return;
 
-            await this.DisplayAlertAsync(b);
+            await this.DisplayAlertAsync(inseminatorOrdering);
         }
 
         protected virtual async Task DisplayAlertAsync(IInseminatorOrdering inseminationOrdering)
