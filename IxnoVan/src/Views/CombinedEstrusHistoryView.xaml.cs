@@ -19,12 +19,12 @@ namespace IxnoVan.Views
         {
             // The handler does nothing until the BindingContext implements IEstrusHistoryModel;
             // "as" gives null otherwise.
-            var api = BindingContext as IEstrusHistoryModel;
+            var estrusHistory = BindingContext as IEstrusHistoryModel;
 
             // PropertyChanged fires for every property, so only ItemsSource changes are checked.
-            if (api != null && e.PropertyName == "ItemsSource")
+            if (estrusHistory != null && e.PropertyName == "ItemsSource")
             {
-                if (api.CombinedList != null && api.CombinedList.Any())
+                if (estrusHistory.CombinedList != null && estrusHistory.CombinedList.Any())
                 {
                 }
             }
