@@ -263,7 +263,6 @@ namespace IxnoVan
                         }
                     case AppStartStatus.ExistingLoginCredentialAuthorized:
                         {
-                            // Why this method should be in this place: SCT-1407
                             await InitializeUserValmelinNumberSelectionStatusAsync();
 
                             await VerifyLabelBaseTokenAsync();
@@ -411,7 +410,7 @@ namespace IxnoVan
                 await Task.Delay(200);
                 Shell.Current.FlyoutIsPresented = false;
 
-                // NOTE: We set offline lock dialog after showing offline shell. (SCT-1101)
+                // NOTE: We set offline lock dialog after showing offline shell.
                 await _offlineLockDialogSwitcher.SwitchOfflineLockDialogAsync(false);
             }
         }
