@@ -22,8 +22,8 @@ namespace IxnoVan.Views
             // Clearing the selection re-raises this handler with a null item, which these checks
             // skip.
             if (BindingContext is DiagnosticInformationViewModel vm)
-                if (e.SelectedItem is DiagnosticData dh)
-                    vm.CopyToClipboard(dh);
+                if (e.SelectedItem is DiagnosticData diagnosticData)
+                    vm.CopyToClipboard(diagnosticData);
 
             // Unselect the Selected Item
             DiagnosticInfoListView.SelectedItem = null;
