@@ -1,9 +1,7 @@
 using System;
 
 using Taldara.Components.OAuthClient.Extra.Abs;
-using DrateRio.Xamarin.OAuthClient.Platforms.Common.AccessToken;
 using DrateRio.Xamarin.OAuthClient.Platforms.Common.OAuthClient;
-using DrateRio.Xamarin.OAuthClient.Platforms.Common.SamlToken;
 
 namespace Taldara.Components.OAuthClient.Extra
 {
@@ -34,9 +32,8 @@ namespace Taldara.Components.OAuthClient.Extra
                 }
 
                 // Each read creates a new facade from the current options, and the field keeps
-                // only the latest one. The casts only give the two null helper arguments their
-                // types.
-                _oAuthClientFacade = _oAuthClientFacadeFactory.CreateOAuthClientFacade(_openAuthClientOptionsSetting.ClientOptions, (ISamlHelper)null, (IAccessTokenHelper)null);
+                // only the latest one.
+                _oAuthClientFacade = _oAuthClientFacadeFactory.CreateOAuthClientFacade(_openAuthClientOptionsSetting.ClientOptions, null, null);
 
                 return _oAuthClientFacade;
             }
