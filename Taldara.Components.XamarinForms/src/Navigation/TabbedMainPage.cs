@@ -112,38 +112,30 @@ namespace Taldara.Components.XamarinForms.Navigation
 
         public virtual async Task GoToAsync(string pageName)
         {
-            string _pageName = pageName;
-
             Page page = await _pageFactory.GetAsync(pageName);
 
-            await NavigateAsync(_pageName, page, false);
+            await NavigateAsync(pageName, page, false);
         }
 
         public virtual async Task GoToAsync<TParam>(string pageName, params TParam[] param)
         {
-            string _pageName = pageName;
-
             Page page = await _pageFactory.GetAsync<TParam>(pageName, param);
 
-            await NavigateAsync(_pageName, page, false);
+            await NavigateAsync(pageName, page, false);
         }
 
         public virtual async Task GoWaitAsync(string pageName)
         {
-            string _pageName = pageName;
-
             Page page = await _pageFactory.GetAsync(pageName);
 
-            await NavigateAsync(_pageName, page, true);
+            await NavigateAsync(pageName, page, true);
         }
 
         public virtual async Task GoWaitAsync<TParam>(string pageName, params TParam[] param)
         {
-            string _pageName = pageName;
-
             Page page = await _pageFactory.GetAsync<TParam>(pageName, param);
 
-            await NavigateAsync(_pageName, page, true);
+            await NavigateAsync(pageName, page, true);
         }
 
         protected virtual async Task NavigateAsync(string pageName, Page targetPage, bool waitReturn = false)
