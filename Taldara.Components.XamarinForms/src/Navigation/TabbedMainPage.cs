@@ -101,12 +101,9 @@ namespace Taldara.Components.XamarinForms.Navigation
 
             if (app == null) { throw new InvalidOperationException("There is no valid instance of " + typeof(Application).FullName + "."); }
 
-            // The current main page is read but not used; the old root is replaced, not disposed
-            // here.
-            var currentPage = app.MainPage;
-
             Page page = await _pageFactory.GetAsync(pageName);
 
+            // The old root is replaced, not disposed here.
             app.MainPage = page;
         }
 
