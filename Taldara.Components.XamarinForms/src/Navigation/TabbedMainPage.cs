@@ -43,16 +43,16 @@ namespace Taldara.Components.XamarinForms.Navigation
             // A null or empty result leaves the page without tabs but still marks it initialized.
             if (pages != null && pages.Count() > 0)
             {
-                foreach (var tmp in pages)
+                foreach (var page in pages)
                 {
-                    if (tmp is NavigationPage navigationPage)
+                    if (page is NavigationPage navigationPage)
                     {
                         // Only tabs wrapped in a NavigationPage get cleanup when screens are
                         // popped from them.
                         navigationPage.Popped += OnPagePopped;
                     }
 
-                    this.Children.Add(tmp);
+                    this.Children.Add(page);
                 }
             }
 
