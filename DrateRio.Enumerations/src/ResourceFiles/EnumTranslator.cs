@@ -54,9 +54,7 @@ namespace DrateRio.Enumerations.ResourceFiles
 
     public Dictionary<T, string> GetCompleteTranslationForGenericEnum<T>(EnumLanguage p_Language)
     {
-      string[] ss = GetEnumStrings<T>();
-
-      return this.GetEnumTranslation(typeof(T), ss, p_Language).ToDictionary(key => (T)key.Key, value => value.Value);
+      return this.GetEnumTranslation(typeof(T), GetEnumStrings<T>(), p_Language).ToDictionary(key => (T)key.Key, value => value.Value);
     }
 
     public string GetMiscellaneousText(string p_Key)
