@@ -297,7 +297,7 @@ public static class IxnoVanRest
             var a = x.Animal();
             var body = x.Required();
             if (!a.Events.Any(e => e["kind"]?.ToString() == "diagnosis" && (long)e["id"] == ((long?)body["diagnosis_id"] ?? -1))) throw new Fail(404, $"Unknown diagnosis {body["diagnosis_id"]}");
-            TakeFromStock(store, (string)body["medicine_from_stock_code"]?.ToString(), (double?)body["medication_quantity"] ?? 0);
+            TakeFromStock(store, body["medicine_from_stock_code"]?.ToString(), (double?)body["medication_quantity"] ?? 0);
             return new { medication_id = x.Add(a, WithKind(body, "medication")) };
         });
         Api("PUT", "api/BreedingData/animal/{earTag}/medication/{id:long}", (c, x) =>
