@@ -259,9 +259,9 @@ namespace VALMELIN.ViewModels
 
         private void InitializeBreedingOrganisationList()
         {
-            var raceList = LocalizationUtil.GetBreedingOrganisationList();
+            var breedingOrganisationList = LocalizationUtil.GetBreedingOrganisationList();
 
-            _breedOrgArray = raceList.Select(e => new SimpleSelectableItemViewModel
+            _breedOrgArray = breedingOrganisationList.Select(e => new SimpleSelectableItemViewModel
             {
                 MainText = e.Item2,
                 IndexValue = (int)e.Item1,
