@@ -173,9 +173,9 @@ namespace VALMELIN.Utilities
                 return 0;
             }
 
-            var xIsGreaterThanY = x.BirthDate.GetValueOrDefault() < y.BirthDate.GetValueOrDefault();
+            var xIsEarlierThanY = x.BirthDate.GetValueOrDefault() < y.BirthDate.GetValueOrDefault();
 
-            if (xIsGreaterThanY)
+            if (xIsEarlierThanY)
             {
                 return -1;
             }
