@@ -953,9 +953,9 @@ namespace VALMELIN.ViewModels
                 return;
             }
 
-            var cList = LocalizationUtil.GetRaceColorList((CattleRace)race.Value);
+            var raceColorList = LocalizationUtil.GetRaceColorList((CattleRace)race.Value);
 
-            _raceColorArray = cList.Select(e => new SimpleSelectableItemViewModel
+            _raceColorArray = raceColorList.Select(e => new SimpleSelectableItemViewModel
             {
                 MainText = e.Item2,
                 IndexValue = (int)e.Item1,
@@ -981,9 +981,9 @@ namespace VALMELIN.ViewModels
         }
         private void InitializeRaceList()
         {
-            var cList = LocalizationUtil.GetRaceList();
+            var raceList = LocalizationUtil.GetRaceList();
 
-            _raceArray = cList.Select(e => new SimpleSelectableItemViewModel
+            _raceArray = raceList.Select(e => new SimpleSelectableItemViewModel
             {
                 MainText = e.Item2,
                 IndexValue = (int)e.Item1,
@@ -993,9 +993,9 @@ namespace VALMELIN.ViewModels
 
         private void InitializeBreedingOrganisationList()
         {
-            var bOpList = LocalizationUtil.GetBreedingOrganisationList();
+            var breedingOrganisationList = LocalizationUtil.GetBreedingOrganisationList();
 
-            _breedOrgArray = bOpList.Select(e => new SimpleSelectableItemViewModel
+            _breedOrgArray = breedingOrganisationList.Select(e => new SimpleSelectableItemViewModel
             {
                 MainText = e.Item2,
                 IndexValue = (int)e.Item1,
