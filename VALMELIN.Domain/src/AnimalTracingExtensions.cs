@@ -243,16 +243,14 @@ namespace VALMELIN.Domain
         public static WorkingFocusArray ToWorkingFocusArrayWithVALMELINNumber(this WorkingFocusType workingFocusType,
                                                                          int valmelinNumber)
         {
-            var workingFocusArray = new WorkingFocusArray
-                                    {
-                                        new AnimalTracing.WorkingFocus
-                                        {
-                                            VALMELINNumber = valmelinNumber,
-                                            WorkingFocusType = (int) workingFocusType
-                                        }
-                                    };
-
-            return workingFocusArray;
+            return new WorkingFocusArray
+                   {
+                       new AnimalTracing.WorkingFocus
+                       {
+                           VALMELINNumber = valmelinNumber,
+                           WorkingFocusType = (int) workingFocusType
+                       }
+                   };
         }
 
         public static CattleNotificationRequest ToCattleNotificationRequest(

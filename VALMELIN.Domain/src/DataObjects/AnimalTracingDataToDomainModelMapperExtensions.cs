@@ -9,13 +9,11 @@ namespace VALMELIN.Domain.DataObjects
         /// </summary>
         internal static IWorkingFocus ToWorkingFocus(this GetWorkingFocusListData data)
         {
-            IWorkingFocus workingFocus = new DataObjects.WorkingFocus
+            return new DataObjects.WorkingFocus
             {
                 RoleDescription = data.WorkingFocusDescription,
                 ValmelinNumber = data.ValmelinNumber
             };
-
-            return workingFocus;
         }
     }
 }

@@ -31,12 +31,10 @@ namespace VALMELIN.Domain.DataObjects
 		public virtual IEnumerable<ICattleBatchArrivalEntity> CreateMany(IEnumerable<(string earTagNumber, string name)> records)
 		{
 			// The list is built at once, so later changes to records do not affect the result.
-			var restult = records.Select(record=> new CattleBatchArrivalEntity{
+			return records.Select(record=> new CattleBatchArrivalEntity{
 				EarTagNumber = record.earTagNumber,
 				Name = record.name
 			}).Cast<ICattleBatchArrivalEntity>().ToList();
-
-			return restult;
 		}
 	}
 }
