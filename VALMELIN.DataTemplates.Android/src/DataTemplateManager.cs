@@ -10,7 +10,7 @@ namespace VALMELIN.DataTemplates.Android
             ResourceDictionary dictionary = new ResourceDictionary();
             // Every call builds a new template page, so returned dictionaries are never shared.
             var dataTemplates = new DataTemplates();
-            dictionary.Add(((VisualElement)dataTemplates).Resources);
+            dictionary.Add(dataTemplates.Resources);
 
             return dictionary;
         }
