@@ -52,7 +52,7 @@ namespace VALMELIN.Domain.Managers
                 );
             }
 
-            var isSucces = true;
+            var isSuccess = true;
             var errorDescription = new System.Text.StringBuilder();
 
             var cattleNotificationResults =
@@ -64,13 +64,13 @@ namespace VALMELIN.Domain.Managers
             foreach (var notificationResult in failedNotificationResults)
             {
                 // Any failed notification marks the whole batch as unsuccessful
-                isSucces = false;
+                isSuccess = false;
                 // Each failure gives one line, for example "DE123: description", so the UI can
                 // list every rejected animal.
                 errorDescription.AppendLine(notificationResult.EarTagNumber + ": " + notificationResult.Result.Description);
             }
 
-            return (isSucces, errorDescription.ToString());
+            return (isSuccess, errorDescription.ToString());
         }
     }
 }
