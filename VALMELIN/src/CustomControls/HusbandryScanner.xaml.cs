@@ -172,28 +172,28 @@ namespace VALMELIN.CustomControls
 
         void OnTextChanged(object sender, TextChangedEventArgs e)
         {
-            var quantity = e.NewTextValue;
+            var newText = e.NewTextValue;
 
             // Husbandry is bound TwoWay to the Entry, so each assignment below feeds back into the
             // Entry and raises this handler again. On that second pass the text already ends in
             // '.' or has the separator at index 6, so nothing more is inserted.
-            Husbandry = quantity;
+            Husbandry = newText;
 
-            if (quantity.Length > 0)
+            if (newText.Length > 0)
             {
-                string previousQty = e.OldTextValue;
-                char nextChar = quantity
-                    .Substring(quantity.Length - 1)
+                string oldText = e.OldTextValue;
+                char nextChar = newText
+                    .Substring(newText.Length - 1)
                     .ToCharArray()
                     .First();
                 // A shorter text means a deletion. Deletions are never reformatted, so a trailing
                 // separator can be removed.
-                int keyPress = previousQty.Length > quantity.Length ? 1 : 0;
+                int keyPress = oldText.Length > newText.Length ? 1 : 0;
                 bool reset = false;
 
                 // A '.' typed anywhere except right after the sixth character is undone by
                 // restoring the previous text. A '.' typed at that spot is kept.
-                if (keyPress == 0 && nextChar == '.' && !decimalPlaces.Contains(previousQty.Length))
+                if (keyPress == 0 && nextChar == '.' && !decimalPlaces.Contains(oldText.Length))
                 {
                     reset = true;
                 }
@@ -201,13 +201,13 @@ namespace VALMELIN.CustomControls
                 {
                     // Typing the sixth character appends the separator, so "123456" becomes
                     // "123456.".
-                    if (decimalPlaces.Contains(quantity.Length))
+                    if (decimalPlaces.Contains(newText.Length))
                     {
                         Husbandry += ".";
                     }
-                    else if (decimalPlaces.Contains(quantity.Length - 1) && quantity.Substring(quantity.Length - 1, 1) != ".")
+                    else if (decimalPlaces.Contains(newText.Length - 1) && newText.Substring(newText.Length - 1, 1) != ".")
                     {
-                        Husbandry = previousQty + "." + nextChar;
+                        Husbandry = oldText + "." + nextChar;
                     }
                     reset = false;
                 }
@@ -218,7 +218,7 @@ namespace VALMELIN.CustomControls
                 }
                 if (reset)
                 {
-                    Husbandry = previousQty;
+                    Husbandry = oldText;
                 }
             }
 
