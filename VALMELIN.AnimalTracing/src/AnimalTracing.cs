@@ -537,12 +537,12 @@ namespace VALMELIN.AnimalTracing
             request.LCID = Configuration.LCID;
             request.ManufacturerKey = Configuration.ManufacturerKey;
 
-            var paramater = new CreateCattlePaperAccompanyingDocument()
+            var parameter = new CreateCattlePaperAccompanyingDocument()
             {
                 p_CreateCattlePaperAccompanyingDocumentRequest = request
             };
 
-            return await GetResponseAsync<CreateCattlePaperAccompanyingDocumentResponse>("CreateCattlePaperAccompanyingDocument", paramater);
+            return await GetResponseAsync<CreateCattlePaperAccompanyingDocumentResponse>("CreateCattlePaperAccompanyingDocument", parameter);
         }
 
         public async Task<CheckCattlePotentialPregnancyResponse> CheckCattlePotentialPregnancyAsync(CheckCattlePotentialPregnancyRequest request)
