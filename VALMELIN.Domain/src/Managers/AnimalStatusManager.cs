@@ -55,7 +55,7 @@ namespace VALMELIN.Domain.Managers
             // Anything other than result code 1, or a missing state, is reported with the
             // service's own description as the message.
             if (response.GetCattleStatusV2Result == null ||
-                response.GetCattleStatusV2Result.Result?.Code != 1 ||
+                response.GetCattleStatusV2Result.Result?.Code != (int)ProcessingResultCode.Ok ||
                 response.GetCattleStatusV2Result?.CattleState == null)
             {
                 throw new DomainException(Localized.msgAuthentificationErrorTitle, response.GetCattleStatusV2Result?.Result?.Description);

@@ -59,7 +59,7 @@ namespace VALMELIN.Domain.Managers
                 response.WriteCattleArrivalBatchNotificationResult.Resultdetails;
             // A Resultdetails of null would throw here; an empty list yields success with an empty
             // error description.
-            var failedNotificationResults = System.Linq.Enumerable.Where(cattleNotificationResults, notificationResult => notificationResult.Result.Code != 1);
+            var failedNotificationResults = System.Linq.Enumerable.Where(cattleNotificationResults, notificationResult => notificationResult.Result.Code != (int)ProcessingResultCode.Ok);
 
             foreach (var notificationResult in failedNotificationResults)
             {

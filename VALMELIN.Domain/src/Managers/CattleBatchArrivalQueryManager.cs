@@ -56,7 +56,7 @@ namespace VALMELIN.Domain.Managers
         {
             // A result code other than 1 or missing details gives an empty list rather than an
             // error, so callers cannot tell a failed query from no animals.
-            return cattlesPerLeavingDateResult.Result.Code != 1 || cattlesPerLeavingDateResult.ResultDetails == null
+            return cattlesPerLeavingDateResult.Result.Code != (int)ProcessingResultCode.Ok || cattlesPerLeavingDateResult.ResultDetails == null
                 ? System.Linq.Enumerable.Empty<ICattleBatchArrivalEntity>()
                 : _entityFactory.CreateMany(cattlesPerLeavingDateResult.ResultDetails.Select(result => (result.EarTagNumber, result.Name)));
         }

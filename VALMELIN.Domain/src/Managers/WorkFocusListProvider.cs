@@ -25,7 +25,7 @@ namespace VALMELIN.Domain.Managers
 
             // Code 1 is the only result accepted as success; any other code raises a
             // ResponseException with the service description.
-            if (response.GetWorkingFocusListResult.Result.Code != 1)
+            if (response.GetWorkingFocusListResult.Result.Code != (int)AnimalTracing.ProcessingResultCode.Ok)
             {
                 throw new AnimalTracing.ResponseException(string.Empty, response.GetWorkingFocusListResult.Result.Description, null);
             }
