@@ -57,7 +57,7 @@ namespace VALMELIN.AnimalTracing
 				{
 					var singleResult = processingResults.First();
 					// Code 1 counts as success; null entries are skipped.
-					if (singleResult != null && singleResult.ProcessingResult.Code != 1)
+					if (singleResult != null && singleResult.ProcessingResult.Code != (int)ProcessingResultCode.OK)
 					{
                         var msg = (string.IsNullOrWhiteSpace(singleResult.Identifier) ? string.Empty : singleResult.Identifier + ": ") +
                                   singleResult.ProcessingResult.Description;
@@ -68,7 +68,7 @@ namespace VALMELIN.AnimalTracing
 				{
 					foreach (var possibleErrorResult in processingResults)
 					{
-						if (possibleErrorResult != null && possibleErrorResult.ProcessingResult.Code != 1)
+						if (possibleErrorResult != null && possibleErrorResult.ProcessingResult.Code != (int)ProcessingResultCode.OK)
 						{
 							var msg = possibleErrorResult.Identifier + ": " + possibleErrorResult.ProcessingResult.Description;
 							errorMessages.Add(msg);
