@@ -181,7 +181,7 @@ namespace VALMELIN.Domain.Managers
             if (response?.GetCattleLivestockV2Result?.Resultdetails != null && response.GetCattleLivestockV2Result.Resultdetails.Count > 0)
             {
                 // Only records with Gender 1 are kept as mothers.
-                return response.GetCattleLivestockV2Result.Resultdetails.Where(r => r.Gender == 1).ToMotherEarTagListItem();
+                return response.GetCattleLivestockV2Result.Resultdetails.Where(r => r.Gender == (int)Gender.Female).ToMotherEarTagListItem();
             }
 
             return new MotherEarTagListItem[0];
