@@ -55,7 +55,7 @@ namespace VALMELIN.Domain.Managers
 
             // Only status 3 counts as failure; any other status, or a null result, goes on and
             // publishes the sent message.
-            if (domainResponse?.Result?.Status == 3)
+            if (domainResponse?.Result?.Status == (int)ProcessingResultStatus.Fehler)
             {
                 // The first per-animal description is preferred, as it names the specific problem,
                 // before the batch-level description.

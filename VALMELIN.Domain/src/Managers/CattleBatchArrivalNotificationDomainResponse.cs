@@ -44,7 +44,7 @@ namespace VALMELIN.Domain.Managers
         {
             // A batch-level status other than 1 fails at once with the batch description, and
             // per-animal details are ignored.
-            if (response.WriteCattleArrivalBatchNotificationResult.Result.Status != 1)
+            if (response.WriteCattleArrivalBatchNotificationResult.Result.Status != (int)ProcessingResultStatus.OK)
             {
                 return (
                     false,

@@ -46,7 +46,7 @@ namespace VALMELIN.Domain.Managers
             var domainResponse = response?.WriteCattleLeavingBatchNotificationResult;
 
             // As for arrivals, status 3 is the failure; the first per-animal description names it.
-            if (domainResponse?.Result?.Status == 3)
+            if (domainResponse?.Result?.Status == (int)ProcessingResultStatus.Fehler)
             {
                 var errorMessage = domainResponse.Resultdetails?.FirstOrDefault()?.Result?.Description ?? domainResponse.Result?.Description;
                 throw new DomainException(string.Empty, errorMessage);
