@@ -46,7 +46,7 @@ namespace VALMELIN.AnimalTracing
             if (string.IsNullOrWhiteSpace(agatePassword)) throw new ArgumentException("Agate password must not be empty.", "agatePassword");
             manufacturerKey = manufacturerKey.Trim();
             var trimmedAndSmallCaseAgateNumber = agateNumber.Trim().ToLowerInvariant();
-            var trimmedAndSmallCaseAgatePassword = agatePassword.Trim();
+            var trimmedAgatePassword = agatePassword.Trim();
 
             _url = OldVersionUrls[""];
             _agateNumber = trimmedAndSmallCaseAgateNumber;
@@ -58,7 +58,7 @@ namespace VALMELIN.AnimalTracing
                 _agateNumber = trimmedAndSmallCaseAgateNumber.Substring(prefixKey.Length);
                 break;
             }
-            _agatePassword = trimmedAndSmallCaseAgatePassword;
+            _agatePassword = trimmedAgatePassword;
             _manufacturerKey = manufacturerKey;
             _lcid = lcid;
             _valmelinNumber = valmelinNumber;
