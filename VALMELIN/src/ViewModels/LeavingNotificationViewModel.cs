@@ -84,7 +84,7 @@ namespace VALMELIN.ViewModels
 			if (selectedItem != null && selectedItem.IsSelected)
 		        Model.SelectedLeavingReason = new LeavingReasonSelectionValue(selectedItem.IndexValue, selectedItem.MainText);
 
-			(_sendLeavingNotificationCommand as AsyncCommand)?.RaiseCanExecuteChanged();
+			_sendLeavingNotificationCommand?.RaiseCanExecuteChanged();
 		}
 
 		protected virtual bool CanSelectLeavingReason(object arg) => true;
@@ -129,7 +129,7 @@ namespace VALMELIN.ViewModels
 			// True whenever the collection has any entries, whether or not they are ticked.
 			IsLeavingAnimalsVisible = Model.LeavingAnimals.Select(ani => ani.IsSelected).Any();
 			
-			(_sendLeavingNotificationCommand as AsyncCommand)?.RaiseCanExecuteChanged();
+			_sendLeavingNotificationCommand?.RaiseCanExecuteChanged();
         }
 
 		public virtual bool IsLeavingAnimalsVisible
