@@ -70,10 +70,10 @@ namespace VALMELIN.Domain.Managers
                 // the calf's ear tag.
                 if (deformationKey != null)
                 {
-                    var response1 = await AnimalTracingExceptionHandler.HandleRequestTaskAsync(_deformationManager.SubmitNotificationAsync(cattleBirthData.EarTagNumber, deformationKey.Value)) ?? string.Empty;
+                    var deformationResponse = await AnimalTracingExceptionHandler.HandleRequestTaskAsync(_deformationManager.SubmitNotificationAsync(cattleBirthData.EarTagNumber, deformationKey.Value)) ?? string.Empty;
                     message.AppendLine();
                     message.AppendLine(Localized.lblMalformation + ":");
-                    message.AppendLine(response1);
+                    message.AppendLine(deformationResponse);
                 }
             }
             catch (Taldara.Components.Exceptions.DomainException exception)
