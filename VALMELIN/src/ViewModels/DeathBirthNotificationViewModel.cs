@@ -645,8 +645,7 @@ namespace VALMELIN.ViewModels
                     return;
                 }
 
-                var earTagListTemp = earTagList.ToList();
-                var earTagNumberList = earTagListTemp.GetSortedCollection(_sorter.MainNumberComparison);
+                var earTagNumberList = earTagList.ToList().GetSortedCollection(_sorter.MainNumberComparison);
                 // IndexValue is only the position in the sorted list; the picked tag is read back
                 // from MainText.
                 var ctr = 0;
