@@ -230,7 +230,7 @@ namespace IxnoVan.Droid
             Android.Content.PM.Permission permissionStorageRead = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.ReadExternalStorage);
             Android.Content.PM.Permission permissionStorageWrite = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.WriteExternalStorage);
             Android.Content.PM.Permission permissionCamera = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.Camera);
-            Android.Content.PM.Permission permissionModityAudio = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.ModifyAudioSettings);
+            Android.Content.PM.Permission permissionModifyAudio = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.ModifyAudioSettings);
             Android.Content.PM.Permission permissionMicrophone = ContextCompat.CheckSelfPermission(mainActivity, Android.Manifest.Permission.RecordAudio);
 
             var currentPermissions = new List<string>();
@@ -248,7 +248,7 @@ namespace IxnoVan.Droid
                 currentPermissions.Add(Android.Manifest.Permission.Camera);
             }
 
-            if (permissionModityAudio == Android.Content.PM.Permission.Denied)
+            if (permissionModifyAudio == Android.Content.PM.Permission.Denied)
             {
                 currentPermissions.Add(Android.Manifest.Permission.ModifyAudioSettings);
             }
