@@ -122,8 +122,8 @@ namespace IxnoVan.Domain.Managers
         {
             // The badge shows the sum of event counts, not the number of alarms: two alarms today
             // with 3 and 2 events give a badge of 5.
-            var todayBagdeCount = alarms.Where(w => w.AlarmDate.Date == DateTime.Today).Sum(s => s.TotalEventCount);
-            _clientNotificationUtil.SetBadge(todayBagdeCount);
+            var todayBadgeCount = alarms.Where(w => w.AlarmDate.Date == DateTime.Today).Sum(s => s.TotalEventCount);
+            _clientNotificationUtil.SetBadge(todayBadgeCount);
         }
 
         private string GetAlarmTitle(BreedingNotificationEventType eventType)
