@@ -36,9 +36,9 @@ namespace IxnoVan.Domain.Managers
         {
             // The same working focus is reused for the offspring list and for each per-offspring
             // detail lookup.
-            WorkingFocusArray workingFocuseArray = new VALMELIN.AnimalTracing.WorkingFocusArray { new VALMELIN.AnimalTracing.WorkingFocus { VALMELINNumber = SelectedTvNumber, WorkingFocusType = (int)_valmelinNumberSelectionStatus.GetWorkingFocusType(isForeignAnimal) } };
+            WorkingFocusArray workingFocusArray = new VALMELIN.AnimalTracing.WorkingFocusArray { new VALMELIN.AnimalTracing.WorkingFocus { VALMELINNumber = SelectedTvNumber, WorkingFocusType = (int)_valmelinNumberSelectionStatus.GetWorkingFocusType(isForeignAnimal) } };
 
-            var cattleOffspringResponse = await _animalTracing.GetCattleOffspringsAsync(workingFocuseArray, animalEarTagNumber);
+            var cattleOffspringResponse = await _animalTracing.GetCattleOffspringsAsync(workingFocusArray, animalEarTagNumber);
 
             // Both Code and Status must be 1; otherwise null is returned, not an empty list, so
             // callers must handle null.
@@ -57,7 +57,7 @@ namespace IxnoVan.Domain.Managers
             {
                 // One detail call per offspring, made one after another, to get the father data
                 // missing from the offspring list.
-                var cattleDetail = await _animalTracing.GetCattleDetailV3Async(workingFocuseArray, offspring.EarTagNumber);
+                var cattleDetail = await _animalTracing.GetCattleDetailV3Async(workingFocusArray, offspring.EarTagNumber);
                 // A missing detail or father yields empty strings rather than null.
                 var eartagNumberFather = cattleDetail?.GetCattleDetailV3Result?.CattleDetail?.BirthNotificationData?.EarTagNumberFather ?? string.Empty;
                 var fatherName = cattleDetail?.GetCattleDetailV3Result?.CattleDetail?.NameFather ?? string.Empty;
