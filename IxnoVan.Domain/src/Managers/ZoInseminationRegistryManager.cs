@@ -91,8 +91,8 @@ namespace IxnoVan.Domain.Managers
             switch (bullType)
             {
                 case BullType.FromSeedStock:
-                    var seedStocktBulls = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_webService.GetZoBullSeedsAsync());
-                    list.AddRange(seedStocktBulls.Select(contract =>  contract.ToSeedInfoDomain(_seedInfoFactory)));
+                    var seedStockBulls = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_webService.GetZoBullSeedsAsync());
+                    list.AddRange(seedStockBulls.Select(contract =>  contract.ToSeedInfoDomain(_seedInfoFactory)));
                     break;
                 case BullType.FromShbBreedingBullList:
                 case BullType.FromBreedingBullListBvch:
