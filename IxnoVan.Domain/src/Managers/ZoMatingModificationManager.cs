@@ -53,7 +53,7 @@ namespace IxnoVan.Domain.Managers
             initialZoMatingRegistry.ValmelinNumber = zoInseminationById.InseminationHusbandryValmelinNumber;
             // A missing Unobserved flag is treated as false.
             initialZoMatingRegistry.IsUnobserved = zoInseminationById.Unobserved.GetValueOrDefault();
-            InitiliazeInseminationDateTo(initialZoMatingRegistry, zoInseminationById);
+            InitializeInseminationDateTo(initialZoMatingRegistry, zoInseminationById);
             initialZoMatingRegistry.BullEartagNumber = zoInseminationById.BullEarTagNumber;
 
             // The body is synchronous and the awaited completed task only satisfies the async
@@ -70,7 +70,7 @@ namespace IxnoVan.Domain.Managers
             await _messageHub.SendAsync(new ZoMatingUpdatedSuccessfully());
         }
 
-        protected virtual void InitiliazeInseminationDateTo(IInitialZoMatingRegistry initialZoMatingRegistry, IZoInseminationById zoInseminationById)
+        protected virtual void InitializeInseminationDateTo(IInitialZoMatingRegistry initialZoMatingRegistry, IZoInseminationById zoInseminationById)
         {
             initialZoMatingRegistry.InseminationDateTo = zoInseminationById.InseminationDateTo;
             // This reads the property (the stored field), which InitializeAsync sets to the same
