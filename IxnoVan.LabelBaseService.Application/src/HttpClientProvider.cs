@@ -21,13 +21,13 @@ namespace IxnoVan.LabelBaseService.Application.Services
         internal static Func<(string, string), RestClient> GetHttpClientFunc { get; set; }
             = tuple =>
             {
-                var (baseUrl, tauth) = tuple;
+                var (baseUrl, token) = tuple;
                 // The client is reused only while both URL and token match ordinally; any change
                 // creates a new client. The static fields are not locked, so concurrent calls with
                 // different settings can race.
                 if (_restClient is not null
                 && string.Equals(_oldBaseUrl, baseUrl, StringComparison.Ordinal)
-                && string.Equals(_oldToken, tauth, StringComparison.Ordinal))
+                && string.Equals(_oldToken, token, StringComparison.Ordinal))
                 {
                     return _restClient;
                 }
@@ -35,12 +35,12 @@ namespace IxnoVan.LabelBaseService.Application.Services
                 // The 30000 ms timeout applies to each request. The default headers, including
                 // Accept-Language de-CH, are attached to every call made through this client.
                 _restClient = new RestClient(new RestClientOptions(baseUrl) { MaxTimeout = 30000 })
-                    .AddDefaultHeader("Authorization", "Bearer " + tauth)
+                    .AddDefaultHeader("Authorization", "Bearer " + token)
                     .AddDefaultHeader("Content-Type", "application/json")
                     .AddDefaultHeader("Accept-Language", "de-CH");
 
                 _oldBaseUrl = baseUrl;
-                _oldToken = tauth;
+                _oldToken = token;
 
                 return _restClient;
             };
