@@ -11,14 +11,14 @@ namespace IxnoVan.Droid.Services
         /// </summary>
         public static void AddResources(this ResourceDictionary dst, ResourceDictionary src)
         {
-            foreach (var src0 in src)
+            foreach (var entry in src)
             {
-                if (dst.ContainsKey(src0.Key))
+                if (dst.ContainsKey(entry.Key))
                 {
-                    dst.Remove(src0.Key);
+                    dst.Remove(entry.Key);
                 }
 
-                dst.Add(src0.Key, src0.Value);
+                dst.Add(entry.Key, entry.Value);
             }
         }
 
