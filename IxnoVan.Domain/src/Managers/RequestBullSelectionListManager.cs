@@ -76,9 +76,9 @@ namespace IxnoVan.Domain.Managers
                 case Enums.InBreedingDegreeInfoBullType.FromTheBullList:
                     // These three sources share one call, and the enum value is passed as the list
                     // id, so their numeric values must match what the service expects.
-                    var sprListZoBullContracts = await _ixnoVanWs.GetZoBullsAsync((int)bullType);
+                    var zoBullContracts = await _ixnoVanWs.GetZoBullsAsync((int)bullType);
                     result.AddRange(
-                        sprListZoBullContracts.Select(
+                        zoBullContracts.Select(
                             contract => contract.ToSeedInfoDomain(_seedInfoFactory)));
                     break;
                 case Enums.InBreedingDegreeInfoBullType.NaturalSire:
