@@ -56,7 +56,7 @@ namespace IxnoVan.Domain.Interfaces
             var data = await _zoMembershipsRepo.GetAsync(x => true);
 
             // Copies the result into a new list; a null result gives an empty list.
-            Values = data != null ? new List<ZoMembership>((IEnumerable<ZoMembership>)data) : new List<ZoMembership>();
+            Values = data != null ? new List<ZoMembership>(data) : new List<ZoMembership>();
 
             return this;
         }
