@@ -28,9 +28,9 @@ namespace IxnoVan.Domain.Managers
             // Loads every stored notification through a predicate that is always true.
             var getNotifRepoTask = _localNotificationRepository.GetAsync(_ => true);
             var localNotif =
-                await getNotifRepoTask.HandleAsync() as LocalNotificationData[];
+                await getNotifRepoTask.HandleAsync();
 
-            // If the result is not an array, the list stays empty rather than null.
+            // A null result leaves the list empty rather than null.
             LocalNotifList = localNotif?.ToList() ?? new List<LocalNotificationData>();
 
             TotalNumOfNotif = LocalNotifList.Count();
