@@ -36,13 +36,11 @@ namespace IxnoVan.Domain.DataObjects
         /// </summary>
         public IEnumerable<ICattleBatchArrivalEntity> CreateMany(IEnumerable<(string,string)> records)
         {
-            var result = records.Select(record => new CattleBatchArrivalEntity
+            return records.Select(record => new CattleBatchArrivalEntity
             {
                 EarTagNumber = record.Item1,
                 Name = record.Item2,
             }).Cast<ICattleBatchArrivalEntity>().ToList();
-
-            return result;
         }
     }
 }

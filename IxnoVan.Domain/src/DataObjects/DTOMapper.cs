@@ -74,11 +74,9 @@ namespace IxnoVan.Domain.DataObjects
             }
 
             // Copies into a list, so mapping runs now and not on each later enumeration.
-            var result =
+            return
                 new List<ICattleEntity>(
                     contracts.Select(contract => contract.ToDomainModel()));
-
-            return result;
         }
 
         public static ICattleEntity ToDomainModel(
@@ -177,11 +175,9 @@ namespace IxnoVan.Domain.DataObjects
             this IEnumerable<ZoInseminationResponse> contracts)
         {
             // Deferred: each enumeration maps anew. A null input gives an empty list.
-            var result =
+            return
                 contracts?.Select(contract => contract.ToDomainModel()) ??
                 new List<InseminationItemData>();
-
-            return result;
         }
 
         /// <summary>
