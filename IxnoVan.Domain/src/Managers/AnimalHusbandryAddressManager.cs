@@ -61,13 +61,11 @@ namespace IxnoVan.Domain.Managers
             // still returned.
             var animalHusbandryTypeItem = getCodesResponse.GetCodesResult?.Codes?.Find(c => c.Key == animalHusbandryType);
 
-            var animalHusbandryCode = new AnimalHusbandryCode
+            return new AnimalHusbandryCode
             {
                 Type = animalHusbandryTypeItem?.Key,
                 Text = animalHusbandryTypeItem?.GetLocalizedText(),
             };
-
-            return animalHusbandryCode;
         }
     }
 }

@@ -56,9 +56,7 @@ namespace IxnoVan.Domain.Managers
 
             await _webserviceConfigurator.ResetDefaultConfigAsync(true);
 
-            var performanceData = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_performanceDataService.GetPerformancePdfBytesAsync(earTagNumber));
-
-            return performanceData;
+            return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_performanceDataService.GetPerformancePdfBytesAsync(earTagNumber));
         }
 
         public virtual async Task<bool> AnyBreedingOrganizationMembership()
@@ -81,9 +79,7 @@ namespace IxnoVan.Domain.Managers
             {
                 await _webserviceConfigurator.ResetDefaultConfigAsync(true);
 
-                var animalDetail = await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalDetailProvider.GetAsync(earTagNumber));
-
-                return animalDetail;
+                return await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(_animalDetailProvider.GetAsync(earTagNumber));
             }
             catch (Exception e)
             {

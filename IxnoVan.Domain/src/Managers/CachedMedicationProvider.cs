@@ -42,23 +42,20 @@ namespace IxnoVan.Domain.Managers
         public virtual async Task<IEnumerable<MedicationListItemData>> GetLastUsedMedicinesAsync(int qty)
         {
             var cachedMedications = await _medicationRepo.GetAsync(md => true);
-            var result = cachedMedications.OrderByDescending(cm => cm.ID).Take(qty);
-            return result;
+            return cachedMedications.OrderByDescending(cm => cm.ID).Take(qty);
         }
 
         public virtual async Task<IEnumerable<MedicationListItemData>> GetAsync(string earTagNumber, long diagnosisId)
         {
             // Only this lookup is restricted to the currently selected VALMELIN number.
-            var result = await _medicationRepo.GetAsync(md => md.EarTagNumber == earTagNumber && md.DiagnosisId == diagnosisId && md.ValmelinNumber==VALMELINNum);
-            return result;
+            return await _medicationRepo.GetAsync(md => md.EarTagNumber == earTagNumber && md.DiagnosisId == diagnosisId && md.ValmelinNumber==VALMELINNum);
         }
         public virtual async Task<IEnumerable<MedicationListItemData>> GetLastUsedMedicinesAsync(int qty, long diagnosisId)
         {
             // Filters by diagnosis but not by VALMELIN number, so entries from other VALMELIN numbers are
             // included.
             var cachedMedications = await _medicationRepo.GetAsync(md => md.DiagnosisId == diagnosisId);
-            var result = cachedMedications.OrderByDescending(cm => cm.ID).Take(qty);
-            return result;
+            return cachedMedications.OrderByDescending(cm => cm.ID).Take(qty);
         }
 
         public virtual async Task<string> GetLastMedicineSourceAsync()

@@ -31,17 +31,15 @@ namespace IxnoVan.Domain.Managers
 
         public virtual async Task<IEnumerable<CattleEntity>> GetCattleEntitiesAsync()
         {
-            var cattleEntities = await _repository.GetAsync(x => true) ?? Enumerable.Empty<CattleEntity>();
-            return cattleEntities;
+            return await _repository.GetAsync(x => true) ?? Enumerable.Empty<CattleEntity>();
         }
 
         public virtual async Task<CattleEntity> GetCattleEntity(string earTagNumber)
         {
             // SingleOrDefault throws if two cached rows share an ear tag, so the cache must hold
             // each ear tag at most once; no match gives null.
-            var cattle = (await _repository.GetAsync(x => x.EarTagNumber == earTagNumber))
+            return (await _repository.GetAsync(x => x.EarTagNumber == earTagNumber))
                 ?.SingleOrDefault();
-            return cattle;
         }
 
         public virtual async Task UpdateCattleEntity(string eartagNumber, int transponderNumber)

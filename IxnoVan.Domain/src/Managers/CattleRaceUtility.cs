@@ -38,8 +38,7 @@ namespace IxnoVan.Domain.Managers
         {
             // The code is trimmed before lookup; a null code throws.
             var key = Identifier + code.Trim();
-            var logo = ValmelinCattleRaceZoCodes.ResourceManager.GetString(key);
-            return logo;
+            return ValmelinCattleRaceZoCodes.ResourceManager.GetString(key);
         }
 
         private static string GetValmelinLocalizedString(string zoCode)

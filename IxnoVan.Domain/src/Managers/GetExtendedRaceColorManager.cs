@@ -42,12 +42,11 @@ namespace IxnoVan.Domain.Managers
 
             // Each code key is cast to CattleRaceColor, so the enum values must equal the code
             // keys.
-            var raceColors = rhaetianGreyCattleRaceColor.Select(codeItem => new ExtendedRaceColor
+            return rhaetianGreyCattleRaceColor.Select(codeItem => new ExtendedRaceColor
             {
                 Name = codeItem.GetLocalizedText(),
                 Value = (CattleRaceColor)codeItem.Key
             }).ToList();
-            return raceColors;
         }
     }
 }

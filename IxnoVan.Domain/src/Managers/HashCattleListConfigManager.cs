@@ -29,8 +29,7 @@ namespace IxnoVan.Domain.Managers
         {
             // Only the last stored row counts; when none exists, a fresh config with age-in-month
             // and SeldaDex selected is returned but not saved.
-            var hashCattleListConfig = (await _hashCattleListConfigRepository.GetAsync(x => true))?.LastOrDefault() ?? GetDefaultValues();
-            return hashCattleListConfig;
+            return (await _hashCattleListConfigRepository.GetAsync(x => true))?.LastOrDefault() ?? GetDefaultValues();
         }
 
         protected virtual IHashCattleListConfig GetDefaultValues()

@@ -70,16 +70,14 @@ namespace IxnoVan.Domain.Managers
             // caller gets the cached shape of the data rather than the raw response.
             await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(Localized.titleTreatmentRegistry,
                 _cachedSubjectDiagnosisDataAccess.SaveAsync(diagnosisData, earTagNumber, diagnosisId));
-            var subjectDiagnosisData = await _cachedSubjectDiagnosisDataProvider.GetAsync(earTagNumber, diagnosisId);
-            return subjectDiagnosisData;
+            return await _cachedSubjectDiagnosisDataProvider.GetAsync(earTagNumber, diagnosisId);
         }
         
         public virtual async Task<IEnumerable<HealthData>> GetHealthDataListAsync(string earTagNumber)
         {
             await _webserviceConfigurator.ResetDefaultConfigAsync();
             // Callers always get a list, possibly empty, never null.
-            var healthDataList = await CachedDataOnGettingHealthDataListAsync(earTagNumber) ?? new List<HealthData>();
-            return healthDataList;
+            return await CachedDataOnGettingHealthDataListAsync(earTagNumber) ?? new List<HealthData>();
         }
         
         /// <summary>

@@ -59,11 +59,9 @@ namespace IxnoVan.Domain.Managers
 			// The webservice is switched to the label-base configuration before every call, since
 			// the default config may be active.
 			await _webserviceConfigurator.ResetLabelBaseConfigAsync(true);
-			var notificationHistoryResponse =
+			return
 				await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(
 					_notificationHistoryService.GetLabelNotificationHistoryAsync(labelBaseProfileKey));
-
-			return notificationHistoryResponse;
 		}
 
 		internal async Task CacheLocalNotificationHistoryAsync(

@@ -46,11 +46,9 @@ namespace IxnoVan.Domain.Managers
             // The label-base configuration is set before the call because other requests reset it
             // to the default.
             await _webserviceConfigurator.ResetLabelBaseConfigAsync(true);
-            var productionSectorResponse =
+            return
                 await IxnoVanWSExceptionHandler.HandleRequestTaskAsync(
                     _productionSectorService.GetProductionSectorsAsync(1000000100));
-
-            return productionSectorResponse;
         }
 
         internal async Task CacheProductionSectorsAsync(ProductionSectorResponse productionSectorResponse)

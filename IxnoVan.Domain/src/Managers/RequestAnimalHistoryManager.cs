@@ -46,7 +46,7 @@ namespace IxnoVan.Domain.Managers
         /// </summary>
         internal static WorkingFocusArray WorkingFocusArray(IValmelinNumberSelectionStatus valmelinNumberSelectionStatus, bool isAnimalForeign)
         {
-            var workingFocusArray = new WorkingFocusArray
+            return new WorkingFocusArray
             {
                 new WorkingFocus
                 {
@@ -54,8 +54,6 @@ namespace IxnoVan.Domain.Managers
                     VALMELINNumber = valmelinNumberSelectionStatus.CurrentValmelinNumber
                 }
             };
-
-            return workingFocusArray;
         }
     }
 }

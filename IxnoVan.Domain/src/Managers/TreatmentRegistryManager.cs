@@ -113,8 +113,7 @@ namespace IxnoVan.Domain.Managers
       try
       {
         // A null result from the utility becomes an empty list, so callers never get null.
-        var result = await Task.FromResult(_diagnosisUtility.GetOrganSystems() ?? new List<DiagnoseKeysOrganSystem>());
-        return result;
+        return await Task.FromResult(_diagnosisUtility.GetOrganSystems() ?? new List<DiagnoseKeysOrganSystem>());
       }
       catch (Exception ex)
       {

@@ -71,7 +71,7 @@ namespace IxnoVan.Domain.Managers
         FindingDetailCodes = ef.FindingDetailCodes.ToArray()
         }).ToArray();
 
-      var result = new ZoDiagnosisRequest()
+      return new ZoDiagnosisRequest()
       {
         Antibiogram = diagnosisData.IsAntibiogrammed,
         DateOfDiagnosis = dateOfDiagnosis,
@@ -82,7 +82,6 @@ namespace IxnoVan.Domain.Managers
         SimpleFindingCode = diagnosisData.SimpleFindingCode,
         VeterinaryName = diagnosisData.VeterinaryName
       };
-      return result;
     }
     #endregion Methods
   }

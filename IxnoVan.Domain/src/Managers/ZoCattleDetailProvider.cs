@@ -34,8 +34,7 @@ namespace IxnoVan.Domain.Managers
             var cattleDetailInformation = await _webservice.GetBreedingDetailDataAsync(eartagNumber);
             // A null service response is passed on as null, meaning the eartag number was not
             // found.
-            var response = cattleDetailInformation is null ? null : DTOMapper.ToDomainModel(cattleDetailInformation);
-            return response;
+            return cattleDetailInformation is null ? null : DTOMapper.ToDomainModel(cattleDetailInformation);
         }
     }
 }
