@@ -91,9 +91,7 @@ namespace IxnoVan.FileSystem
             AssertValidPathSegments(nameof(relativePathSegments), relativePathSegments);
 
             // A path that exists but is a file gives false here.
-            var result = System.IO.Directory.Exists(PathCombineRelative(relativePathSegments));
-
-            return result;
+            return System.IO.Directory.Exists(PathCombineRelative(relativePathSegments));
         }
 
         /// <summary>
@@ -106,9 +104,7 @@ namespace IxnoVan.FileSystem
             AssertValidPathSegments(nameof(relativePathSegments), relativePathSegments);
 
             // A path that exists but is a folder gives false here.
-            var result = File.Exists(PathCombineRelative(relativePathSegments));
-
-            return result;
+            return File.Exists(PathCombineRelative(relativePathSegments));
         }
 
         /// <summary>
@@ -152,9 +148,7 @@ namespace IxnoVan.FileSystem
 
             // CreateSubdirectory creates every missing level and is a no-op for levels that
             // already exist. Repeated calls with the same segments are harmless.
-            var result = new Directory(_directoryInfo.CreateSubdirectory(Path.Combine(relativePathSegments)));
-
-            return result;
+            return new Directory(_directoryInfo.CreateSubdirectory(Path.Combine(relativePathSegments)));
         }
 
         /// <summary>
@@ -176,10 +170,8 @@ namespace IxnoVan.FileSystem
 
             // FileShare.None locks the file for the stream's lifetime. A second open of the same
             // file, even from this class, fails until the first stream is disposed.
-            var result = File.Open(PathCombineRelative(relativePathSegments), fileMode, FileAccess.ReadWrite,
+            return File.Open(PathCombineRelative(relativePathSegments), fileMode, FileAccess.ReadWrite,
                 FileShare.None);
-
-            return result;
         }
 
         /// <summary>
@@ -252,9 +244,7 @@ namespace IxnoVan.FileSystem
             using (var textReader = new StreamReader(OpenOrCreateFile(PathCombineRelative(relativePathSegments)),
                 encoding))
             {
-                var result = await textReader.ReadToEndAsync();
-
-                return result;
+                return await textReader.ReadToEndAsync();
             }
         }
 
@@ -273,9 +263,7 @@ namespace IxnoVan.FileSystem
             using (var textReader = new StreamReader(OpenOrCreateFile(PathCombineRelative(relativePathSegments)),
                 encoding))
             {
-                var result = textReader.ReadToEnd();
-
-                return result;
+                return textReader.ReadToEnd();
             }
         }
 
