@@ -19,9 +19,7 @@ namespace IxnoVan.Externals.Application.Storages
                                   .CreateFolderAsync(folderName, CreationCollisionOption.ReplaceExisting);
             // Only a path is built here; no file is created, and the recorder writes to this path
             // later.
-            var localPath = PortablePath.Combine(storage.Path, audioFileName);
-
-            return localPath;
+            return PortablePath.Combine(storage.Path, audioFileName);
         }
 
         public virtual async Task<string> ConvertAudioFileToBase64Async(string audioFilePath)
