@@ -58,7 +58,7 @@ namespace IxnoVan.Domain.Interfaces
 
             if (
                 res.GetCattleStatusV2Result == null ||
-                res.GetCattleStatusV2Result.Result?.Code != 1 ||
+                res.GetCattleStatusV2Result.Result?.Code != (int)ProcessingResultCode.Ok ||
                 res.GetCattleStatusV2Result.CattleState == null)
                 throw new DomainException(
                     Localized.msgAuthentificationErrorTitle,

@@ -41,9 +41,9 @@ namespace IxnoVan.Domain.Managers
             {
                 // Code 4 gets a localized guest role message; code 19 passes the service's own
                 // description to the user.
-                case 4:
+                case (int)ProcessingResultCode.NoAuthorisation:
                     throw new DomainException(string.Empty, Localized.msgGuestRoleError);
-                case 19:
+                case (int)ProcessingResultCode.InvalidEarTagNumber:
                     throw new DomainException(string.Empty, processingResult.Description);
                 // Any other code, including success, falls through and the detail is mapped as
                 // returned.

@@ -43,7 +43,7 @@ namespace IxnoVan.Domain.Managers
             // Both Code and Status must be 1; otherwise null is returned, not an empty list, so
             // callers must handle null.
             if (cattleOffspringResponse?.GetCattleOffspringsResult is null
-                || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Code != 1
+                || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Code != (int)ProcessingResultCode.Ok
                 || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Status != 1)
             {
                 return default;

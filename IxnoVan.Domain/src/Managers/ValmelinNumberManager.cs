@@ -168,7 +168,7 @@ namespace IxnoVan.Domain.Managers
     {
       var response = await _animalTracing.GetAnimalHusbandryAddressAsync();
       // Only a result code of 1 counts as success; a missing response or code fails the switch.
-      if (response == null || response?.GetAnimalHusbandryAddressResult?.Result?.Code != 1)
+      if (response == null || response?.GetAnimalHusbandryAddressResult?.Result?.Code != (int)ProcessingResultCode.Ok)
       {
         // The service's own description is shown if present, otherwise the localized unknown-error
         // text.
