@@ -88,7 +88,7 @@ namespace IxnoVan.Domain.Interfaces
         /// </summary>
         private static void HandleFaultyProcessResult(WriteNewLabelEartagOrderV2Response response)
         {
-            if (response.WriteNewLabelEartagOrderV2Result.Result.Status != 1)
+            if (response.WriteNewLabelEartagOrderV2Result.Result.Status != (int)ProcessingResultStatus.OK)
             {
                 throw new DomainException(
                         Localized.titleSeldaDexNewLabelEarTagOrder,

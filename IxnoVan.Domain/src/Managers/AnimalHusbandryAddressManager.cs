@@ -33,7 +33,7 @@ namespace IxnoVan.Domain.Managers
 
             // Anything but status 1, or a missing address, yields an empty address from the
             // factory, not an error.
-            if (getAnimalHusbandryAddressResponse?.GetAnimalHusbandryAddressResult?.Result?.Status != 1
+            if (getAnimalHusbandryAddressResponse?.GetAnimalHusbandryAddressResult?.Result?.Status != (int)ProcessingResultStatus.OK
                 || getAnimalHusbandryAddressResponse.GetAnimalHusbandryAddressResult.PostData == null)
             {
                 return _animalHusbandryAddressFactory();

@@ -44,7 +44,7 @@ namespace IxnoVan.Domain.Managers
             // callers must handle null.
             if (cattleOffspringResponse?.GetCattleOffspringsResult is null
                 || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Code != (int)ProcessingResultCode.Ok
-                || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Status != 1)
+                || cattleOffspringResponse.GetCattleOffspringsResult.Result?.Status != (int)ProcessingResultStatus.OK)
             {
                 return default;
             }

@@ -107,7 +107,7 @@ namespace IxnoVan.Domain.Managers
                 _animalTracing.WriteCattleDeathBirthNotificationAsync(ToCattleDeathBirthData(deathBirthData)));
             // Status 1 is the only value treated as success. A null response, result or status
             // also fails this check.
-            if (responseWriteCattleDB?.WriteCattleDeathBirthNotificationResult?.Result?.Status != 1)
+            if (responseWriteCattleDB?.WriteCattleDeathBirthNotificationResult?.Result?.Status != (int)ProcessingResultStatus.OK)
             {
                 // A null response reaches this line through the failed check above and still
                 // throws DomainException here, with no description.
@@ -159,7 +159,7 @@ namespace IxnoVan.Domain.Managers
             // The register's description serves both as the error text on failure and as the
             // success text on success.
             string animalTracingErrorMessage = response.WriteCattleDeformationNotificationResult.Result.Description;
-            if (response.WriteCattleDeformationNotificationResult.Result.Status != 1)
+            if (response.WriteCattleDeformationNotificationResult.Result.Status != (int)ProcessingResultStatus.OK)
             {
                 throw new DomainException(
                     VALMELIN.Localizations.Localized.lblMalformation,

@@ -57,7 +57,7 @@ namespace IxnoVan.Domain.Managers
 
             // Only a result status of 3 is turned into an error; any other status, or a missing
             // result, counts as success.
-            if (response?.WriteNewEarTagOrderResult?.Result?.Status == 3)
+            if (response?.WriteNewEarTagOrderResult?.Result?.Status == (int)ProcessingResultStatus.Fehler)
             {
                 throw new DomainException(Localized.titleOrderCattleEarTags, response.WriteNewEarTagOrderResult?.Result?.Description);
             }

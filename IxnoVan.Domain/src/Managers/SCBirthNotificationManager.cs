@@ -102,7 +102,7 @@ namespace IxnoVan.Domain.Managers
 			string description = writeCattleBirthNotificationResponse.WriteCattleBirthNotificationResult?.Result?.Description;
 			// The null-conditional chain means a missing result or status does not throw here. It
 			// falls through to the return.
-			if (writeCattleBirthNotificationResponse.WriteCattleBirthNotificationResult?.Result?.Status == 3)
+			if (writeCattleBirthNotificationResponse.WriteCattleBirthNotificationResult?.Result?.Status == (int)ProcessingResultStatus.Fehler)
 			{
 				throw new Taldara.Components.Exceptions.DomainException(string.Empty, description, null);
 			}
@@ -170,7 +170,7 @@ namespace IxnoVan.Domain.Managers
 			// This chain has no null-conditionals, so a response with a missing result throws a
 			// NullReferenceException.
 			string description = writeCattleDeformationNotificationResponse.WriteCattleDeformationNotificationResult.Result.Description;
-			if (writeCattleDeformationNotificationResponse.WriteCattleDeformationNotificationResult.Result.Status != 1)
+			if (writeCattleDeformationNotificationResponse.WriteCattleDeformationNotificationResult.Result.Status != (int)ProcessingResultStatus.OK)
 			{
 				throw new Taldara.Components.Exceptions.DomainException(VALMELIN.Localizations.Localized.NotificationType40, description, null);
 			}

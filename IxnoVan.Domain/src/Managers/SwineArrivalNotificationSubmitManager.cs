@@ -53,7 +53,7 @@ namespace IxnoVan.Domain.Managers
 
             // Only status 1 counts as success; a null response, result or status also throws,
             // carrying the description if any.
-            if (response?.WritePigEntryMovementV2Result?.ProcessingResult?.Status != 1)
+            if (response?.WritePigEntryMovementV2Result?.ProcessingResult?.Status != (int)ProcessingResultStatus.OK)
                 throw new DomainException(Localized.titleSwineArrivalNotification, response?.WritePigEntryMovementV2Result?.ProcessingResult?.Description);
 
             // Reached only when status is 1, so ProcessingResult is non-null here and its
