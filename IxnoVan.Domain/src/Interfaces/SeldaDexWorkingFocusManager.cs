@@ -60,7 +60,7 @@ namespace IxnoVan.Domain.Interfaces
             var workingFocus = new WorkingFocus
             {
                 VALMELINNumber = _valmelinNumberSelectionStatus.CurrentValmelinNumber,
-                WorkingFocusType = 3
+                WorkingFocusType = (int)WFType.Farmer
             };
             // Failures of the web service call are routed through the shared exception handler; a
             // status other than success from the service is checked separately below.
