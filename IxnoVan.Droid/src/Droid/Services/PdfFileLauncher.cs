@@ -117,7 +117,7 @@ namespace IxnoVan.Droid.Services
             intent.SetFlags(ActivityFlags.ClearWhenTaskReset | ActivityFlags.NewTask);
             // Read permission is only added above API 23, the same range in which GetUri returns a
             // FileProvider URI.
-            if ((int)Build.VERSION.SdkInt > 23) //marshmallow
+            if ((int)Build.VERSION.SdkInt > (int)BuildVersionCodes.M)
                 intent.AddFlags(ActivityFlags.GrantReadUriPermission);
             return intent;
         }
@@ -128,7 +128,7 @@ namespace IxnoVan.Droid.Services
             // package name plus ".provider". If that fails, the error is shown and the file URI is
             // still returned.
             var uri = Android.Net.Uri.Parse("file://" + sharingPath);
-            if ((int)Build.VERSION.SdkInt <= 23) //marshmallow
+            if ((int)Build.VERSION.SdkInt <= (int)BuildVersionCodes.M)
                 return uri;
             try
             {
