@@ -15,6 +15,6 @@ namespace VALMELIN
 
         Task<IOpenAuthValidationUiHelper> CheckOAuthAccessTokenValidityAsync();
 
-        Task<IOpenAuthValidationUiHelper> NagivateToLoginAsync();
+        Task<IOpenAuthValidationUiHelper> NavigateToLoginAsync();
     }
 }

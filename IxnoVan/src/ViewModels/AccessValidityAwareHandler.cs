@@ -77,7 +77,7 @@ namespace IxnoVan.ViewModels
             await _mainThreadService.InvokeOnMainThreadAsync(
                 async () =>
                 {
-                    await _openAuthValidationUiHelper.NagivateToLoginAsync();
+                    await _openAuthValidationUiHelper.NavigateToLoginAsync();
                 });
         }
     }

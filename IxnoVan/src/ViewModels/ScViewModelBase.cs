@@ -51,7 +51,7 @@ namespace IxnoVan.ViewModels {
             if (Connectivity.NetworkAccess == NetworkAccess.Internet &&
                 !(await _openAuthValidationUiHelper.CheckOAuthAccessTokenValidityAsync()).IsValid) {
                 _dialog.HideWaitDialog();
-                await _openAuthValidationUiHelper.NagivateToLoginAsync();
+                await _openAuthValidationUiHelper.NavigateToLoginAsync();
             } else {
                 return await funcWhenTokenIsValid();
             }
@@ -66,7 +66,7 @@ namespace IxnoVan.ViewModels {
             if (Connectivity.NetworkAccess == NetworkAccess.Internet &&
                  !(await _openAuthValidationUiHelper.CheckOAuthAccessTokenValidityAsync()).IsValid) {
                 _dialog.HideWaitDialog();
-                await _openAuthValidationUiHelper.NagivateToLoginAsync();
+                await _openAuthValidationUiHelper.NavigateToLoginAsync();
             } else {
                 await procedureWhenTokenIsValid();
             }

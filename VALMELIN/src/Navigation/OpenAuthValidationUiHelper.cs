@@ -93,7 +93,7 @@ namespace VALMELIN.Navigation
         /// The page stack is reset to the login page before listeners are notified, so handlers run
         /// once the login page is the root.
         /// </summary>
-        public virtual async Task<IOpenAuthValidationUiHelper> NagivateToLoginAsync()
+        public virtual async Task<IOpenAuthValidationUiHelper> NavigateToLoginAsync()
         {
             await _navigator.ResetRootAsync(PageNames.OAuthUserInfo);
 

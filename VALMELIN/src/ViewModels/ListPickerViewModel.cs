@@ -44,7 +44,7 @@ namespace VALMELIN.ViewModels
             if (!validityResult.IsValid)
             {
                 _dialog.HideWaitDialog();
-                await _openAuthValidationUiHelper.NagivateToLoginAsync();
+                await _openAuthValidationUiHelper.NavigateToLoginAsync();
             }
             else
             {
@@ -59,7 +59,7 @@ namespace VALMELIN.ViewModels
             if (!validityResult.IsValid)
             {
                 _dialog.HideWaitDialog();
-                await _openAuthValidationUiHelper.NagivateToLoginAsync();
+                await _openAuthValidationUiHelper.NavigateToLoginAsync();
             }
             else
             {

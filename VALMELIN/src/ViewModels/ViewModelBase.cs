@@ -67,7 +67,7 @@ namespace VALMELIN.ViewModels
             }
 
             HideWaitDialog();
-            await _openAuthValidationUiHelper.NagivateToLoginAsync();
+            await _openAuthValidationUiHelper.NavigateToLoginAsync();
             return false;
         }
     }
