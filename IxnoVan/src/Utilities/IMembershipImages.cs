@@ -9,6 +9,6 @@ namespace IxnoVan.Utilities
         /// <summary>
         /// Must complete before the image names are read.
         /// </summary>
-        Task InitiliazeAsync();
+        Task InitializeAsync();
     }
 }

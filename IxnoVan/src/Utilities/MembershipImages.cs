@@ -8,7 +8,7 @@ using System.Threading.Tasks;
 namespace IxnoVan.Utilities
 {
     /// <summary>
-    /// Chooses splash and logo file names from the memberships loaded by InitiliazeAsync; before
+    /// Chooses splash and logo file names from the memberships loaded by InitializeAsync; before
     /// that call ZoMemberships is null and the plain names are used.
     /// </summary>
     public class MembershipImages : IMembershipImages
@@ -93,7 +93,7 @@ namespace IxnoVan.Utilities
             return String.Join(separator, values.Where(str => !String.IsNullOrWhiteSpace(str)));
         }
 
-        public virtual async Task InitiliazeAsync()
+        public virtual async Task InitializeAsync()
         {
             // Takes the memberships reference as it stands at call time; later changes to the
             // source only show after another call.

@@ -250,7 +250,7 @@ namespace IxnoVan.ViewModels
         protected virtual async Task SetLogoAsync()
         {
             // The membership images must be initialized before LogoImageName is read.
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             Logo = _membershipImages.LogoImageName;
         }
 

@@ -64,7 +64,7 @@ namespace IxnoVan.ViewModels
 
         public virtual async Task InitializeAsync()
         {
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             base.RaisePropertyChanged(nameof(MembershipLogoImageName));
         }
 
@@ -111,7 +111,7 @@ namespace IxnoVan.ViewModels
                 return;
             // A different breeding organization can change the logo, so the images are reloaded
             // and the binding refreshed.
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             RaisePropertyChanged(nameof(MembershipLogoImageName));
         }
 
@@ -122,7 +122,7 @@ namespace IxnoVan.ViewModels
 
         protected virtual async Task OnAnimalListValmelinNumberChangedAsync(AnimalListValmelinNumberChanged arg)
         {
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             RaisePropertyChanged(nameof(MembershipLogoImageName));
         }
 

@@ -128,7 +128,7 @@ namespace IxnoVan.ViewModels
         {
             // Images must load before the logo name is raised, otherwise the view reads the name
             // from uninitialised images.
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             RaisePropertyChanged(nameof(MembershipLogoImageName));
             CanRegisterCattleLabel = IsSeldaDexMembershipActivated;
             CanOrderNewLabelEarTag = IsNewLabelEarTagOrderAvailable();
@@ -184,7 +184,7 @@ namespace IxnoVan.ViewModels
             // Only the registration flag and logo are refreshed here; husbandry flags and command
             // states are left as they were.
             CanRegisterCattleLabel = _appContext.IsIpsSuisseFunctionActivated == true && _appContext.IsMembershipActivated;
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             RaisePropertyChanged(nameof(MembershipLogoImageName));
         }
 
@@ -209,7 +209,7 @@ namespace IxnoVan.ViewModels
             // CanRegisterCattleLabel is set again below with the same condition, raising
             // PropertyChanged twice.
             CanRegisterCattleLabel = _appContext.IsIpsSuisseFunctionActivated == true && _appContext.IsMembershipActivated;
-            await _membershipImages.InitiliazeAsync();
+            await _membershipImages.InitializeAsync();
             RaisePropertyChanged(nameof(MembershipLogoImageName));
 
             // Husbandry flags must be read before the menu command's can-execute is raised, since
