@@ -16,7 +16,7 @@ namespace Taldara.Components.XamarinForms
     /// <param name="dialogCancelText">The dialog cancel text.</param>
     /// <param name="action">The action.</param>
     /// <param name="selected">The selected.</param>
-    void ShowEnumActionSeet(Dictionary<string, int> enumKeyValuePairs, string dialogCancelText, Action<int> action, int? selected);
+    void ShowEnumActionSheet(Dictionary<string, int> enumKeyValuePairs, string dialogCancelText, Action<int> action, int? selected);
 
 
     /// <summary>

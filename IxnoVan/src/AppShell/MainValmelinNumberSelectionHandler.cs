@@ -54,7 +54,7 @@ namespace IxnoVan.AppShell
             _dialog.HideWaitDialog();
             if (selectionList.Any())
             {
-                _dialog.ShowEnumActionSeet(
+                _dialog.ShowEnumActionSheet(
                     selectionList,
                     Localized.btnCancel,
                     selected => OnValmelinNumberSelectedAsync(selections, selected),

@@ -142,7 +142,7 @@ namespace IxnoVan.ViewModels
                 { "View data", (int)ClipboardActionOptions.View }
             };
 
-            _dialog.ShowEnumActionSeet(actions, "Cancel", i =>
+            _dialog.ShowEnumActionSheet(actions, "Cancel", i =>
             {
                 _dialog.HideWaitDialog();
                 // Cancel or any unlisted value does nothing.

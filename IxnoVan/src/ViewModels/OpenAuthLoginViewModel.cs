@@ -214,7 +214,7 @@ namespace IxnoVan.ViewModels
 
             // Offers the three environments keyed by name with their enum values, with the current
             // environment preselected.
-            _dialog.ShowEnumActionSeet(
+            _dialog.ShowEnumActionSheet(
                 new Dictionary<string, int>
                 {
                     {ServerEnvironment.Qs.ToString(), (int) ServerEnvironment.Qs},

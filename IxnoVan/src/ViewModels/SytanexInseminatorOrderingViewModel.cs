@@ -935,7 +935,7 @@ namespace IxnoVan.ViewModels
                 };
 
                 // The current type is passed in so the sheet can show it as selected.
-                _dialog.ShowEnumActionSeet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
+                _dialog.ShowEnumActionSheet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
                 {
                     try
                     {
@@ -1070,7 +1070,7 @@ namespace IxnoVan.ViewModels
                     { Localized.lblBullSelectionType02, 2 }
                 };
 
-                _dialog.ShowEnumActionSeet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
+                _dialog.ShowEnumActionSheet(pairs, VALMELIN.Localizations.Localized.btnCancel, async i =>
                 {
                     try
                     {

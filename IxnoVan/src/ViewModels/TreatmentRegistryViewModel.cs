@@ -184,7 +184,7 @@ namespace IxnoVan.ViewModels
 
         protected virtual Task OnSelectOrganSystemAsync()
         {
-            _dialog.ShowEnumActionSeet(_organSystems.ToDictionary(o => o.Description, o => o.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
+            _dialog.ShowEnumActionSheet(_organSystems.ToDictionary(o => o.Description, o => o.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
             {
                 // Another organ system has other findings: those chosen for the last one are dropped.
                 if (code != _organSystemCode)
@@ -204,7 +204,7 @@ namespace IxnoVan.ViewModels
 
         protected virtual Task OnSelectSimpleFindingAsync()
         {
-            _dialog.ShowEnumActionSeet(OrganSystem.SimpleFindings.ToDictionary(f => f.Description, f => f.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
+            _dialog.ShowEnumActionSheet(OrganSystem.SimpleFindings.ToDictionary(f => f.Description, f => f.Code), VALMELIN.Localizations.Localized.btnCancel, code =>
             {
                 if (code != _simpleFindingCode)
                     _extendedFindings = new List<ExtendedFindingData>();

@@ -145,7 +145,7 @@ namespace VALMELIN.ViewModels
                 return;
             }
 
-            _dialog.ShowEnumActionSeet(choices, Localized.btnCancel, number => ValmelinNumber = number, ValmelinNumber);
+            _dialog.ShowEnumActionSheet(choices, Localized.btnCancel, number => ValmelinNumber = number, ValmelinNumber);
         }
 
         /// <summary>

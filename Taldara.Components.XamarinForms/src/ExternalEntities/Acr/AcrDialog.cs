@@ -10,7 +10,7 @@ namespace Taldara.Components.ExternalEntities.Acr
     /// </summary>
     public class AcrDialog : XamarinForms.IDialog
     {
-        public virtual void ShowEnumActionSeet(Dictionary<string, int> enumKeyValuePairs, string dialogCancelText, Action<int> action, int? selected)
+        public virtual void ShowEnumActionSheet(Dictionary<string, int> enumKeyValuePairs, string dialogCancelText, Action<int> action, int? selected)
         {
             var config = new ActionSheetConfig().SetCancel(dialogCancelText);
             foreach (var pair in enumKeyValuePairs)
