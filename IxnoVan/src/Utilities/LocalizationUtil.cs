@@ -204,7 +204,7 @@ namespace IxnoVan.Utilities
         /// None is the no-selection value and shows as empty; other unhandled values throw.
         /// The resource key numbers do not follow the enum order.
         /// </summary>
-        public static string GetTrademakProgramText(this TrademarkProgramEnum selectedTrademarkProgram)
+        public static string GetTrademarkProgramText(this TrademarkProgramEnum selectedTrademarkProgram)
         {
             switch (selectedTrademarkProgram)
             {

@@ -85,7 +85,7 @@ namespace IxnoVan.ViewModels
 
     public virtual string TrademarkProgram
     {
-      get { return _trademarkProgramSelectionHandler.SelectedTrademarkProgram.GetTrademakProgramText(); }
+      get { return _trademarkProgramSelectionHandler.SelectedTrademarkProgram.GetTrademarkProgramText(); }
     }
 
     public virtual ICommand SelectTrademarkProgramCommand

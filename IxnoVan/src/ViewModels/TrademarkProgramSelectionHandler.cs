@@ -38,7 +38,7 @@ namespace IxnoVan.ViewModels
         _dialog.HideWaitDialog();
         // Program codes are cast straight to TrademarkProgramEnum, so each code must map to an
         // enum value; the current choice is preselected.
-        var items = (await _manager.GetTrademarkProgramListAsync()).Select(br => new SimpleSelectableItemViewModel { IndexValue = br.Code, MainText = ((TrademarkProgramEnum)br.Code).GetTrademakProgramText(), IsSelected = br.Code == (int)SelectedTrademarkProgram });
+        var items = (await _manager.GetTrademarkProgramListAsync()).Select(br => new SimpleSelectableItemViewModel { IndexValue = br.Code, MainText = ((TrademarkProgramEnum)br.Code).GetTrademarkProgramText(), IsSelected = br.Code == (int)SelectedTrademarkProgram });
         var selectedItem = await _singlePicker.LetUserPickSingleAsync(items, Localized.titleTrademarkProgramSelection);
 
         // A null result means the picker was dismissed, so the previous program is kept.
