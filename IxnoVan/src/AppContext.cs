@@ -165,7 +165,7 @@ namespace IxnoVan
         /// </summary>
         public virtual bool HasHusbandryWithCattle => SelectedValmelinNumber is not null && _allGeneraSettings.HasHusbandryWithCattle;
 
-        public virtual bool HasHusbandryWithSwineAsync => SelectedValmelinNumber is not null && _allGeneraSettings.HasHusbandryWithSwine;
+        public virtual bool HasHusbandryWithSwine => SelectedValmelinNumber is not null && _allGeneraSettings.HasHusbandryWithSwine;
 
         public virtual void SetActionCalendarStatus(bool isBusy) => _actionCalendarUpdateStatus.IsUpdating = isBusy;
 

@@ -33,7 +33,7 @@ namespace IxnoVan
         bool IsValidLabelBaseToken { get; set; }
         int? LabelBaseProfileKey { get; set; }
         bool HasHusbandryWithCattle { get; }
-        bool HasHusbandryWithSwineAsync { get; }
+        bool HasHusbandryWithSwine { get; }
         void SetActionCalendarStatus(bool isBusy);
         void SetIpsSuisseProfile(IpsSuisseProfile ipsSuisseProfile);
         void UpdateIpsSuisseProfile(bool? ipsSuisseFunctionalityEnabled = null, bool? isMembershipActivated = null,

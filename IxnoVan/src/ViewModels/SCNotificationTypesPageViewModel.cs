@@ -133,7 +133,7 @@ namespace IxnoVan.ViewModels
             CanRegisterCattleLabel = IsSeldaDexMembershipActivated;
             CanOrderNewLabelEarTag = IsNewLabelEarTagOrderAvailable();
             HusbandryWithCattle = _appContext.HasHusbandryWithCattle;
-            HusbandryWithSwine = _appContext.HasHusbandryWithSwineAsync;
+            HusbandryWithSwine = _appContext.HasHusbandryWithSwine;
 
             // Commands may not exist yet if nothing bound to them, hence the null-conditional
             // calls.
@@ -215,7 +215,7 @@ namespace IxnoVan.ViewModels
             // Husbandry flags must be read before the menu command's can-execute is raised, since
             // CanExecuteMenuCommand depends on them.
             HusbandryWithCattle = _appContext.HasHusbandryWithCattle;
-            HusbandryWithSwine = _appContext.HasHusbandryWithSwineAsync;
+            HusbandryWithSwine = _appContext.HasHusbandryWithSwine;
 
             CanRegisterCattleLabel = IsSeldaDexMembershipActivated;
             CanOrderNewLabelEarTag = IsNewLabelEarTagOrderAvailable();
@@ -296,7 +296,7 @@ namespace IxnoVan.ViewModels
             // Unlike InitializeAsync, the label commands are raised before the husbandry flags
             // update, so their can-execute may still read the old HusbandryWithCattle.
             HusbandryWithCattle = _appContext.HasHusbandryWithCattle;
-            HusbandryWithSwine = _appContext.HasHusbandryWithSwineAsync;
+            HusbandryWithSwine = _appContext.HasHusbandryWithSwine;
             _menuAsyncCommand?.RaiseCanExecuteChanged();
             await Task.CompletedTask;
         }
