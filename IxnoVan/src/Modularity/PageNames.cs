@@ -38,7 +38,7 @@ namespace IxnoVan.Modularity
         public const string Main = NamePrefix + "Main";
         public const string MenuNavigation = NamePrefix + "MenuNavigation";
         public const string NotificationTypes = NamePrefix + "NotificationTypes";
-        public const string PregnancyControllRegistration = NamePrefix + "PregnancyControllRegistration";
+        public const string PregnancyControlRegistration = NamePrefix + "PregnancyControllRegistration";
         public const string Splash = NamePrefix + "Splash";
         public const string ZoMembershipLogos = NamePrefix + "ZoMembershipLogos";
         public const string Terms = NamePrefix + "Terms";
