@@ -11,7 +11,7 @@ namespace IxnoVan.Domain.Interfaces
     /// <summary>
     /// Returns the performance PDF as raw bytes.
     /// </summary>
-    Task<byte[]> GetPerformancePDfBytesAsync(string earTagNumber);
+    Task<byte[]> GetPerformancePdfBytesAsync(string earTagNumber);
 
     Task<bool> AnyBreedingOrganizationMembership();
 

@@ -46,7 +46,7 @@ namespace IxnoVan.Domain.Managers
             _performanceDataService = performanceDataService ?? throw new ArgumentNullException(nameof(performanceDataService));
         }
 
-        public virtual async Task<byte[]> GetPerformancePDfBytesAsync(string earTagNumber)
+        public virtual async Task<byte[]> GetPerformancePdfBytesAsync(string earTagNumber)
         {
             // Whitespace-only ear tags are rejected the same way as null.
             if (string.IsNullOrWhiteSpace(earTagNumber))

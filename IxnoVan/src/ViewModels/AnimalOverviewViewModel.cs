@@ -421,7 +421,7 @@ namespace IxnoVan.ViewModels
                 // This resets any open wait dialog before showing a new one for the PDF download.
                 _dialog.HideWaitDialog();
                 _dialog.ShowWaitDialog(ValmelinLocalized.lblWait);
-                var pdfBytes = await OnAccessingWebserviceAsync(()=>_animalOverviewManager.GetPerformancePDfBytesAsync(EarTagNumber));
+                var pdfBytes = await OnAccessingWebserviceAsync(()=>_animalOverviewManager.GetPerformancePdfBytesAsync(EarTagNumber));
                 _dialog.HideWaitDialog();
 
                 // The state of the opened PDF is kept so that Dispose can delete the file.
