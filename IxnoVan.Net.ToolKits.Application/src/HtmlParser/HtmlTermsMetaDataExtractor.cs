@@ -17,7 +17,7 @@ namespace IxnoVan.Net.ToolKits.Application.HtmlParser
             return meta == null ? null : new ExtractedMetaData
             {
                 Version = GetMetaVersion(meta),
-                TermsData = GetMetaDate(meta)
+                TermsDate = GetMetaDate(meta)
             };
         }
 
@@ -48,6 +48,6 @@ namespace IxnoVan.Net.ToolKits.Application.HtmlParser
     public class ExtractedMetaData : IExtractedMetaData
     {
         public string Version { get; set; }
-        public DateTime TermsData { get; set; }
+        public DateTime TermsDate { get; set; }
     }
 }

@@ -13,6 +13,6 @@ namespace IxnoVan.Net.ToolKits.Interfaces
     public interface IExtractedMetaData
     {
         string Version { get; }
-        DateTime TermsData { get; }
+        DateTime TermsDate { get; }
     }
 }

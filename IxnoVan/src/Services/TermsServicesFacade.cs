@@ -47,7 +47,7 @@ namespace IxnoVan.Services
             var html = _applicationResources.ReadFileAsText(Filename, _localeRetriever.MatchLanguageCode("CH", new string[] {"de", "fr", "it"}), Encoding.UTF8);
             var metaData = _htmlTermsMetaDataExtractor.ExtractMetaData(html);
             _version = metaData.Version;
-            _termsDate = metaData.TermsData;
+            _termsDate = metaData.TermsDate;
             // Confirmation is needed when the terms date or the version is newer than the
             // confirmed one.
             IsConfirmationNeeded = IsMetaDataLatest();

@@ -21,7 +21,7 @@ namespace IxnoVan.Tests.NetToolKitsApplication
                 "<html><head><meta data-termsversion=\"3.2\" data-termsdate=\"2021-03-15\"></head><body>Terms</body></html>");
 
             Assert.Equal("3.2", metaData.Version);
-            Assert.Equal(new DateTime(2021, 3, 15), metaData.TermsData);
+            Assert.Equal(new DateTime(2021, 3, 15), metaData.TermsDate);
             Assert.Null(extractor.ExtractMetaData("<html><body>Terms</body></html>"));
         }
 
@@ -33,7 +33,7 @@ namespace IxnoVan.Tests.NetToolKitsApplication
             var metaData = new HtmlTermsMetaDataExtractor().ExtractMetaData(
                 "<html><head><meta charset=\"utf-8\"><meta data-termsversion=\"3.2\" data-termsdate=\"2021-03-15\"></head><body>Terms</body></html>");
 
-            Assert.Equal(("3.2", new DateTime(2021, 3, 15)), (metaData.Version, metaData.TermsData));
+            Assert.Equal(("3.2", new DateTime(2021, 3, 15)), (metaData.Version, metaData.TermsDate));
         }
 
         [Fact]
