@@ -198,10 +198,7 @@ namespace IxnoVan.ViewModels
         {
             if (param[0] == null) return;
             _cattleData = param[0];
-            RaisePropertyChanged(nameof(CattleData));
-            RaisePropertyChanged(nameof(CattleName));
-            RaisePropertyChanged(nameof(EarTagNumber));
-            RaisePropertyChanged(nameof(CattleHistoryStateEnum));
+            RaiseAllPropertyChanged();
             await InitEstrusDataAsync();
         }
 
@@ -214,10 +211,7 @@ namespace IxnoVan.ViewModels
         {
             if (param[0] == null) return;
             _cattleData = param[0].AnimalData;
-            RaisePropertyChanged(nameof(CattleData));
-            RaisePropertyChanged(nameof(CattleName));
-            RaisePropertyChanged(nameof(EarTagNumber));
-            RaisePropertyChanged(nameof(CattleHistoryStateEnum));
+            RaiseAllPropertyChanged();
             await InitEstrusDataAsync();
             // The foreign flag is only read later by CanRegisterZoInsemination and by the mating
             // page parameter. Setting it after the calendar load does not change what that load
