@@ -118,15 +118,7 @@ namespace IxnoVan.ViewModels
 
             IsBusy = true;
             BusyPageMessage = Localized.msgInitUserProfile;
-            var previousModel = UserProfileModel;
             await LoadDataAsync();
-            if (!ReferenceEquals(previousModel, UserProfileModel) && UserProfileModel != null)
-            {
-                UserProfileModel.OnMobileNumberValidityChanged += (sender, args) =>
-                {
-                    _saveCommand?.RaiseCanExecuteChanged();
-                };
-            }
             IsBusy = false;
         }
 
@@ -135,13 +127,6 @@ namespace IxnoVan.ViewModels
             IsBusy = true;
             BusyPageMessage = Localized.msgInitUserProfile;
             await LoadDataAsync();
-            // Attached to the model loaded at start; a reload from a VALMELIN change attaches the
-            // same handler to the model it swaps in, so number edits keep refreshing the save
-            // command.
-            UserProfileModel.OnMobileNumberValidityChanged += (sender, args) =>
-            {
-                _saveCommand?.RaiseCanExecuteChanged();
-			};
             IsBusy = false;
         }
 
@@ -151,6 +136,12 @@ namespace IxnoVan.ViewModels
             // The handler's results are copied only after its load completes, so a half-built
             // model is never bound.
             UserProfileModel = _loadUserProfileHandler.UserProfileModel;
+            // Each load, at start or after a VALMELIN change, brings a new model, so the handler is
+            // attached to every one and number edits keep refreshing the save command.
+            UserProfileModel.OnMobileNumberValidityChanged += (sender, args) =>
+            {
+                _saveCommand?.RaiseCanExecuteChanged();
+			};
             MembershipInfoCollection = new ObservableCollection<IUserProfileOrganizationItemViewModel>(_loadUserProfileHandler.MembershipInfoCollection);
         }
 	}
