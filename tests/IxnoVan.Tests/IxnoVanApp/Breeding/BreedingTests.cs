@@ -70,8 +70,8 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             Assert.Contains("Insemination number: | 1 |", Assert.Single(inseminations));
         }
 
-        [Fact]
-        public void InseminatorIsOrderedByVoiceMessageWithTheBullChosenInTheCatalogue()
+        /// <summary>The user profile saved with a mobile number, which an inseminator order needs.</summary>
+        private void MobileNumberSaved()
         {
             _app.Tap("[tab] Animal list");
             _app.On("menu", 0);
@@ -81,6 +81,12 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
             _app.Tap("[button] Save");
             // Saved, the profile closes.
             _app.Row("[entry] Search:");
+        }
+
+        [Fact]
+        public void InseminatorIsOrderedByVoiceMessageWithTheBullChosenInTheCatalogue()
+        {
+            MobileNumberSaved();
             Calendar("Lotti", "Order aldero inseminator");
             _app.On("tap", _app.Row("[image]", "Estrus category"));
             _app.Tap("[item] Weak");
@@ -134,12 +140,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Breeding
         [Fact]
         public void LastOrderedBullsShowTheLatestFirst()
         {
-            _app.Tap("[tab] Animal list");
-            _app.On("menu", 0);
-            _app.Tap("[menu] User profile");
-            _app.On("type", _app.Row("[entry]", "Dorfstrasse 1"), "0795550000");
-            _app.Tap("[button] Save");
-            _app.Row("[entry] Search:");
+            MobileNumberSaved();
             Order("Vigor", "Huray");
             HealthTests.Home(_app);
             Order("Vigor");

@@ -145,11 +145,17 @@ namespace IxnoVan.Tests.IxnoVanApp.Lists
             Acr.UserDialogs.UserDialogs.Ask = (title, message, buttons, hasText, text) => buttons.Any(b => b.StartsWith("1002"))
                 ? System.Threading.Tasks.Task.FromResult((System.Array.FindIndex(buttons, b => b.StartsWith("1002")), (string)null))
                 : ask(title, message, buttons, hasText, text);
-            _app.Servers.Dispose();
-            _app.Menu("Picker title select valmelin number");
+            try
+            {
+                _app.Servers.Dispose();
+                _app.Menu("Picker title select valmelin number");
 
-            ScreenRows.WhenIdle(_app.Screen, () => _app.Alerts.Any(), () => "No error shown");
-            Acr.UserDialogs.UserDialogs.Ask = ask;
+                ScreenRows.WhenIdle(_app.Screen, () => _app.Alerts.Any(), () => "No error shown");
+            }
+            finally
+            {
+                Acr.UserDialogs.UserDialogs.Ask = ask;
+            }
         }
     }
 }
