@@ -6,14 +6,7 @@ using Rg.Plugins.Popup.Extensions;
 
 namespace IxnoVan.Views
 {
-    [XamlCompilation(XamlCompilationOptions.Compile)]
-    [XamlFilePath("Views/DeathBirthNotificationPage.xaml")]
     public partial class DeathBirthNotificationPage : ContentPage
     {
-        public DeathBirthNotificationPage()
-        {
-            // Builds the controls declared in the XAML; named elements stay null until this runs.
-            InitializeComponent();
-        }
     }
 }

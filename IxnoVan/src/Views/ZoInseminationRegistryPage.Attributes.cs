@@ -5,7 +5,6 @@ using Xamarin.Forms.Xaml;
 namespace IxnoVan.Views
 {
     [ExcludeFromCodeCoverage]
-    [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class ZoInseminationRegistryPage : ContentPage
     {
     }

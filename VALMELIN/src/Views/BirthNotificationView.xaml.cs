@@ -4,10 +4,5 @@ namespace VALMELIN.Views
 {
     public partial class BirthNotificationView : ContentPage
     {
-        public BirthNotificationView()
-        {
-            // Loads the XAML layout; named elements are null until this runs.
-            InitializeComponent();
-        }
     }
 }
