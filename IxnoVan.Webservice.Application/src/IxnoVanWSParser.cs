@@ -186,10 +186,8 @@ namespace IxnoVan.Webservice.Application
         {
             var jsonContent = default (string);
             jsonContent = await GetStreamedJson (response);
-            // The validation runs before the null check, so a null body throws from
-            // JsonValue.Parse and the null return below is never reached for it.
-            EnsureValidJsonResponse (jsonContent);
             if (jsonContent == null) return null;
+            EnsureValidJsonResponse (jsonContent);
             return _jsonParser.DeserializeObject<ActionCalendarResponseV2> (jsonContent);
         }
 
