@@ -47,8 +47,8 @@ namespace IxnoVan.ViewModels
 			get => _isSelectAll;
 			set
 			{
-				// Without this check, unticking one item would reset the flag, and with it every
-				// item, again.
+				// Without this check, the check box writing back the flag that ToggleSelectAll
+				// cleared would clear every item.
 				if (_isSelectAll == value) return;
 				_isSelectAll = value;
 				foreach (SimpleSelectableItemViewModel item in SelectableList)
@@ -57,6 +57,16 @@ namespace IxnoVan.ViewModels
 				}
 				RaisePropertyChanged(nameof(IsSelectAll));
 			}			
+		}
+
+		protected override void ToggleSelectAll(SimpleSelectableItemViewModel simpleSelectableItemViewModel)
+		{
+			// Unticking an item clears only the flag; the other items keep their ticks.
+			if (_isSelectAll && !simpleSelectableItemViewModel.IsSelected)
+			{
+				_isSelectAll = false;
+				RaisePropertyChanged(nameof(IsSelectAll));
+			}
 		}
 
 		public override ICommand ClearFilterCommand => _clearFilterCommand ?? (_clearFilterCommand = new AsyncCommand(OnClearFilterAsync, CanClearFilter));

@@ -228,6 +228,22 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
 
             Assert.Empty(_app.Alerts);
         }
+
+        [Fact]
+        public void BatchArrivalListKeepsTheOtherAnimalsMarkedWhenOneIsUnmarkedAfterAll()
+        {
+            _app.Open("Notifications", "[button] Cattle batch arrival notification");
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
+            _app.Tap("[button] Cattle batch arrival show cattle list");
+            int rosi = _app.Row("Rosi");
+            _app.Tap("[checkbox]");
+            _app.Shown($"Rosi\n{rosi + 1}.   [toggle] : on", $"Heidi\n{rosi + 3}.   [toggle] : on");
+            _app.Tap("Heidi");
+
+            string shown = _app.Shown($"Heidi\n{rosi + 3}.   [toggle] : off");
+            Assert.Contains($"Rosi\n{rosi + 1}.   [toggle] : on", shown);
+        }
     }
 
     [Collection("Xamarin.Forms")]
