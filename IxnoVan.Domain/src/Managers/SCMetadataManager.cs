@@ -186,16 +186,16 @@ namespace IxnoVan.Domain.Managers
             {
                 await _repository.DeleteAsync(dbItems.Last());
             }
-            // A null bullType is serialized as JSON null, which deserializes into the BullType
-            // read in GetZoInseminationBullTypeAsync.
+            // A null bullType is serialized as JSON null, which GetZoInseminationBullTypeAsync
+            // reads back as BullType.FromSeedStock.
             await _repository.CreateAsync(new Metadata { Key = SCMetadataKeys.InseminationBullType, Value = JsonSerializer.Serialize(bullType) });
         }
 
         public virtual async Task<BullType> GetZoInseminationBullTypeAsync()
         {
             var dbItems = (await _repository.GetAsync(m => m.Key == SCMetadataKeys.InseminationBullType))?.ToList() ?? new System.Collections.Generic.List<Metadata>();
-            // Falls back to BullType.FromSeedStock when nothing is stored.
-            return dbItems.Any() ? JsonSerializer.Deserialize<BullType>(dbItems.Last().Value) : BullType.FromSeedStock;
+            // Falls back to BullType.FromSeedStock when nothing or a null bull type is stored.
+            return (dbItems.Any() ? JsonSerializer.Deserialize<BullType?>(dbItems.Last().Value) : null) ?? BullType.FromSeedStock;
         }
 
         /// <inheritdoc/>

@@ -177,6 +177,18 @@ namespace IxnoVan.Tests.IxnoVanDomain
             Assert.Equal(0, _sent);
         }
 
+        /// <summary>The insemination bull type saved as null is read back as from seed stock, as when none is stored.</summary>
+        [Fact]
+        public async Task InseminationBullTypeSavedAsNullIsReadBackAsFromSeedStock()
+        {
+            await _container.Resolve<IDatabase>().CreateTableAsync<Metadata>();
+            var metadata = _container.Resolve<ISCMetadataManager>();
+
+            await metadata.SaveInseminationBullTypeAsync(null);
+
+            Assert.Equal(IxnoVan.Domain.Enums.BullType.FromSeedStock, await metadata.GetZoInseminationBullTypeAsync());
+        }
+
         public void Dispose() => _container.Dispose();
 
         [CollectionDefinition(nameof(IxnoVanDomainManagerTests), DisableParallelization = true)]
