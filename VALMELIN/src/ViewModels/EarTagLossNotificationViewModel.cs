@@ -3,6 +3,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using Taldara.Components;
 using Taldara.Components.ComponentMessaging;
+using Taldara.Components.Exceptions;
 using Taldara.Components.XamarinForms;
 using Taldara.Components.XamarinForms.Extensions;
 using Taldara.Components.XamarinForms.ListPicker;
@@ -90,14 +91,28 @@ namespace VALMELIN.ViewModels
                 .Where(item => item != null && item.IsSelected);
             var earTagLossDataObjects = selectedEarTagLossItemViewModels.Select(item => item.ToDataObject());
 
-            _valmelinDialog.ShowWaitDialog(Localized.lblWait);
-            // The selection query is enumerated inside the manager call. The string result is
-            // shown as-is in the alert, and the page is left afterwards, whatever the result text
-            // says.
-            var result = await OnAccessingWebserviceAsync(() => _earTagLossNotificationManager.SendEarTagLossNotificationForCows(earTagLossDataObjects));
-            _valmelinDialog.HideWaitDialog();
-            await _valmelinDialog.ShowAlertDialogAsync(result, Localized.msgNotificationResultTitle);
-            await _navigator.GoBackAsync();
+            try
+            {
+                _valmelinDialog.ShowWaitDialog(Localized.lblWait);
+                // The selection query is enumerated inside the manager call. The string result is
+                // shown as-is in the alert, and the page is left afterwards, whatever the result text
+                // says. A failed call (e.g. no connection) closes the wait dialog and shows its error
+                // instead; the page then stays.
+                var result = await OnAccessingWebserviceAsync(() => _earTagLossNotificationManager.SendEarTagLossNotificationForCows(earTagLossDataObjects));
+                _valmelinDialog.HideWaitDialog();
+                await _valmelinDialog.ShowAlertDialogAsync(result, Localized.msgNotificationResultTitle);
+                await _navigator.GoBackAsync();
+            }
+            catch (DomainException ex)
+            {
+                _valmelinDialog.HideWaitDialog();
+                await _valmelinDialog.ShowAlertDialogAsync(ex.Message, ex.ShortDescription);
+            }
+            catch (Exception)
+            {
+                _valmelinDialog.HideWaitDialog();
+                await _valmelinDialog.ShowAlertDialogAsync(Localized.msgUnknownError, Localized.msgNotificationResultTitle);
+            }
         }
     }
 }

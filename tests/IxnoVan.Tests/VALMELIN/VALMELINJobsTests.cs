@@ -286,5 +286,26 @@ namespace IxnoVan.Tests.VALMELIN
                 _app.Screen.Execute("back");
             }
         }
+
+        /// <summary>
+        /// The ear tag loss confirmed while the server is out of reach (its host moved to a port where nothing listens,
+        /// as if it were stopped) closes the wait dialog and shows the network error.
+        /// </summary>
+        [Fact]
+        public void EarTagLossWithTheServerGoneShowsTheError()
+        {
+            Open(Localized.NotificationType20);
+            _app.Tap(Cow + "-RightEarCheckBoxControl");
+            var host = Environment.GetEnvironmentVariable("SERVICES_HOST");
+            Environment.SetEnvironmentVariable("SERVICES_HOST", "http://127.0.0.1:1/");
+            try
+            {
+                Send(Localized.btnOK, Localized.msgNetworkError);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SERVICES_HOST", host);
+            }
+        }
     }
 }
