@@ -126,14 +126,14 @@ namespace IxnoVan.Domain.DataObjects
     internal static class DiagnosisDataExtensions
     {
         /// <summary>
-        /// An empty list returns early without clearing AggregatedFindingLocationCodes, so a stale
-        /// value can remain.
+        /// A null or empty list clears AggregatedFindingLocationCodes, so no earlier value remains.
         /// </summary>
         internal static void AggregateFindingLocationCodes(this DiagnosisData diagnosisData)
         {
             if (diagnosisData.FindingLocationCodes == null ||
                 !diagnosisData.FindingLocationCodes.Any())
             {
+                diagnosisData.AggregatedFindingLocationCodes = null;
                 return;
             }
 
@@ -166,13 +166,14 @@ namespace IxnoVan.Domain.DataObjects
         }
 
         /// <summary>
-        /// Like the location codes, an empty list leaves the previous string unchanged.
+        /// Like the location codes, an empty list clears the previous string.
         /// </summary>
         internal static void AggregateExtendedFindings(this DiagnosisData diagnosisData)
         {
             if (diagnosisData.ExtendedFindings == null ||
                 !diagnosisData.ExtendedFindings.Any())
             {
+                diagnosisData.AggregatedExtendedFindings = null;
                 return;
             }
 
@@ -201,13 +202,14 @@ namespace IxnoVan.Domain.DataObjects
     internal static class ExtendedFindingDataExtensions
     {
         /// <summary>
-        /// For example, [7, 9] gives "7|9". An empty list keeps the previous value.
+        /// For example, [7, 9] gives "7|9". An empty list clears the previous value.
         /// </summary>
         internal static void AggregateFindingDetailCodes(this ExtendedFindingData extendedFindingData)
         {
             if (extendedFindingData.FindingDetailCodes == null ||
                 !extendedFindingData.FindingDetailCodes.Any())
             {
+                extendedFindingData.AggregatedFindingDetailCodes = null;
                 return;
             }
 

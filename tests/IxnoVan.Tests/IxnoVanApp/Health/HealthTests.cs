@@ -73,6 +73,32 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
         }
 
         [Fact]
+        public void DiagnosisWhoseFindingLocationsAreAllRemovedIsShownAgainWithoutThem()
+        {
+            NewDiagnosis("Bella", "Udder");
+            _app.Tap("Finding location");
+            _app.On("tap", _app.Row("Front left") - 1);
+            _app.On("tap", _app.Row("Rear right") - 1);
+            _app.Tap("Ok finding location selection");
+            _app.Tap("[button] Save diagnosis");
+            _app.Tap("[button] Ok");
+            _app.Shown("Delete diagnosis");
+            _app.On("back", 0);
+            // Opened again from the list, the registered diagnosis is read back from the cache.
+            _app.Tap("| Udder |");
+            _app.Tap("Finding location: Front left, Rear right");
+            _app.On("tap", _app.Row("Front left") - 1);
+            _app.On("tap", _app.Row("Rear right") - 1);
+            _app.Tap("Ok finding location selection");
+            _app.Tap("[button] Save diagnosis");
+            _app.Tap("[button] Ok");
+            _app.On("back", 0);
+            _app.Tap("| Udder |");
+
+            Assert.DoesNotContain("Finding location:", _app.Shown("Delete diagnosis", "Udder", "Finding location"));
+        }
+
+        [Fact]
         public void StockMedicineSearchedAndOtherMedicineFromTheCompendiumAreInTheMedicationList()
         {
             NewDiagnosis("Lotti", "Udder");
