@@ -68,10 +68,6 @@ namespace IxnoVan.Domain.Managers
 		/// </summary>
 		public virtual async System.Threading.Tasks.Task<string> SubmitBirthNotificationAsync(VALMELIN.Domain.DataObjects.BirthNotificationData birthNotificationData, IxnoVan.Domain.DataObjects.CattleBreedingAttributesWriteRequest cattleBreedingAttributesWriteRequest, int? deformationKey = default(int?))
 		{
-			// IsPassportDesired is inverted before sending, and null stays null. For example, true
-			// goes out as false. The caller's object is changed in place, so submitting the same
-			// data twice flips the value back.
-			birthNotificationData.IsPassportDesired = ((!birthNotificationData.IsPassportDesired.HasValue) ? default(bool?) : new bool?(!birthNotificationData.IsPassportDesired.GetValueOrDefault()));
 			// Restores the default configuration before the birth calls.
 			await _webserviceConfigurator.ResetDefaultConfigAsync();
 			StringBuilder successMessage = new StringBuilder();

@@ -561,7 +561,6 @@ namespace IxnoVan.ViewModels
 
         protected virtual BirthNotificationData CreateBirthNotificationData()
         {
-            var isPassportRequired = !IsPassportDesired;
             // Race, colour and gender must each be selected or this throws. The father tag is left
             // out when "father unknown" is ticked, and IsCastrated is always false for a male.
             return new BirthNotificationData
@@ -579,7 +578,7 @@ namespace IxnoVan.ViewModels
                 BirthProcess = (int?)_birthProcessSelection.SelectedBirthProcess,
                 BirthWeight = ConvertStringBirthWeight(),
                 IsCastrated = _genderSelection.SelectedGender != Gender.Male && _isCastrated,
-                IsPassportDesired = isPassportRequired,
+                IsPassportDesired = IsPassportDesired,
                 InseminationDate = InseminationDate,
                 EarTagNumberGeneticMother = IsValidGeneticMotherEartagFormat(GeneticMotherEarTagNumber) ? GeneticMotherEarTagNumber : null
             };
