@@ -977,7 +977,6 @@ namespace VALMELIN.ViewModels
             // showing its alert.
             ShowWaitDialog();
 
-            var isAnimalSlaughtered = !IsPassportDesired;
             try
             {
                 // The casts of _race, _raceColor and _gender rely on CanSubmitNotification. The
@@ -998,7 +997,7 @@ namespace VALMELIN.ViewModels
                     BirthProcess = _birthProcess,
                     BirthWeight = ConvertStringBirthWeight(),
                     IsCastrated = EvaluateIsCastrated(),
-                    IsPassportDesired = isAnimalSlaughtered,
+                    IsPassportDesired = _isPassportDesired,
                     InseminationDate = _inseminationDate,
                     EarTagNumberGeneticMother = IsValidGeneticMotherEartagFormat(_geneticMotherEarTagNumber)
                         ? _geneticMotherEarTagNumber

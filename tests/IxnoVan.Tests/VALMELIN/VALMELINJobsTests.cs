@@ -152,6 +152,21 @@ namespace IxnoVan.Tests.VALMELIN
             _app.Shown("[tab] " + Localized.titleNotifications, "[button] " + Localized.btnSendNotification);
         }
 
+        /// <summary>The passport switch turned on for the birth shows as a desired passport on the calf's detail.</summary>
+        [Fact]
+        public void BirthWithThePassportSwitchOnShowsThePassportDesired()
+        {
+            Open(Localized.NotificationType40);
+            Pick(Localized.lblEarTagNumberBarcode, "CH 120.0010.0103.8");
+            Calf();
+            _app.Tap(Localized.lblIsPassportDesired, 1);
+
+            Send(Localized.btnSendNotification, Localized.msgNotificationResultTitle, "OK");
+            _app.Tap("[tab] " + Localized.titleAnimalList);
+            _app.Tap("CH 120.0010.0103.8");
+            Assert.Equal(_app.Row(Localized.lblIsPassportDesired) + 1, _app.Row(Localized.lblYes, Localized.lblIsPassportDesired));
+        }
+
         /// <summary>The father's ear tag typed into its field makes the death birth sendable.</summary>
         [Fact]
         public void DeathBirthWithTheFathersEarTagIsSent()
