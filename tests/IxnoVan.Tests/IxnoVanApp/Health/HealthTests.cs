@@ -50,14 +50,20 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             _app.Tap("[button] " + organSystem);
         }
 
+        /// <summary>Ticks (or unticks) the udder's front left and rear right quarters on the open finding location list and confirms it.</summary>
+        private void ToggleFrontLeftAndRearRight()
+        {
+            _app.On("tap", _app.Row("Front left") - 1);
+            _app.On("tap", _app.Row("Rear right") - 1);
+            _app.Tap("Ok finding location selection");
+        }
+
         [Fact]
         public void DiagnosisWithSimpleFindingLocationsAndExtendedFindingIsSavedAndShownAgain()
         {
             NewDiagnosis("Fiona", "Udder");
             _app.Tap("Finding location");
-            _app.On("tap", _app.Row("Front left") - 1);
-            _app.On("tap", _app.Row("Rear right") - 1);
-            _app.Tap("Ok finding location selection");
+            ToggleFrontLeftAndRearRight();
             _app.On("tap", _app.Row("[image]", "Simple finding"));
             _app.Tap("[button] Mastitis");
             _app.Tap("Extended finding");
@@ -77,9 +83,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
         {
             NewDiagnosis("Bella", "Udder");
             _app.Tap("Finding location");
-            _app.On("tap", _app.Row("Front left") - 1);
-            _app.On("tap", _app.Row("Rear right") - 1);
-            _app.Tap("Ok finding location selection");
+            ToggleFrontLeftAndRearRight();
             _app.Tap("[button] Save diagnosis");
             _app.Tap("[button] Ok");
             _app.Shown("Delete diagnosis");
@@ -87,9 +91,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Health
             // Opened again from the list, the registered diagnosis is read back from the cache.
             _app.Tap("| Udder |");
             _app.Tap("Finding location: Front left, Rear right");
-            _app.On("tap", _app.Row("Front left") - 1);
-            _app.On("tap", _app.Row("Rear right") - 1);
-            _app.Tap("Ok finding location selection");
+            ToggleFrontLeftAndRearRight();
             _app.Tap("[button] Save diagnosis");
             _app.Tap("[button] Ok");
             _app.On("back", 0);

@@ -37,6 +37,15 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
 
         protected void Type(string caption, int below, string text) => ScreenRows.Type(_app.Screen, caption, below, text);
 
+        /// <summary>The batch arrival's cattle list of the valid holding's four cows that left it a week ago.</summary>
+        protected void ShowBatchArrivalCattleList()
+        {
+            _app.Open("Notifications", "[button] Cattle batch arrival notification");
+            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
+            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
+            _app.Tap("[button] Cattle batch arrival show cattle list");
+        }
+
         /// <summary>The alerts kept, once there are so many and the form has closed.</summary>
         protected List<string> Alerts(int count = 1)
         {
@@ -140,10 +149,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void TwoAnimalsThatLeftTheValidHoldingAWeekAgoArriveInABatch()
         {
-            _app.Open("Notifications", "[button] Cattle batch arrival notification");
-            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
-            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
-            _app.Tap("[button] Cattle batch arrival show cattle list");
+            ShowBatchArrivalCattleList();
             _app.Tap("Rosi");
             _app.Tap("Heidi");
             _app.Tap("[button] Multi selection confirm");
@@ -160,10 +166,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void BatchArrivalListUnmarksAnAnimalTappedTwice()
         {
-            _app.Open("Notifications", "[button] Cattle batch arrival notification");
-            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
-            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
-            _app.Tap("[button] Cattle batch arrival show cattle list");
+            ShowBatchArrivalCattleList();
             int rosi = _app.Row("Rosi");
             _app.Tap("Rosi");
             _app.Shown($"Rosi\n{rosi + 1}.   [toggle] : on");
@@ -232,10 +235,7 @@ namespace IxnoVan.Tests.IxnoVanApp.Notifications
         [Fact]
         public void BatchArrivalListKeepsTheOtherAnimalsMarkedWhenOneIsUnmarkedAfterAll()
         {
-            _app.Open("Notifications", "[button] Cattle batch arrival notification");
-            _app.On("pick", _app.Row("[date]"), $"{DateTime.Today.AddDays(-7):yyyy-MM-dd}");
-            Type("Cattle batch arrival origin husbandry", 1, "123456.5");
-            _app.Tap("[button] Cattle batch arrival show cattle list");
+            ShowBatchArrivalCattleList();
             int rosi = _app.Row("Rosi");
             _app.Tap("[checkbox]");
             _app.Shown($"Rosi\n{rosi + 1}.   [toggle] : on", $"Heidi\n{rosi + 3}.   [toggle] : on");
